@@ -1,0 +1,38 @@
+namespace BraraTia.SoundMaker.Preview {
+    /// <summary>
+    /// エフェクト監視クラスです。
+    /// </summary>
+    public abstract class EffectWatcherCafe : PreviewWatcherCafe {
+        /// <summary>
+        /// デフォルトの同期間隔を取得します。
+        /// </summary>
+        private const int DefaultSyncPeriod = 100;
+
+        /// <summary>
+        /// PreviewPlayerManager です。
+        /// </summary>
+        protected PreviewPlayerManagerCafe _parent;
+
+        /// <summary>
+        /// EffectWatcher のインスタンスを初期化します。
+        /// </summary>
+        /// <param name="parent">PreviewPlayerManager 。</param>
+        public EffectWatcherCafe(PreviewPlayerManagerCafe parent) {
+            // The parent is kept for derived classes, which poll on a fixed 100 ms period.
+            if (parent == null) {
+                throw new System.ArgumentNullException("parent");
+            }
+
+            _parent = parent;
+        }
+
+        /// <summary>
+        /// 間隔(ミリ秒)を取得します。
+        /// </summary>
+        protected override int Period {
+            get {
+                return DefaultSyncPeriod;
+            }
+        }
+    }
+}

@@ -1,0 +1,146 @@
+namespace BraraTia.SoundMaker.Windows.Forms
+{
+    partial class MainWindowCafe
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainWindowCafe));
+            this._previewStatusTool = new System.Windows.Forms.ToolStrip();
+            this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
+            this.cmb_MainOutputMode = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.cmb_DrcOutputMode = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this._soundLamp = new System.Windows.Forms.ToolStripLabel();
+            this._midiLamp = new System.Windows.Forms.ToolStripLabel();
+            this.labelWarning = new System.Windows.Forms.Label();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.TopToolStripPanel.SuspendLayout();
+            this._previewStatusTool.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // TopToolStripPanel
+            // 
+            this.TopToolStripPanel.Controls.Add(this._previewStatusTool);
+            resources.ApplyResources(this.TopToolStripPanel, "TopToolStripPanel");
+            this.TopToolStripPanel.Controls.SetChildIndex(this._previewStatusTool, 0);
+            // 
+            // LeftToolStripPanel
+            // 
+            resources.ApplyResources(this.LeftToolStripPanel, "LeftToolStripPanel");
+            // 
+            // BottomToolStripPanel
+            // 
+            resources.ApplyResources(this.BottomToolStripPanel, "BottomToolStripPanel");
+            // 
+            // RightToolStripPanel
+            // 
+            resources.ApplyResources(this.RightToolStripPanel, "RightToolStripPanel");
+            // 
+            // _previewStatusTool
+            // 
+            resources.ApplyResources(this._previewStatusTool, "_previewStatusTool");
+            this._previewStatusTool.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripLabel2,
+            this.cmb_MainOutputMode,
+            this.toolStripLabel1,
+            this.cmb_DrcOutputMode,
+            this.toolStripSeparator1,
+            this._soundLamp,
+            this._midiLamp});
+            this._previewStatusTool.Name = "_previewStatusTool";
+            this._previewStatusTool.Tag = "PreviewStatusTool";
+            // 
+            // toolStripLabel2
+            // 
+            this.toolStripLabel2.Name = "toolStripLabel2";
+            resources.ApplyResources(this.toolStripLabel2, "toolStripLabel2");
+            // 
+            // cmb_MainOutputMode
+            // 
+            resources.ApplyResources(this.cmb_MainOutputMode, "cmb_MainOutputMode");
+            this.cmb_MainOutputMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_MainOutputMode.Name = "cmb_MainOutputMode";
+            this.cmb_MainOutputMode.SelectedIndexChanged += new System.EventHandler(this.OnMainOutputModeChanged);
+            // 
+            // toolStripLabel1
+            // 
+            this.toolStripLabel1.Name = "toolStripLabel1";
+            resources.ApplyResources(this.toolStripLabel1, "toolStripLabel1");
+            // 
+            // cmb_DrcOutputMode
+            // 
+            this.cmb_DrcOutputMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_DrcOutputMode.DropDownWidth = 100;
+            resources.ApplyResources(this.cmb_DrcOutputMode, "cmb_DrcOutputMode");
+            this.cmb_DrcOutputMode.Name = "cmb_DrcOutputMode";
+            this.cmb_DrcOutputMode.SelectedIndexChanged += new System.EventHandler(this.OnDrcOutputModeChanged);
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            resources.ApplyResources(this.toolStripSeparator1, "toolStripSeparator1");
+            // 
+            // _soundLamp
+            // 
+            this._soundLamp.Name = "_soundLamp";
+            resources.ApplyResources(this._soundLamp, "_soundLamp");
+            // 
+            // _midiLamp
+            // 
+            this._midiLamp.Name = "_midiLamp";
+            resources.ApplyResources(this._midiLamp, "_midiLamp");
+            // 
+            // labelWarning
+            // 
+            resources.ApplyResources(this.labelWarning, "labelWarning");
+            this.labelWarning.Name = "labelWarning";
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.InitialImage = null;
+            resources.ApplyResources(this.pictureBox1, "pictureBox1");
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.TabStop = false;
+            // 
+            // MainWindowCafe
+            // 
+            resources.ApplyResources(this, "$this");
+            this.Name = "MainWindowCafe";
+            this.TopToolStripPanel.ResumeLayout(false);
+            this.TopToolStripPanel.PerformLayout();
+            this._previewStatusTool.ResumeLayout(false);
+            this._previewStatusTool.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ToolStrip _previewStatusTool;
+        private System.Windows.Forms.ToolStripComboBox cmb_MainOutputMode;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripLabel _soundLamp;
+        private System.Windows.Forms.ToolStripLabel _midiLamp;
+        private System.Windows.Forms.Label labelWarning;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel2;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel1;
+        private System.Windows.Forms.ToolStripComboBox cmb_DrcOutputMode;
+    }
+}
