@@ -104,7 +104,7 @@ namespace BraraTia.SoundMaker.Configurations
             Schemas.XmlEffectData data = this.ReadConfigurationPart<Schemas.XmlEffectData>( xml );
             // An item that holds no effects is skipped and never added, so empty presets vanish on
             // the next save.
-            if ( data.Effects.Items.Length <= 0 )
+            if ( data.Effects == null || data.Effects.Items == null || data.Effects.Items.Length <= 0 )
             {
                 return;
             }

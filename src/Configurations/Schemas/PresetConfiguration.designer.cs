@@ -58,6 +58,9 @@ namespace BraraTia.SoundMaker.Configurations.Schemas {
         [System.Xml.Serialization.XmlElementAttribute("NoEffect", typeof(XmlNoEffect))]
         [System.Xml.Serialization.XmlElementAttribute("Delay", typeof(XmlDelay))]
         [System.Xml.Serialization.XmlElementAttribute("Chorus", typeof(XmlChorus))]
+        [System.Xml.Serialization.XmlElementAttribute("MultiChannelReverb", typeof(XmlMultiChannelReverb))]
+        [System.Xml.Serialization.XmlElementAttribute("MultiChannelChorus", typeof(XmlMultiChannelChorus))]
+        [System.Xml.Serialization.XmlElementAttribute("MultiChannelDelay", typeof(XmlMultiChannelDelay))]
         public XmlEffect[] Items {
             get {
                 return this.itemsField;
