@@ -1348,6 +1348,11 @@ namespace BraraTia.SoundMaker.Windows.Forms
             OnPresetConfigurationDefaultLoad(EventArgs.Empty);
         }
 
+        private void OnPresetConfigurationDefaultLoad(EventArgs e)
+        {
+            _presetConfiguration.LoadDefaults();
+        }
+
         private void SetHelpFilePath()
         {
             try
