@@ -44,14 +44,6 @@ namespace BraraTia.SoundMaker.Framework
         }
 
         /// <summary>
-        /// Gets whether multichannel AAC files can be used.
-        /// </summary>
-        public static bool EnabledMultiChannelAAC
-        {
-            get { return EnabledMultiChannelAACInternal; }
-        }
-
-        /// <summary>
         /// Gets whether stream prefetch is enabled.
         /// </summary>
         public static bool EnabledPrefetch
