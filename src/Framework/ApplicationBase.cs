@@ -1,3 +1,5 @@
+using BraraTia.SoundMaker.Framework.Windows;
+
 namespace BraraTia.SoundMaker.Framework
 {
     /// <summary>
@@ -5,6 +7,8 @@ namespace BraraTia.SoundMaker.Framework
     /// </summary>
     public abstract class ApplicationBase
     {
+        private int commandKeyProcessDisabledCount;
+
         /// <summary>
         /// Initializes the application and makes it the running one.
         /// </summary>
@@ -22,5 +26,33 @@ namespace BraraTia.SoundMaker.Framework
 
         /// <summary>Gets the application configuration.</summary>
         public AppConfiguration AppConfiguration { get; protected set; }
+
+        /// <summary>Gets the service that shows the user interface.</summary>
+        public UIServiceBase UIService { get; protected set; }
+
+        /// <summary>Gets whether shortcut keys run commands.</summary>
+        public bool IsCommandKeyProcessEnabled
+        {
+            get { return this.commandKeyProcessDisabledCount == 0; }
+        }
+
+        /// <summary>
+        /// Lets shortcut keys run commands again, once each disabling is undone.
+        /// </summary>
+        public void EnableCommandKeyProcess()
+        {
+            if (this.commandKeyProcessDisabledCount > 0)
+            {
+                this.commandKeyProcessDisabledCount--;
+            }
+        }
+
+        /// <summary>
+        /// Stops shortcut keys from running commands, as while a modal task runs.
+        /// </summary>
+        public void DisableCommandKeyProcess()
+        {
+            this.commandKeyProcessDisabledCount++;
+        }
     }
 }

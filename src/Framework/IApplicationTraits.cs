@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Reflection;
 
 namespace BraraTia.SoundMaker.Framework
@@ -7,7 +8,16 @@ namespace BraraTia.SoundMaker.Framework
     /// </summary>
     public interface IApplicationTraits
     {
+        /// <summary>Gets the product's name.</summary>
+        string ProductName { get; }
+
+        /// <summary>Gets the product's version.</summary>
+        string ProductVersion { get; }
+
         /// <summary>Gets the application's assembly.</summary>
         Assembly ApplicationAssembly { get; }
+
+        /// <summary>Gets the application's icon.</summary>
+        Icon ApplicationIcon { get; }
     }
 }

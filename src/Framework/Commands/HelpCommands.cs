@@ -8,6 +8,12 @@ namespace BraraTia.SoundMaker.Framework.Commands
     /// </summary>
     public static class HelpCommands
     {
+        /// <summary>ShowHelp.</summary>
+        public static readonly Command ShowHelp = new Command("Help.ShowHelp", "ShowHelp")
+        {
+            Text = MessageResource.Command_Help_ShowHelp_Text,
+        };
+
         /// <summary>ShowViewerHelp.</summary>
         public static readonly Command ShowViewerHelp = new Command("Help.ShowViewerHelp", "ShowViewerHelp")
         {

@@ -16,6 +16,12 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("Command_Edit_Delete_Text"); }
         }
 
+        /// <summary>The text "Show help".</summary>
+        public static string Command_Help_ShowHelp_Text
+        {
+            get { return Manager.GetString("Command_Help_ShowHelp_Text"); }
+        }
+
         /// <summary>The text "Show viewer help".</summary>
         public static string Command_Help_ShowViewerHelp_Text
         {

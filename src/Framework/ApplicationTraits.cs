@@ -1,0 +1,23 @@
+using System.Drawing;
+using System.Reflection;
+
+namespace BraraTia.SoundMaker.Framework
+{
+    /// <summary>
+    /// What an application is made of, set piece by piece.
+    /// </summary>
+    public class ApplicationTraits : IApplicationTraits
+    {
+        /// <summary>Gets or sets the product's name.</summary>
+        public string ProductName { get; set; }
+
+        /// <summary>Gets or sets the product's version.</summary>
+        public string ProductVersion { get; set; }
+
+        /// <summary>Gets or sets the application's assembly.</summary>
+        public Assembly ApplicationAssembly { get; set; }
+
+        /// <summary>Gets or sets the application's icon.</summary>
+        public Icon ApplicationIcon { get; set; }
+    }
+}

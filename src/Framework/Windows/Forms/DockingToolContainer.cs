@@ -1,0 +1,36 @@
+using System.Windows.Forms;
+using BraraTia.SoundFoundation.Windows.Forms;
+
+namespace BraraTia.SoundMaker.Framework.Windows.Forms
+{
+    /// <summary>
+    /// A place of the main window where tool pages are docked, each on a tab.
+    /// </summary>
+    public class DockingToolContainer : NTabControl
+    {
+        /// <summary>
+        /// Puts a tool page on a tab of its own, taking it from where it was.
+        /// </summary>
+        public void AddPage(DockingPage page)
+        {
+            TabPage oldTab = page.Parent as TabPage;
+            TabPage tab = new TabPage(page.Text) { Name = page.PageName };
+            page.Dock = DockStyle.Fill;
+            tab.Controls.Add(page);
+            this.TabPages.Add(tab);
+            if (oldTab != null && oldTab.Parent is TabControl)
+            {
+                ((TabControl)oldTab.Parent).TabPages.Remove(oldTab);
+                oldTab.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Whether a tool page is on one of the tabs.
+        /// </summary>
+        public bool Contains(DockingPage page)
+        {
+            return page.Parent is TabPage && page.Parent.Parent == this;
+        }
+    }
+}

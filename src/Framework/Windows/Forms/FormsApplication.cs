@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BraraTia.SoundFoundation.CommandHandlers;
+using BraraTia.SoundFoundation.Commands;
+using BraraTia.SoundFoundation.Core.Reflection;
+using BraraTia.SoundMaker.Framework.Commands;
+
+namespace BraraTia.SoundMaker.Framework.Windows.Forms
+{
+    /// <summary>
+    /// The Windows Forms application: its services, its commands and its main window.
+    /// </summary>
+    public abstract class FormsApplication : ApplicationBase, ICommandTarget
+    {
+        private readonly CommandBindingCollection commandBindings = new CommandBindingCollection();
+
+        /// <summary>
+        /// Initializes the application and makes it the running one.
+        /// </summary>
+        protected FormsApplication(IApplicationTraits traits)
+            : base(traits)
+        {
+        }
+
+        /// <summary>
+        /// Raised when the application's main window becomes active.
+        /// </summary>
+        public event EventHandler AppActivated;
+
+        /// <summary>
+        /// Raised when the application's main window stops being active.
+        /// </summary>
+        public event EventHandler AppDeactivated;
+
+        /// <summary>Gets the running application.</summary>
+        public static new FormsApplication Instance
+        {
+            get { return ApplicationBase.Instance as FormsApplication; }
+        }
+
+        /// <summary>Gets the service that shows the user interface.</summary>
+        public new FormsUIService UIService
+        {
+            get { return base.UIService as FormsUIService; }
+        }
+
+        /// <summary>Gets the commands and their shortcut keys.</summary>
+        public CommandService CommandService { get; private set; }
+
+        /// <summary>Gets the path of the help file.</summary>
+        public string HelpFilePath { get; protected set; }
+
+        /// <summary>Gets the commands the application adds to the framework's.</summary>
+        protected virtual IEnumerable<Command> ExtendedCommands
+        {
+            get { return Enumerable.Empty<Command>(); }
+        }
+
+        /// <summary>Gets the folder the converted binaries are installed into.</summary>
+        protected virtual string InstallBinaryFilesDirectoryPath
+        {
+            get { return string.Empty; }
+        }
+
+        /// <summary>
+        /// Handles a command line run; returns true when the arguments asked for one, so that no
+        /// window opens. This application offers no command line work.
+        /// </summary>
+        public static bool ExecuteCommandLine(string appName, string[] args)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Sets up the commands and the user interface, then runs the application until its main
+        /// window closes.
+        /// </summary>
+        public void Run(string[] args)
+        {
+            this.CommandService = new CommandService(FrameworkCommands.Concat(this.ExtendedCommands));
+            this.InitializeCommandBindings();
+            base.UIService = (UIServiceBase)this.CreateService(typeof(UIServiceBase));
+            this.UIService.Initialize();
+            this.UIService.MainWindow.Activated += delegate { this.OnAppActivated(EventArgs.Empty); };
+            this.UIService.MainWindow.Deactivate += delegate { this.OnAppDeactivated(EventArgs.Empty); };
+            this.UIService.MainWindow.FormClosing += delegate(object sender, FormClosingEventArgs e)
+            {
+                e.Cancel = e.Cancel || !this.ExitApplication();
+            };
+            this.RunApplication(args);
+        }
+
+        /// <summary>
+        /// Returns the state of a command for its target.
+        /// </summary>
+        public CommandStatus QueryCommandStatus(Command command)
+        {
+            ICommandTarget target = this.FindCommandTarget(command);
+            return target == null ? CommandStatus.NotSupported : target.QueryStatus(command);
+        }
+
+        /// <summary>
+        /// Runs a command on its target if it is enabled; returns whether it ran.
+        /// </summary>
+        public bool ExecuteCommand(Command command)
+        {
+            return this.ExecuteCommandInternal(command);
+        }
+
+        ICommandTarget ICommandTarget.FindTarget(Command command)
+        {
+            return this.commandBindings.Contains(GetCommandID(command)) ? this : null;
+        }
+
+        CommandStatus ICommandTarget.QueryStatus(Command command)
+        {
+            string id = GetCommandID(command);
+            return this.commandBindings.Contains(id) ? this.commandBindings[id].QueryStatus(command) : CommandStatus.NotSupported;
+        }
+
+        bool ICommandTarget.Execute(Command command)
+        {
+            string id = GetCommandID(command);
+            return this.commandBindings.Contains(id) && this.commandBindings[id].Execute(command);
+        }
+
+        /// <summary>
+        /// Creates a service of the given type, or returns null for a type it does not know.
+        /// </summary>
+        protected virtual object CreateService(Type serviceType)
+        {
+            if (serviceType == typeof(UIServiceBase))
+            {
+                return new FormsUIService();
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Binds the application's own commands.
+        /// </summary>
+        protected virtual void InitializeCommandBindings()
+        {
+        }
+
+        /// <summary>
+        /// Binds a command on the application, through <see cref="CreateCommandBinding"/>.
+        /// </summary>
+        protected void BindCommand(Command command)
+        {
+            CommandBinding binding = this.CreateCommandBinding(command);
+            if (binding != null)
+            {
+                this.commandBindings.Add(binding);
+            }
+        }
+
+        /// <summary>
+        /// Creates the binding of a command on the application, or returns null.
+        /// </summary>
+        protected virtual CommandBinding CreateCommandBinding(Command command)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Runs a command on its target if it is enabled; returns whether it ran.
+        /// </summary>
+        protected virtual bool ExecuteCommandInternal(Command command)
+        {
+            ICommandTarget target = this.FindCommandTarget(command);
+            if (target == null || !target.QueryStatus(command).IsEnabled())
+            {
+                return false;
+            }
+            return target.Execute(command);
+        }
+
+        /// <summary>
+        /// Runs the message loop on the main window, then closes the splash window.
+        /// </summary>
+        protected virtual void RunApplication(string[] args)
+        {
+            this.UIService.MainWindow.Shown += delegate { SplashWindow.CloseWindow(); };
+            System.Windows.Forms.Application.Run(this.UIService.MainWindow);
+        }
+
+        /// <summary>
+        /// Ends the application as its main window closes; returns false to keep it open.
+        /// </summary>
+        protected virtual bool ExitApplication()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Raises <see cref="AppActivated"/>.
+        /// </summary>
+        protected virtual void OnAppActivated(EventArgs e)
+        {
+            if (this.AppActivated != null)
+            {
+                this.AppActivated(this, e);
+            }
+        }
+
+        /// <summary>
+        /// Raises <see cref="AppDeactivated"/>.
+        /// </summary>
+        protected virtual void OnAppDeactivated(EventArgs e)
+        {
+            if (this.AppDeactivated != null)
+            {
+                this.AppDeactivated(this, e);
+            }
+        }
+
+        private static IEnumerable<Command> FrameworkCommands
+        {
+            get
+            {
+                return new[]
+                {
+                    typeof(EditCommands), typeof(PreviewCommands), typeof(ProjectCommands),
+                    typeof(ToolCommands), typeof(ViewCommands), typeof(HelpCommands),
+                }.SelectMany(type => ObjectFinder.FindStaticValues<Command>(type, BindingFlags.GetField));
+            }
+        }
+
+        private static string GetCommandID(Command command)
+        {
+            return CommandUri.Parse(command.ID).CommandID;
+        }
+
+        private ICommandTarget FindCommandTarget(Command command)
+        {
+            ICommandTarget target = null;
+            if (this.UIService != null && this.UIService.MainWindow != null)
+            {
+                target = ((ICommandTarget)this.UIService.MainWindow).FindTarget(command);
+            }
+            return target ?? ((ICommandTarget)this).FindTarget(command);
+        }
+    }
+}

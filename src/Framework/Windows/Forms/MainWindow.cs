@@ -1,0 +1,502 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using BraraTia.SoundFoundation.CommandHandlers;
+using BraraTia.SoundFoundation.Commands;
+using BraraTia.SoundFoundation.Windows.CommandBars;
+using BraraTia.SoundMaker.Framework.Commands;
+using BraraTia.SoundMaker.Framework.Windows.Forms.CommandHandlers;
+
+namespace BraraTia.SoundMaker.Framework.Windows.Forms
+{
+    /// <summary>
+    /// The main window: the menus and tool strips made from the commands, the document area and
+    /// the tool pages in their docking containers.
+    /// </summary>
+    public class MainWindow : Form, ICommandTarget
+    {
+        private static readonly string[] MenuCategories = { "File", "Edit", "View", "Project", "Preview", "Tool", "Help" };
+
+        private readonly ToolStripContainer toolStripContainer = new ToolStripContainer();
+        private readonly StatusStrip statusStrip = new StatusStrip();
+        private readonly ToolStripStatusLabel statusLabel = new ToolStripStatusLabel();
+        private readonly CommandBindingCollection commandBindings = new CommandBindingCollection();
+        private readonly Dictionary<string, DockingPage> toolPages = new Dictionary<string, DockingPage>();
+        private readonly Dictionary<string, DockingToolContainer> dockingToolContainers = new Dictionary<string, DockingToolContainer>();
+        private DockingPage activeToolPage;
+
+        #region Tool strip items
+
+        /// <summary>The standard strip's button of Preview.RunSoundPlayer.</summary>
+        protected ToolStripItem standardToolItem_RunSoundPlayer;
+
+        /// <summary>The standard strip's button of Preview.RunPCSoundPlayer.</summary>
+        protected ToolStripItem standardToolItem_RunPCSoundPlayer;
+
+        /// <summary>The standard strip's button of Preview.ConnectToViewer.</summary>
+        protected ToolStripItem standardToolItem_ConnectToViewer;
+
+        /// <summary>The standard strip's button of Preview.DisconnectFromViewer.</summary>
+        protected ToolStripItem standardToolItem_DisconnectFromViewer;
+
+        /// <summary>The standard strip's button of Preview.ConnectToPCViewer.</summary>
+        protected ToolStripItem standardToolItem_ConnectToPCViewer;
+
+        /// <summary>The standard strip's button of Preview.DisconnectFromPCViewer.</summary>
+        protected ToolStripItem standardToolItem_DisconnectFromPCViewer;
+
+        #endregion
+
+        /// <summary>
+        /// Creates the window with its tool strips, document area and docking containers.
+        /// </summary>
+        public MainWindow()
+        {
+            this.Application = FormsApplication.Instance;
+            this.KeyPreview = true;
+            this.Size = new System.Drawing.Size(1024, 768);
+            if (this.Application != null && this.Application.Traits != null)
+            {
+                this.Text = this.Application.Traits.ProductName;
+                this.Icon = this.Application.Traits.ApplicationIcon;
+            }
+
+            SplitContainer outer = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Vertical, SplitterDistance = 700 };
+            SplitContainer inner = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 420 };
+            this.DocumentArea = inner.Panel1;
+            this.AddDockingToolContainer("MainWindowBottom", inner.Panel2);
+            this.AddDockingToolContainer("MainWindowRight", outer.Panel2);
+            outer.Panel1.Controls.Add(inner);
+            this.toolStripContainer.Dock = DockStyle.Fill;
+            this.toolStripContainer.ContentPanel.Controls.Add(outer);
+
+            Command[] commands = this.Commands.ToArray();
+            this.StandardTool = CreateToolStrip("StandardTool", commands.Where(c => c.ID.StartsWith("Preview.") || c.ID.StartsWith("Project.")));
+            this.ToolWindowTool = CreateToolStrip("ToolWindowTool", commands.Where(c => c.ID.StartsWith("View.")));
+            this.OtherTool = CreateToolStrip("OtherTool", commands.Where(c => c.ID.StartsWith("Tool.") || c.ID.StartsWith("Help.")));
+            this.standardToolItem_RunSoundPlayer = this.FindStandardToolItem("Preview.RunSoundPlayer");
+            this.standardToolItem_RunPCSoundPlayer = this.FindStandardToolItem("Preview.RunPCSoundPlayer");
+            this.standardToolItem_ConnectToViewer = this.FindStandardToolItem("Preview.ConnectToViewer");
+            this.standardToolItem_DisconnectFromViewer = this.FindStandardToolItem("Preview.DisconnectFromViewer");
+            this.standardToolItem_ConnectToPCViewer = this.FindStandardToolItem("Preview.ConnectToPCViewer");
+            this.standardToolItem_DisconnectFromPCViewer = this.FindStandardToolItem("Preview.DisconnectFromPCViewer");
+            this.TopToolStripPanel.Join(this.OtherTool);
+            this.TopToolStripPanel.Join(this.ToolWindowTool);
+            this.TopToolStripPanel.Join(this.StandardTool);
+
+            CommandBar commandBar = new CommandBar();
+            foreach (string category in MenuCategories)
+            {
+                CommandBarPopupItem popup = new CommandBarPopupItem(category + "@PopupItem", category);
+                foreach (Command command in commands.Where(c => c.ID.StartsWith(category + ".")))
+                {
+                    CommandBarMenuItem item = new CommandBarMenuItem(command);
+                    item.MenuItem.Click += delegate { ExecuteCommand(command); };
+                    popup.Add(item);
+                }
+                if (popup.Items.Any())
+                {
+                    popup.MenuItem.DropDownOpening += delegate { this.UpdateMenuItems(popup); };
+                    commandBar.Add(popup);
+                }
+            }
+            this.MainMenuAdapter = new MainMenuAdapter(commandBar);
+            this.MainMenuStrip = this.MainMenuAdapter.MenuStrip;
+
+            this.statusStrip.Items.Add(this.statusLabel);
+            this.Controls.Add(this.toolStripContainer);
+            this.Controls.Add(this.MainMenuStrip);
+            this.Controls.Add(this.statusStrip);
+        }
+
+        /// <summary>
+        /// Raised when the open project is read again from its files.
+        /// </summary>
+        public event EventHandler ProjectReloaded;
+
+        /// <summary>Gets the application.</summary>
+        public FormsApplication Application { get; private set; }
+
+        /// <summary>Gets the tool pages by name.</summary>
+        public IDictionary<string, DockingPage> ToolPages
+        {
+            get { return this.toolPages; }
+        }
+
+        /// <summary>Gets the docking containers by name: "MainWindowBottom" and "MainWindowRight".</summary>
+        public IDictionary<string, DockingToolContainer> DockingToolContainers
+        {
+            get { return this.dockingToolContainers; }
+        }
+
+        /// <summary>Gets the menu bar, or null before it is made.</summary>
+        public MainMenuAdapter MainMenuAdapter { get; private set; }
+
+        /// <summary>Gets the tool page that holds the focus, or null.</summary>
+        public DockingPage ActiveToolPage
+        {
+            get { return this.activeToolPage; }
+        }
+
+        /// <summary>Gets the strip of the run, connect and preview commands.</summary>
+        protected ToolStrip StandardTool { get; private set; }
+
+        /// <summary>Gets the strip of the commands that show tool pages.</summary>
+        protected ToolStrip ToolWindowTool { get; private set; }
+
+        /// <summary>Gets the strip of the tool and help commands.</summary>
+        protected ToolStrip OtherTool { get; private set; }
+
+        /// <summary>Gets the tool strip panel at the top.</summary>
+        protected ToolStripPanel TopToolStripPanel
+        {
+            get { return this.toolStripContainer.TopToolStripPanel; }
+        }
+
+        /// <summary>Gets the tool strip panel at the left.</summary>
+        protected ToolStripPanel LeftToolStripPanel
+        {
+            get { return this.toolStripContainer.LeftToolStripPanel; }
+        }
+
+        /// <summary>Gets the tool strip panel at the bottom.</summary>
+        protected ToolStripPanel BottomToolStripPanel
+        {
+            get { return this.toolStripContainer.BottomToolStripPanel; }
+        }
+
+        /// <summary>Gets the tool strip panel at the right.</summary>
+        protected ToolStripPanel RightToolStripPanel
+        {
+            get { return this.toolStripContainer.RightToolStripPanel; }
+        }
+
+        /// <summary>Gets the area that shows the documents.</summary>
+        protected Control DocumentArea { get; private set; }
+
+        private IEnumerable<Command> Commands
+        {
+            get
+            {
+                if (this.Application == null || this.Application.CommandService == null)
+                {
+                    return Enumerable.Empty<Command>();
+                }
+                return this.Application.CommandService.Commands;
+            }
+        }
+
+        /// <summary>
+        /// Updates the menus and tool strips from the state of the commands.
+        /// </summary>
+        public void BuildCommandUI()
+        {
+            if (this.Application == null)
+            {
+                return;
+            }
+            foreach (ToolStrip toolStrip in new[] { this.StandardTool, this.ToolWindowTool, this.OtherTool })
+            {
+                foreach (ToolStripItem item in toolStrip.Items)
+                {
+                    Command command = item.Tag as Command;
+                    if (command != null)
+                    {
+                        CommandStatus status = this.Application.QueryCommandStatus(command);
+                        item.Enabled = status.IsEnabled();
+                        item.Visible = status.IsVisible();
+                    }
+                }
+            }
+            if (this.MainMenuAdapter != null)
+            {
+                foreach (CommandBarPopupItem popup in this.MainMenuAdapter.CommandBar.Popups)
+                {
+                    this.UpdateMenuItems(popup);
+                }
+            }
+            this.UpdateConnectToolBar();
+            this.UpdateConnectMenuTexts();
+        }
+
+        /// <summary>
+        /// Shows a tool page, selects its tab and gives it the focus.
+        /// </summary>
+        public void ActivateToolPage(DockingPage page)
+        {
+            TabPage tabPage = page.Parent as TabPage;
+            if (tabPage != null && tabPage.Parent is TabControl)
+            {
+                ((TabControl)tabPage.Parent).SelectedTab = tabPage;
+            }
+            page.Visible = true;
+            page.Focus();
+        }
+
+        /// <summary>
+        /// Shows a text in the status bar.
+        /// </summary>
+        public void UpdateStatusText(string text)
+        {
+            this.statusLabel.Text = text;
+        }
+
+        ICommandTarget ICommandTarget.FindTarget(Command command)
+        {
+            ICommandTarget pageTarget = this.activeToolPage as ICommandTarget;
+            ICommandTarget target = pageTarget == null ? null : pageTarget.FindTarget(command);
+            if (target != null)
+            {
+                return target;
+            }
+            return this.commandBindings.Contains(command.ID) ? this : null;
+        }
+
+        CommandStatus ICommandTarget.QueryStatus(Command command)
+        {
+            return this.commandBindings.Contains(command.ID)
+                ? this.commandBindings[command.ID].QueryStatus(command)
+                : CommandStatus.NotSupported;
+        }
+
+        bool ICommandTarget.Execute(Command command)
+        {
+            return this.commandBindings.Contains(command.ID) && this.commandBindings[command.ID].Execute(command);
+        }
+
+        /// <summary>
+        /// Binds the commands, makes the tool pages and puts them and the tool strips in place.
+        /// Called once the window is the UI service's main window.
+        /// </summary>
+        internal void Initialize()
+        {
+            this.InitializeCommandBindings(this.commandBindings);
+            this.InitializeToolPages();
+            this.ValidateToolPageBindings();
+            List<ToolStrip> toolStrips = new List<ToolStrip>();
+            this.QueryToolStrips(toolStrips);
+            foreach (ToolStrip toolStrip in toolStrips.Where(t => t.Parent == null))
+            {
+                this.TopToolStripPanel.Join(toolStrip);
+            }
+            this.BuildCommandUI();
+        }
+
+        /// <summary>
+        /// Binds the commands the window handles.
+        /// </summary>
+        protected virtual void InitializeCommandBindings(CommandBindingCollection commandBindings)
+        {
+            commandBindings.Add(new CommandBinding(this, HelpCommands.ShowHelp.ID,
+                command => CommandStatus.Enabled,
+                command => new ShowHelpHandler(HelpCommands.ShowHelp.ID, this.Application.HelpFilePath).Execute(command)));
+        }
+
+        /// <summary>
+        /// Adds the tool strips of the window to the list.
+        /// </summary>
+        protected virtual void QueryToolStrips(IList<ToolStrip> result)
+        {
+            result.Add(this.StandardTool);
+            result.Add(this.ToolWindowTool);
+            result.Add(this.OtherTool);
+        }
+
+        /// <summary>
+        /// Makes the tool pages; a derived window adds its own.
+        /// </summary>
+        protected virtual void InitializeToolPages()
+        {
+        }
+
+        /// <summary>
+        /// Puts the tool pages in their docking containers.
+        /// </summary>
+        protected virtual void ValidateToolPageBindings()
+        {
+        }
+
+        /// <summary>
+        /// Adds a tool page, at first in the right container.
+        /// </summary>
+        protected void AddToolPage(DockingPage page)
+        {
+            this.toolPages[page.PageName] = page;
+            page.Enter += delegate { this.SetActiveToolPage(page); };
+            page.Leave += delegate
+            {
+                if (this.activeToolPage == page)
+                {
+                    this.SetActiveToolPage(null);
+                }
+            };
+            this.dockingToolContainers["MainWindowRight"].AddPage(page);
+        }
+
+        /// <summary>
+        /// Moves a tool page into the given container, unless it is there.
+        /// </summary>
+        protected void ValidateToolPageBinding(DockingPage page, DockingToolContainer container)
+        {
+            if (!container.Contains(page))
+            {
+                container.AddPage(page);
+            }
+        }
+
+        /// <summary>
+        /// Makes the connect strip follow the state of the commands.
+        /// </summary>
+        protected virtual void UpdateConnectToolBar()
+        {
+        }
+
+        /// <summary>
+        /// Makes the connect menu texts follow the connect target.
+        /// </summary>
+        protected virtual void UpdateConnectMenuTexts()
+        {
+        }
+
+        /// <summary>
+        /// Ends the connection to the sound player as the window closes.
+        /// </summary>
+        protected virtual void Disconnect()
+        {
+        }
+
+        /// <summary>
+        /// Raises <see cref="ProjectReloaded"/>.
+        /// </summary>
+        protected virtual void OnProjectReloaded(EventArgs e)
+        {
+            if (this.ProjectReloaded != null)
+            {
+                this.ProjectReloaded(this, e);
+            }
+        }
+
+        /// <inheritdoc/>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (this.Application != null && this.Application.CommandService != null && this.Application.IsCommandKeyProcessEnabled)
+            {
+                Command command = this.Application.CommandService.KeyBindings.Find(KeyStroke.NullKeyStroke, keyData.ToKeyStroke());
+                if (command != null && this.Application.QueryCommandStatus(command).IsEnabled())
+                {
+                    this.Application.ExecuteCommand(command);
+                    return true;
+                }
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        /// <inheritdoc/>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            IKeyPreviewReceiver receiver = this.activeToolPage as IKeyPreviewReceiver;
+            if (receiver != null)
+            {
+                receiver.KeyDown(e);
+            }
+            base.OnKeyDown(e);
+        }
+
+        /// <inheritdoc/>
+        protected override void OnKeyUp(KeyEventArgs e)
+        {
+            IKeyPreviewReceiver receiver = this.activeToolPage as IKeyPreviewReceiver;
+            if (receiver != null)
+            {
+                receiver.KeyUp(e);
+            }
+            base.OnKeyUp(e);
+        }
+
+        /// <inheritdoc/>
+        protected override void OnActivated(EventArgs e)
+        {
+            base.OnActivated(e);
+            this.SetActiveToolPage(this.activeToolPage);
+        }
+
+        /// <inheritdoc/>
+        protected override void OnDeactivate(EventArgs e)
+        {
+            base.OnDeactivate(e);
+            this.SetActiveToolPage(this.activeToolPage);
+        }
+
+        /// <inheritdoc/>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            this.Disconnect();
+            base.OnFormClosed(e);
+        }
+
+        private static bool ExecuteCommand(Command command)
+        {
+            return FormsApplication.Instance.ExecuteCommand(command);
+        }
+
+        private ToolStrip CreateToolStrip(string name, IEnumerable<Command> commands)
+        {
+            ToolStrip toolStrip = new ToolStrip { Name = name };
+            foreach (Command command in commands)
+            {
+                ToolStripButton button = new ToolStripButton(command.Text, command.Image)
+                {
+                    Name = command.ID,
+                    Tag = command,
+                    ToolTipText = command.ToolTipText ?? command.Text,
+                    DisplayStyle = command.Image == null ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image,
+                };
+                button.Click += delegate { ExecuteCommand(command); };
+                toolStrip.Items.Add(button);
+            }
+            return toolStrip;
+        }
+
+        private ToolStripItem FindStandardToolItem(string commandId)
+        {
+            ToolStripItem item = this.StandardTool.Items[commandId];
+            if (item == null)
+            {
+                item = new ToolStripButton(commandId) { Name = commandId, Visible = false };
+                this.StandardTool.Items.Add(item);
+            }
+            return item;
+        }
+
+        private void AddDockingToolContainer(string name, Control parent)
+        {
+            DockingToolContainer container = new DockingToolContainer { Name = name, Dock = DockStyle.Fill };
+            parent.Controls.Add(container);
+            this.dockingToolContainers[name] = container;
+        }
+
+        private void UpdateMenuItems(CommandBarPopupItem popup)
+        {
+            foreach (CommandBarMenuItem item in popup.Items.OfType<CommandBarMenuItem>())
+            {
+                CommandStatus status = this.Application.QueryCommandStatus(item.Command);
+                item.MenuItem.Enabled = status.IsEnabled();
+                item.MenuItem.Visible = status.IsVisible();
+            }
+        }
+
+        private void SetActiveToolPage(DockingPage page)
+        {
+            if (this.activeToolPage != null && this.activeToolPage != page)
+            {
+                this.activeToolPage.SetActive(false, false);
+            }
+            this.activeToolPage = page;
+            if (page != null)
+            {
+                page.SetActive(true, Form.ActiveForm == this);
+            }
+        }
+    }
+}
