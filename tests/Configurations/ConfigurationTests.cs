@@ -156,7 +156,7 @@ namespace BraraTia.SoundMaker.Tests.Configurations
         private class TestApplication : ApplicationBase
         {
             private TestApplication()
-                : base(new TestTraits())
+                : base(new ApplicationTraits { ApplicationAssembly = typeof(AppConfigurationCafe).Assembly })
             {
             }
 
@@ -166,14 +166,6 @@ namespace BraraTia.SoundMaker.Tests.Configurations
                 AppConfigurationCafe configuration = new AppConfigurationCafe();
                 application.AppConfiguration = configuration;
                 return configuration;
-            }
-        }
-
-        private class TestTraits : IApplicationTraits
-        {
-            public Assembly ApplicationAssembly
-            {
-                get { return typeof(AppConfigurationCafe).Assembly; }
             }
         }
     }
