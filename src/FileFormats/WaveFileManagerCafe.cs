@@ -302,11 +302,10 @@ namespace BraraTia.SoundMaker.FileFormats
             /// チャンネルのPCMデータのアドレスを取得します。
             /// <param name="channel">チャンネルの位置</param>
             /// </summary>
-            public int GetWaveDataAddr( int channel )
+            public IntPtr GetWaveDataAddr( int channel )
             {
-                // Throws if the data was invalidated or freed; the address is truncated to 32
-                // bits.
-                return waveDataPtrArray[ channel ].AddrOfPinnedObject().ToInt32();
+                // Throws if the data was invalidated or freed.
+                return waveDataPtrArray[ channel ].AddrOfPinnedObject();
             }
 
             /// <summary>
