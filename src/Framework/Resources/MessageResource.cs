@@ -178,6 +178,12 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("Message_FailedToPlaySound"); }
         }
 
+        /// <summary>The text "The path holds a character that a path may not hold."</summary>
+        public static string Message_InvalidFilePath
+        {
+            get { return Manager.GetString("Message_InvalidFilePath"); }
+        }
+
         /// <summary>The text "Sending the sound archive...".</summary>
         public static string Message_SendingSoundArchive
         {
