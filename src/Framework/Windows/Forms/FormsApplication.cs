@@ -16,13 +16,24 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
     public abstract class FormsApplication : ApplicationBase, ICommandTarget
     {
         private readonly CommandBindingCollection commandBindings = new CommandBindingCollection();
+        private readonly PresetListColumnsConfiguration presetListColumnsConfiguration;
+        private readonly BookmarkConfiguration bookmarkConfiguration;
 
         /// <summary>
-        /// Initializes the application and makes it the running one.
+        /// Initializes the application, makes it the running one and loads its configurations,
+        /// each made by its Create method; a missing file gives the defaults.
         /// </summary>
         protected FormsApplication(IApplicationTraits traits)
             : base(traits)
         {
+            this.AppConfiguration = this.CreateAppConfiguration();
+            this.AppConfiguration.Load();
+            this.ProjectConfiguration = this.CreateProjectConfiguration();
+            this.ProjectConfiguration.LoadDefaults();
+            this.presetListColumnsConfiguration = this.CreatePresetListColumnsConfiguration();
+            this.presetListColumnsConfiguration.Load();
+            this.bookmarkConfiguration = this.CreateBookmarkConfiguration();
+            this.bookmarkConfiguration.Load();
         }
 
         /// <summary>
@@ -46,6 +57,9 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         {
             get { return base.UIService as FormsUIService; }
         }
+
+        /// <summary>Gets the configuration of the open project, or its defaults.</summary>
+        public SoundProjectConfiguration ProjectConfiguration { get; private set; }
 
         /// <summary>Gets the commands and their shortcut keys.</summary>
         public CommandService CommandService { get; private set; }
@@ -128,6 +142,26 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
+        /// Creates the application configuration.
+        /// </summary>
+        protected abstract AppConfiguration CreateAppConfiguration();
+
+        /// <summary>
+        /// Creates the project configuration.
+        /// </summary>
+        protected abstract SoundProjectConfiguration CreateProjectConfiguration();
+
+        /// <summary>
+        /// Creates the configuration of the list column presets.
+        /// </summary>
+        protected abstract PresetListColumnsConfiguration CreatePresetListColumnsConfiguration();
+
+        /// <summary>
+        /// Creates the configuration of the bookmarks.
+        /// </summary>
+        protected abstract BookmarkConfiguration CreateBookmarkConfiguration();
+
+        /// <summary>
         /// Creates a service of the given type, or returns null for a type it does not know.
         /// </summary>
         protected virtual object CreateService(Type serviceType)
@@ -189,10 +223,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
-        /// Ends the application as its main window closes; returns false to keep it open.
+        /// Ends the application as its main window closes, saving the application's
+        /// configurations; returns false to keep it open.
         /// </summary>
         protected virtual bool ExitApplication()
         {
+            this.AppConfiguration.Save();
+            this.presetListColumnsConfiguration.Save();
+            this.bookmarkConfiguration.Save();
             return true;
         }
 
