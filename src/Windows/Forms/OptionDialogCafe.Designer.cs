@@ -290,6 +290,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources( this.soundPlayerDvdRootReferButton, "soundPlayerDvdRootReferButton" );
             this.soundPlayerDvdRootReferButton.Name = "soundPlayerDvdRootReferButton";
             this.soundPlayerDvdRootReferButton.UseVisualStyleBackColor = true;
+            this.soundPlayerDvdRootReferButton.Click += new System.EventHandler( this.OnSoundPlayerDvdRootReferClicked );
             // 
             // soundPlayerDvdRootTextBox
             // 
