@@ -1,0 +1,9 @@
+namespace BraraTia.SoundFoundation.Projects
+{
+    /// <summary>
+    /// A set of wave sounds.
+    /// </summary>
+    public class WaveSoundSet : Component
+    {
+    }
+}
