@@ -1,0 +1,89 @@
+using System;
+using BraraTia.SoundMaker.Framework.Preview.Communications;
+using BraraTia.SoundMaker.Framework.Preview.Communications.Tool;
+using MELRATRO.ProtocolSound;
+
+namespace BraraTia.SoundMaker.Preview.MCS
+{
+    /// <summary>
+    /// The preview's link to the sound player: connects through the MCSManager, which it creates
+    /// together with the viewer connection, passes on the connection events and sends the packets.
+    /// </summary>
+    public class MCSSound : CommSound
+    {
+        private readonly MCSManager _manager;
+
+        /// <summary>Creates the link; the first one also creates the connection manager.</summary>
+        public MCSSound()
+        {
+            _manager = CommManager.Instance as MCSManager;
+            if (_manager == null)
+            {
+                _manager = new MCSManager(new global::BraraTia.Cafe.Preview.MCS.Viewer.MCSViewerConnection());
+                CommManager.Instance = _manager;
+            }
+
+            _manager.ViewerConnectionChanged += (sender, e) => ViewerConnectionChanged?.Invoke(this, e);
+            _manager.SndEditConnectionChanged += (sender, e) => SndEditConnectionChanged?.Invoke(this, e);
+        }
+
+        /// <summary>The link in use (CommSound.Instance).</summary>
+        public static new MCSSound Instance
+        {
+            get { return CommSound.Instance as MCSSound; }
+        }
+
+        /// <summary>Raised when the sound player connection changes state.</summary>
+        public event EventHandler<ConnectionChangedEventArgs> ViewerConnectionChanged;
+
+        /// <summary>Raised when the realtime-edit connection changes state.</summary>
+        public event EventHandler<ConnectionChangedEventArgs> SndEditConnectionChanged;
+
+        /// <summary>Raised when a sound archive is sent to the player.</summary>
+        public event EventHandler SoundArchiveSending;
+
+        public bool IsConnected
+        {
+            get { return _manager.GetState() == ConnectionState.Connected; }
+        }
+
+        public bool IsConnecting
+        {
+            get { return _manager.GetState() == ConnectionState.Connecting; }
+        }
+
+        public bool IsConnectedSre
+        {
+            get { return _manager.GetSndEditState() == ConnectionState.Connected; }
+        }
+
+        public bool IsConnectingSre
+        {
+            get { return _manager.GetSndEditState() == ConnectionState.Connecting; }
+        }
+
+        /// <summary>Starts connecting to the current target; the outcome comes with the events.</summary>
+        public bool Connect()
+        {
+            return _manager.Connect();
+        }
+
+        public void Disconnect()
+        {
+            _manager.Disconnect();
+        }
+
+        /// <summary>Sends the output modes of the main output and of the DRC.</summary>
+        public void SetOutputMode(OutputMode main, OutputMode drc)
+        {
+            Tool.Sound.SetOutputModePacket.Send((ToolSoundOutputMode)main, (ToolSoundOutputMode)drc);
+        }
+
+        /// <summary>Asks the player to load the archive at the path relative to its content root.</summary>
+        public void TransferSoundArchive(string relativePath)
+        {
+            Tool.Sound.LoadSoundArchivePacket.Send(relativePath);
+            SoundArchiveSending?.Invoke(this, EventArgs.Empty);
+        }
+    }
+}
