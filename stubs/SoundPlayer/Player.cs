@@ -29,7 +29,7 @@ namespace SoundPlayerStandIn
         public byte[] Effects, PlayerParameters;
         public string ArchivePath;
         public readonly Dictionary<uint, string> Labels = new Dictionary<uint, string>();
-        public readonly Dictionary<uint, byte[]> Variables = new Dictionary<uint, byte[]>();
+        public readonly Dictionary<string, byte[]> Variables = new Dictionary<string, byte[]>();
 
         public static void Main(string[] args)
         {
@@ -144,10 +144,19 @@ namespace SoundPlayerStandIn
                     EffectDeviceType = UInt(body, 0);
                     Effects = body.Skip(4).ToArray();
                     break;
-                case 0x0350: // sequence variables: item container, then containers keyed by their first word
+                case 0x0350: // sequence variables: item container, then sets of an 8-byte ID and 16-bit
+                             // values; 0x8000 leaves a value unchanged
                     foreach (byte[] item in Items(body))
                     {
-                        Variables[UInt(item, 0)] = item;
+                        byte[] kept = Kept(item);
+                        for (int i = 8; i + 1 < item.Length; i += 2)
+                        {
+                            if (BitConverter.ToUInt16(Ordered(item.Skip(i).Take(2).ToArray()), 0) != 0x8000)
+                            {
+                                kept[i] = item[i];
+                                kept[i + 1] = item[i + 1];
+                            }
+                        }
                     }
                     break;
                 case 0x0351: // variables request: answered with the kept values of each container asked for
@@ -167,10 +176,22 @@ namespace SoundPlayerStandIn
             }
             else if (type == 0x0351)
             {
-                List<byte[]> items = Items(body).Select(item => Variables.TryGetValue(UInt(item, 0), out byte[] kept) ? kept : item).ToList();
+                List<byte[]> items = Items(body).Select(Kept).ToList();
                 byte[] head = Int(12).Concat(Int(items.Count)).Concat(Int(items.Count > 0 ? items[0].Length : 0)).ToArray();
                 SendViewer(type, head.Concat(items.SelectMany(item => item)).ToArray());
             }
+        }
+
+        /// <summary>The kept set with the item's ID; a new one has no values (0x8000).</summary>
+        private byte[] Kept(byte[] item)
+        {
+            string id = BitConverter.ToString(item, 0, 8);
+            if (!Variables.ContainsKey(id))
+            {
+                byte[] unset = Ordered(BitConverter.GetBytes((ushort)0x8000));
+                Variables[id] = item.Take(8).Concat(Enumerable.Repeat(unset, (item.Length - 8) / 2).SelectMany(b => b)).ToArray();
+            }
+            return Variables[id];
         }
 
         private List<byte[]> Items(byte[] body)

@@ -79,6 +79,26 @@ namespace BraraTia.SoundMaker.Preview.MCS
             Tool.Sound.SetOutputModePacket.Send((ToolSoundOutputMode)main, (ToolSoundOutputMode)drc);
         }
 
+        /// <summary>Sends the selected effects of one device.</summary>
+        public void SetEffectParameters(EffectParameterCollectionCafe parameterSets, uint deviceTypeValue)
+        {
+            Tool.Sound.SetEffectParametersPacket.Send(parameterSets, deviceTypeValue);
+        }
+
+        /// <summary>Sends the checked values of a sequence variable set.</summary>
+        public void SetSeqVariables(SeqVariableContainerCafe variables)
+        {
+            SeqVariableContainerCollectionCafe variableSets = new SeqVariableContainerCollectionCafe();
+            variableSets.Add(variables);
+            Tool.Sound.SetSeqVariablesPacket.Send(variableSets);
+        }
+
+        /// <summary>Asks for the values of a set; they are read into Viewer.GetSeqVariablesPacket.Target.</summary>
+        public void GetSeqVariables(SeqVariableContainerCafe target)
+        {
+            Tool.Sound.GetSeqVariablesPacket.Send(target);
+        }
+
         /// <summary>Asks the player to load the archive at the path relative to its content root.</summary>
         public void TransferSoundArchive(string relativePath)
         {
