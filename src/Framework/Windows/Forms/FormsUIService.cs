@@ -36,6 +36,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
+        /// Creates the applier of the list column layouts to the given list headers.
+        /// </summary>
+        public virtual ListConfigurationApplier CreateListConfigurationApplier(ListHeaderAdapterDictionary headerAdapters)
+        {
+            return new ListConfigurationApplier(headerAdapters);
+        }
+
+        /// <summary>
         /// Creates the main window and lets it make its tool pages and command bindings.
         /// </summary>
         internal void Initialize()

@@ -367,6 +367,13 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
+        /// Stops every sound the items of the window play, as the window closes.
+        /// </summary>
+        protected virtual void StopAllItem()
+        {
+        }
+
+        /// <summary>
         /// Raises <see cref="ProjectReloaded"/>.
         /// </summary>
         protected virtual void OnProjectReloaded(EventArgs e)
@@ -431,6 +438,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// <inheritdoc/>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
+            this.StopAllItem();
             this.Disconnect();
             base.OnFormClosed(e);
         }
