@@ -1,3 +1,4 @@
+using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Framework.Windows;
 
 namespace BraraTia.SoundMaker.Framework
@@ -26,6 +27,9 @@ namespace BraraTia.SoundMaker.Framework
 
         /// <summary>Gets the application configuration.</summary>
         public AppConfiguration AppConfiguration { get; protected set; }
+
+        /// <summary>Gets the services of the open banks.</summary>
+        public BankServiceDictionary BankServices { get; protected set; }
 
         /// <summary>Gets the service that shows the user interface.</summary>
         public UIServiceBase UIService { get; protected set; }

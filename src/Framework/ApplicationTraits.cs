@@ -19,5 +19,11 @@ namespace BraraTia.SoundMaker.Framework
 
         /// <summary>Gets or sets the application's icon.</summary>
         public Icon ApplicationIcon { get; set; }
+
+        /// <summary>Gets or sets what the lists are made of.</summary>
+        public ListTraits ListTraits { get; set; }
+
+        /// <summary>Gets or sets what the project's components are made of.</summary>
+        public SoundComponentTraits ComponentTraits { get; set; }
     }
 }

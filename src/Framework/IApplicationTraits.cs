@@ -19,5 +19,11 @@ namespace BraraTia.SoundMaker.Framework
 
         /// <summary>Gets the application's icon.</summary>
         Icon ApplicationIcon { get; }
+
+        /// <summary>Gets what the lists are made of.</summary>
+        ListTraits ListTraits { get; }
+
+        /// <summary>Gets what the project's components are made of.</summary>
+        SoundComponentTraits ComponentTraits { get; }
     }
 }

@@ -16,6 +16,12 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("Command_Edit_Delete_Text"); }
         }
 
+        /// <summary>The text "Open project...".</summary>
+        public static string Command_File_OpenProject_Text
+        {
+            get { return Manager.GetString("Command_File_OpenProject_Text"); }
+        }
+
         /// <summary>The text "Show help".</summary>
         public static string Command_Help_ShowHelp_Text
         {

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using BraraTia.SoundFoundation.CommandHandlers;
 using BraraTia.SoundFoundation.Commands;
 using BraraTia.SoundFoundation.Core.Reflection;
+using BraraTia.SoundFoundation.Documents;
+using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Framework.Commands;
 
 namespace BraraTia.SoundMaker.Framework.Windows.Forms
@@ -34,6 +36,15 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.presetListColumnsConfiguration.Load();
             this.bookmarkConfiguration = this.CreateBookmarkConfiguration();
             this.bookmarkConfiguration.Load();
+
+            this.DocumentService = new DocumentService(this.CreateDocumentServiceTraits());
+            this.ProjectService = new SoundProjectService(this.DocumentService);
+            this.ProjectService.Opened += this.OnProjectOpened;
+            this.ProjectService.Closing += delegate { this.SaveProjectConfiguration(); };
+            this.ProjectService.Closed += delegate { this.ProjectConfiguration.LoadDefaults(); };
+            this.BankServices = new BankServiceDictionary(this.DocumentService);
+            this.BankServices.Added += this.OnBankAdded;
+            this.BankServices.Removed += this.OnBankRemoved;
         }
 
         /// <summary>
@@ -60,6 +71,12 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
 
         /// <summary>Gets the configuration of the open project, or its defaults.</summary>
         public SoundProjectConfiguration ProjectConfiguration { get; private set; }
+
+        /// <summary>Gets the service that reads and writes the documents.</summary>
+        public DocumentService DocumentService { get; private set; }
+
+        /// <summary>Gets the service of the open project.</summary>
+        public SoundProjectService ProjectService { get; private set; }
 
         /// <summary>Gets the commands and their shortcut keys.</summary>
         public CommandService CommandService { get; private set; }
@@ -162,6 +179,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         protected abstract BookmarkConfiguration CreateBookmarkConfiguration();
 
         /// <summary>
+        /// Creates the readers, writers and converters of the documents; an application adds its own.
+        /// </summary>
+        protected virtual IDocumentServiceTraits CreateDocumentServiceTraits()
+        {
+            return new DocumentServiceTraits();
+        }
+
+        /// <summary>
         /// Creates a service of the given type, or returns null for a type it does not know.
         /// </summary>
         protected virtual object CreateService(Type serviceType)
@@ -178,6 +203,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// </summary>
         protected virtual void InitializeCommandBindings()
         {
+            this.BindCommand(FileCommands.OpenProject);
         }
 
         /// <summary>
@@ -197,6 +223,10 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// </summary>
         protected virtual CommandBinding CreateCommandBinding(Command command)
         {
+            if (command == FileCommands.OpenProject)
+            {
+                return new CommandBinding(this, command.ID, c => CommandStatus.Enabled, this.ExecuteOpenProject);
+            }
             return null;
         }
 
@@ -214,10 +244,15 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
-        /// Runs the message loop on the main window, then closes the splash window.
+        /// Opens the project given as first argument, runs the message loop on the main window
+        /// and closes the splash window once that window shows.
         /// </summary>
         protected virtual void RunApplication(string[] args)
         {
+            if (args.Length > 0)
+            {
+                this.ProjectService.Open(args[0]);
+            }
             this.UIService.MainWindow.Shown += delegate { SplashWindow.CloseWindow(); };
             System.Windows.Forms.Application.Run(this.UIService.MainWindow);
         }
@@ -228,10 +263,43 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// </summary>
         protected virtual bool ExitApplication()
         {
+            if (this.ProjectService.IsOpened)
+            {
+                this.ProjectService.Close();
+            }
             this.AppConfiguration.Save();
             this.presetListColumnsConfiguration.Save();
             this.bookmarkConfiguration.Save();
             return true;
+        }
+
+        /// <summary>
+        /// Loads the configuration of the project that opened.
+        /// </summary>
+        protected virtual void OnProjectOpened(object sender, EventArgs e)
+        {
+            this.ProjectConfiguration.Load(SoundProjectConfiguration.GetFilePath(this.ProjectService.ProjectFilePath));
+        }
+
+        /// <summary>
+        /// Called before the project configuration is written, to put the application's state in it.
+        /// </summary>
+        protected virtual void OnProjectConfigurationSaving(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Called when a bank is opened.
+        /// </summary>
+        protected virtual void OnBankAdded(object sender, BankServiceEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Called when a bank is closed.
+        /// </summary>
+        protected virtual void OnBankRemoved(object sender, BankServiceEventArgs e)
+        {
         }
 
         /// <summary>
@@ -262,9 +330,33 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             {
                 return new[]
                 {
-                    typeof(EditCommands), typeof(PreviewCommands), typeof(ProjectCommands),
+                    typeof(FileCommands), typeof(EditCommands), typeof(PreviewCommands), typeof(ProjectCommands),
                     typeof(ToolCommands), typeof(ViewCommands), typeof(HelpCommands),
                 }.SelectMany(type => ObjectFinder.FindStaticValues<Command>(type, BindingFlags.GetField));
+            }
+        }
+
+        private void SaveProjectConfiguration()
+        {
+            this.OnProjectConfigurationSaving(this, EventArgs.Empty);
+            this.ProjectConfiguration.Save();
+        }
+
+        private bool ExecuteOpenProject(Command command)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "*.fspj|*.fspj|*.*|*.*";
+                if (dialog.ShowDialog(this.UIService.MainWindow) != DialogResult.OK)
+                {
+                    return false;
+                }
+                if (this.ProjectService.IsOpened)
+                {
+                    this.ProjectService.Close();
+                }
+                this.ProjectService.Open(dialog.FileName);
+                return true;
             }
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.CommandHandlers;
 using BraraTia.SoundFoundation.Commands;
+using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundFoundation.Windows.CommandBars;
 using BraraTia.SoundMaker.Framework.Commands;
 using BraraTia.SoundMaker.Framework.Windows.Forms.CommandHandlers;
@@ -117,6 +118,12 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
 
         /// <summary>Gets the application.</summary>
         public FormsApplication Application { get; private set; }
+
+        /// <summary>Gets the service of the open project.</summary>
+        public SoundProjectService ProjectService
+        {
+            get { return this.Application == null ? null : this.Application.ProjectService; }
+        }
 
         /// <summary>Gets the tool pages by name.</summary>
         public IDictionary<string, DockingPage> ToolPages
@@ -363,6 +370,13 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// Ends the connection to the sound player as the window closes.
         /// </summary>
         protected virtual void Disconnect()
+        {
+        }
+
+        /// <summary>
+        /// Plays a component chosen in a list of the window.
+        /// </summary>
+        protected virtual void PlayItem(Component component)
         {
         }
 
