@@ -65,6 +65,16 @@ namespace BraraTia.SoundMaker.Windows.Forms
       }
     }
 
+    public override void OnParameterChanged(object sender, System.EventArgs e)
+    {
+      numericEdit_DelayTime.Value = System.Convert.ToDecimal(Parameter.DelayTime);
+      numericEdit_Depth.Value = System.Convert.ToDecimal(Parameter.Depth);
+      numericEdit_Rate.Value = System.Convert.ToDecimal(Parameter.Rate);
+      numericEdit_Feedback.Value = System.Convert.ToDecimal(Parameter.Feedback);
+      numericEdit_OutGain.Value = System.Convert.ToDecimal(Parameter.OutGain);
+      base.OnParameterChanged(sender, e);
+    }
+
 
     /// <summary> 
     /// Clean up any resources being used.

@@ -77,6 +77,16 @@ namespace BraraTia.SoundMaker.Windows.Forms
             Parameter.LPF = (float)numEdit.Value;
         }
 
+        public override void OnParameterChanged(object sender, System.EventArgs e)
+        {
+            numericEdit_Delay.Value = System.Convert.ToDecimal(Parameter.Delay);
+            numericEdit_Feedback.Value = System.Convert.ToDecimal(Parameter.Feedback);
+            numericEdit_OutGain.Value = System.Convert.ToDecimal(Parameter.OutGain);
+            numericEdit_ChannelSpread.Value = System.Convert.ToDecimal(Parameter.ChannelSpread);
+            numericEdit_LPF.Value = System.Convert.ToDecimal(Parameter.LPF);
+            base.OnParameterChanged(sender, e);
+        }
+
         #endregion
 
         // CS1591: "XML コメントがありません"警告を無視する

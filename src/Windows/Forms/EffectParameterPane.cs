@@ -373,7 +373,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             toolStripMenuItem3.DropDown = _reverbStdMenu;
             toolStripMenuItem3.Name = "toolStripMenuItem3";
             resources.ApplyResources(toolStripMenuItem3, "toolStripMenuItem3");
-            toolStripMenuItem3.DropDownItemClicked += OnSystemPresetMenuItemClicked;
+            _reverbStdMenu.ItemClicked += OnSystemPresetMenuItemClicked;
             //
             // _reverbStdMenu
             //
@@ -472,7 +472,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             toolStripMenuItem4.DropDown = _chorusMenu;
             toolStripMenuItem4.Name = "toolStripMenuItem4";
             resources.ApplyResources(toolStripMenuItem4, "toolStripMenuItem4");
-            toolStripMenuItem4.DropDownItemClicked += OnSystemPresetMenuItemClicked;
+            _chorusMenu.ItemClicked += OnSystemPresetMenuItemClicked;
             //
             // _chorusMenu
             //
@@ -550,7 +550,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             toolStripMenuItem5.DropDown = _delayMenu;
             toolStripMenuItem5.Name = "toolStripMenuItem5";
             resources.ApplyResources(toolStripMenuItem5, "toolStripMenuItem5");
-            toolStripMenuItem5.DropDownItemClicked += OnSystemPresetMenuItemClicked;
+            _delayMenu.ItemClicked += OnSystemPresetMenuItemClicked;
             //
             // _delayMenu
             //
@@ -593,7 +593,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             toolStripMenuItem16.DropDown = reverbHiMenu;
             toolStripMenuItem16.Name = "toolStripMenuItem16";
             resources.ApplyResources(toolStripMenuItem16, "toolStripMenuItem16");
-            toolStripMenuItem16.DropDownItemClicked += OnSystemPresetMenuItemClicked;
+            reverbHiMenu.ItemClicked += OnSystemPresetMenuItemClicked;
             //
             // _reverbHiMenu
             //

@@ -1,0 +1,56 @@
+using System.Reflection;
+using System.Windows.Forms;
+using BraraTia.SoundFoundation.Windows.Forms;
+using BraraTia.SoundMaker.Preview;
+using BraraTia.SoundMaker.Windows.Forms;
+using MELRATRO.ProtocolSound;
+using Xunit;
+
+namespace BraraTia.SoundMaker.Tests.Pages
+{
+    public class EffectPageTests
+    {
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static void Click(ToolStrip strip, ToolStripItem item)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, item.Bounds.X + 4, item.Bounds.Y + 4, 0);
+            foreach (string name in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(ToolStrip).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(strip, new object[] { e });
+            }
+        }
+
+        [Fact]
+        public void PickingAnEffectTypeAndASystemPresetUpdatesTheEffectSet()
+        {
+            EffectParameterSetCafe set = new EffectParameterSetCafe(new EffectIDCafe(ToolSoundAuxBusType.A, 0));
+            ((MultiChannelChorusParameterCafe)set.Select(ToolSoundEffectType.MultiChannelChorus)).Depth = 0.25f;
+            using (Form form = new Form())
+            using (EffectParameterPane pane = new EffectParameterPane())
+            {
+                form.Controls.Add(pane);
+                form.Show();
+                pane.Parameters = set;
+                Control.ControlCollection editors = Field<Panel>(pane, "_parameterPanel").Controls;
+                Assert.Equal(0.25m, Field<NumericEdit>(editors[6], "numericEdit_Depth").Value);
+
+                ComboBox typeCombo = Field<ComboBox>(pane, "_effectTypeCombo");
+                typeCombo.SelectedIndex = 1;
+                Assert.IsType<ReverbHiParameterCafe>(set.Selected);
+
+                Field<Button>(pane, "_fromPresetButton").PerformClick();
+                ToolStripMenuItem chorus = (ToolStripMenuItem)Field<ContextMenuStrip>(pane, "_systemPresetMenu").Items[2];
+                chorus.ShowDropDown();
+                Click(chorus.DropDown, chorus.DropDownItems[2]);
+
+                Assert.Equal(25f, Assert.IsType<ChorusParameterCafe>(set.Selected).DelayTime);
+                Assert.Equal("Chorus", typeCombo.Text);
+                Assert.Equal(25m, Field<NumericEdit>(editors[3], "_delayTimeEdit").Value);
+            }
+        }
+    }
+}
