@@ -9,21 +9,6 @@ namespace BraraTia.SoundMaker.Preview
     public delegate void PreviewPlayerEventHandler(PreviewPlayerCafe sender, EventArgs e);
 
     /// <summary>
-    /// 再生環境の在り方を保持します。
-    /// </summary>
-    public enum PreviewPlayerState
-    {
-        /// <summary>
-        /// States a preview player moves through, from disabled to playback.
-        /// </summary>
-        Disabled,
-        Stopped,
-        Preparing,
-        Playing,
-        Paused,
-    }
-
-    /// <summary>
     /// 再生環境の種類を保持します。
     /// </summary>
     public enum PreviewPlayerType

@@ -5,13 +5,14 @@ using System.Windows.Forms;
 
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundRuntime;
-using BraraTia.SoundRuntime.ChannelCafe;
+using static BraraTia.SoundRuntime.ChannelCafe;
 
-using Cafe = BraraTia.SoundRuntime.SoundSystemCafe;
 
 
 namespace BraraTia.SoundMaker.Preview
 {
+    using Cafe = BraraTia.SoundRuntime.SoundSystemCafe;
+
     /// <summary>
     /// ツール側の再生担当ベースクラス
     /// </summary>

@@ -7,6 +7,8 @@ using BraraTia.SoundMaker.FileFormats;
 using BraraTia.SoundRuntime;
 using BraraTia.SoundMaker.Framework;
 using BraraTia.SoundMaker.Framework.FileFormats;
+using PanCurve = BraraTia.SoundFoundation.Projects.PanCurve;
+using PanMode = BraraTia.SoundFoundation.Projects.PanMode;
 
 namespace BraraTia.SoundMaker.Preview
 {
