@@ -20,6 +20,12 @@ namespace BraraTia.SoundMaker.Framework.Commands
             Text = MessageResource.Command_Tool_ResetMidi_Text,
         };
 
+        /// <summary>MeasureWaveReferenceCount.</summary>
+        public static readonly Command MeasureWaveReferenceCount = new Command("Tool.MeasureWaveReferenceCount", "MeasureWaveReferenceCount")
+        {
+            Text = MessageResource.Command_Tool_MeasureWaveReferenceCount_Text,
+        };
+
         /// <summary>ShowOptions.</summary>
         public static readonly Command ShowOptions = new Command("Tool.ShowOptions", "ShowOptions")
         {

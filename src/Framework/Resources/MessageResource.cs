@@ -70,6 +70,12 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("Command_Project_Convert_Text"); }
         }
 
+        /// <summary>The text "Measure wave reference count...".</summary>
+        public static string Command_Tool_MeasureWaveReferenceCount_Text
+        {
+            get { return Manager.GetString("Command_Tool_MeasureWaveReferenceCount_Text"); }
+        }
+
         /// <summary>The text "Reset midi".</summary>
         public static string Command_Tool_ResetMidi_Text
         {
@@ -134,6 +140,18 @@ namespace BraraTia.SoundMaker.Framework.Resources
         public static string FileFilter_SoundSetFilesforOtherPlatforms
         {
             get { return Manager.GetString("FileFilter_SoundSetFilesforOtherPlatforms"); }
+        }
+
+        /// <summary>The text "Measure time (seconds):".</summary>
+        public static string Label_MeasureTime
+        {
+            get { return Manager.GetString("Label_MeasureTime"); }
+        }
+
+        /// <summary>The text "Wave references (bank / program / key / velocity: count)".</summary>
+        public static string Label_WaveReferenceCount
+        {
+            get { return Manager.GetString("Label_WaveReferenceCount"); }
         }
 
         /// <summary>The text "Delete the preset "{0}"?".</summary>

@@ -13,9 +13,10 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
 {
     /// <summary>
     /// The main window: the menus and tool strips made from the commands, the document area and
-    /// the tool pages in their docking containers.
+    /// the tool pages in their docking containers. Its command parameters are those of the
+    /// focused panel that gives them ("TargetComponents" ...), and the project service.
     /// </summary>
-    public class MainWindow : Form, ICommandTarget
+    public class MainWindow : Form, ICommandTarget, IQueryCommandParameter
     {
         private static readonly string[] MenuCategories = { "File", "Edit", "View", "Project", "Preview", "Tool", "Help" };
 
@@ -270,6 +271,29 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         bool ICommandTarget.Execute(Command command)
         {
             return this.commandBindings.Contains(command.ID) && this.commandBindings[command.ID].Execute(command);
+        }
+
+        /// <summary>
+        /// Returns the parameter given by the focused control or the nearest of its containers
+        /// that gives command parameters; "TargetComponentService" is otherwise the project service.
+        /// </summary>
+        object IQueryCommandParameter.GetParameter(string parameterName)
+        {
+            Control control = this.ActiveControl;
+            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+            {
+                control = ((ContainerControl)control).ActiveControl;
+            }
+            for (; control != null && control != this; control = control.Parent)
+            {
+                IQueryCommandParameter parameters = control as IQueryCommandParameter;
+                object value = parameters == null ? null : parameters.GetParameter(parameterName);
+                if (value != null)
+                {
+                    return value;
+                }
+            }
+            return parameterName == "TargetComponentService" ? this.ProjectService : null;
         }
 
         /// <summary>
