@@ -31,6 +31,9 @@ namespace BraraTia.SoundMaker.Framework
         /// <summary>Gets the services of the open banks.</summary>
         public BankServiceDictionary BankServices { get; protected set; }
 
+        /// <summary>Gets the service of the open sound project.</summary>
+        public SoundProjectService ProjectService { get; protected set; }
+
         /// <summary>Gets the service that shows the user interface.</summary>
         public UIServiceBase UIService { get; protected set; }
 

@@ -15,3 +15,35 @@ namespace BraraTia.SoundFoundation.Controllers
 namespace BraraTia.SoundFoundation.Projects.Collections
 {
 }
+
+namespace BraraTia.SoundFoundation.Documents.Commands
+{
+}
+
+namespace BraraTia.SoundFoundation.Documents.Exports
+{
+}
+
+namespace BraraTia.SoundFoundation.Forms.Controls
+{
+}
+
+namespace BraraTia.SoundFoundation.Presentation
+{
+}
+
+namespace BraraTia.SoundFoundation.Presentation.Resources
+{
+}
+
+namespace BraraTia.SoundFoundation.Presentation.Forms
+{
+}
+
+namespace BraraTia.SoundFoundation.Presentation.Forms.Controls
+{
+}
+
+namespace BraraTia.SoundFoundation.Presentation.Forms.Controls.Commands
+{
+}

@@ -37,5 +37,25 @@ namespace BraraTia.SoundMaker.Framework.Commands
         {
             Text = MessageResource.Command_Preview_RegisterOnPreviewBankFromPanel_Text,
         };
+
+        /// <summary>Play: previews the selected item (Space).</summary>
+        public static readonly Command Play = new Command("Preview.Play", "Play")
+        {
+            Text = MessageResource.Command_Preview_Play_Text,
+            ShortcutKeyText = "Space",
+        };
+
+        /// <summary>PlayKeySpaceWithShift: previews the selected item (Shift+Space).</summary>
+        public static readonly Command PlayKeySpaceWithShift = new Command("Preview.PlayKeySpaceWithShift", "PlayKeySpaceWithShift")
+        {
+            Text = MessageResource.Command_Preview_PlayKeySpaceWithShift_Text,
+            ShortcutKeyText = "Shift+Space",
+        };
+
+        /// <summary>RegisterOnPreviewBank: puts the selected bank or sequence sound's banks on the preview banks.</summary>
+        public static readonly Command RegisterOnPreviewBank = new Command("Preview.RegisterOnPreviewBank", "RegisterOnPreviewBank")
+        {
+            Text = MessageResource.Command_Preview_RegisterOnPreviewBank_Text,
+        };
     }
 }

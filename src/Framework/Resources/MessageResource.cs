@@ -52,10 +52,28 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("Command_Preview_PauseAll_Text"); }
         }
 
+        /// <summary>The text "Play (Shift+Space)".</summary>
+        public static string Command_Preview_PlayKeySpaceWithShift_Text
+        {
+            get { return Manager.GetString("Command_Preview_PlayKeySpaceWithShift_Text"); }
+        }
+
+        /// <summary>The text "Play".</summary>
+        public static string Command_Preview_Play_Text
+        {
+            get { return Manager.GetString("Command_Preview_Play_Text"); }
+        }
+
         /// <summary>The text "Register on preview bank from panel".</summary>
         public static string Command_Preview_RegisterOnPreviewBankFromPanel_Text
         {
             get { return Manager.GetString("Command_Preview_RegisterOnPreviewBankFromPanel_Text"); }
+        }
+
+        /// <summary>The text "Register on preview bank".</summary>
+        public static string Command_Preview_RegisterOnPreviewBank_Text
+        {
+            get { return Manager.GetString("Command_Preview_RegisterOnPreviewBank_Text"); }
         }
 
         /// <summary>The text "Stop all".</summary>
