@@ -1,4 +1,0 @@
-// EffectParameterPane imports this namespace; nothing in it is used yet.
-namespace BraraTia.SoundMaker.Controller.Serializer
-{
-}

@@ -1,0 +1,4 @@
+// The namespace SequenceVariablePanel and PreviewPlayerParameterPanel import; it holds no type the first commit uses.
+namespace BraraTia.SoundMaker.Gadgets
+{
+}
