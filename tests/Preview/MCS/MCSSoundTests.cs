@@ -45,6 +45,7 @@ namespace BraraTia.SoundMaker.Tests.Preview.MCS
             MCSSound sound = ConnectToPC(player.Ports);
             Assert.Equal(ConnectionState.Connecting, NextEvent().State);
             Assert.Equal(ConnectionState.Connected, NextEvent().State);
+            Assert.True(SpinWait.SpinUntil(() => sound.IsConnectedSre, 5000));
 
             sound.SetOutputMode(OutputMode.Surround, OutputMode.Monoral);
             Assert.True(SpinWait.SpinUntil(() => player.MainOutputMode != 0, 5000));

@@ -18,6 +18,7 @@ namespace BraraTia.SoundMaker.Framework.Preview.Communications
         private readonly ConnectionGroup _sndEditGroup;
         private bool _isTargetPC;
         private SynchronizationContext _syncContext;
+        private IComEndPoint _pendingEndPoint;
 
         /// <summary>Creates the manager around the connection that receives the viewer packets.</summary>
         public MCSManager(MCSConnection viewerConnection)
@@ -91,17 +92,22 @@ namespace BraraTia.SoundMaker.Framework.Preview.Communications
         }
 
         /// <summary>
-        /// Starts connecting each group whose ports are all set; the outcome is told by the
-        /// events. False when no group could be started.
+        /// Starts connecting the groups whose ports are all set: the viewer group first, then,
+        /// once it is up, the realtime-edit group. The outcome is told by the events. False when
+        /// no group could be started.
         /// </summary>
         public bool Connect()
         {
             _syncContext = SynchronizationContext.Current;
             IComEndPoint endPoint = new TcpComEndPoint(HostName, _isTargetPC);
             endPoint.Connect(_syncContext);
-            bool viewerStarted = _viewerGroup.Start(endPoint);
-            bool sndEditStarted = _sndEditGroup.Start(endPoint);
-            return viewerStarted || sndEditStarted;
+            _pendingEndPoint = endPoint;
+            if (_viewerGroup.Start(endPoint))
+            {
+                return true;
+            }
+            _pendingEndPoint = null;
+            return _sndEditGroup.Start(endPoint);
         }
 
         /// <summary>Closes both groups.</summary>
@@ -116,19 +122,32 @@ namespace BraraTia.SoundMaker.Framework.Preview.Communications
         {
             EventHandler<ConnectionChangedEventArgs> handler =
                 group == _viewerGroup ? ViewerConnectionChanged : SndEditConnectionChanged;
-            if (handler == null)
+            if (handler != null)
             {
-                return;
+                ConnectionChangedEventArgs e = new ConnectionChangedEventArgs(state, isError);
+                if (_syncContext != null)
+                {
+                    _syncContext.Post(delegate { handler(this, e); }, null);
+                }
+                else
+                {
+                    handler(this, e);
+                }
             }
 
-            ConnectionChangedEventArgs e = new ConnectionChangedEventArgs(state, isError);
-            if (_syncContext != null)
+            // The realtime-edit group follows the viewer group up and down, so one lost player
+            // is reported once.
+            if (group == _viewerGroup && state != ConnectionState.Connecting)
             {
-                _syncContext.Post(delegate { handler(this, e); }, null);
-            }
-            else
-            {
-                handler(this, e);
+                IComEndPoint endPoint = Interlocked.Exchange(ref _pendingEndPoint, null);
+                if (state == ConnectionState.Connected && endPoint != null)
+                {
+                    _sndEditGroup.Start(endPoint);
+                }
+                else if (state == ConnectionState.Disconnected)
+                {
+                    _sndEditGroup.Stop(false);
+                }
             }
         }
 
