@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Reflection;
+using BraraTia.SoundFoundation.Conversion;
 
 namespace BraraTia.SoundMaker.Framework
 {
@@ -25,5 +26,14 @@ namespace BraraTia.SoundMaker.Framework
 
         /// <summary>Gets or sets what the project's components are made of.</summary>
         public SoundComponentTraits ComponentTraits { get; set; }
+
+        /// <summary>Gets or sets the document types and extensions of the intermediate files.</summary>
+        public SoundIntermediateOutputTraits IntermediateOutputTraits { get; set; }
+
+        /// <summary>Gets or sets the extensions of the binary files.</summary>
+        public SoundBinaryOutputTraits BinaryOutputTraits { get; set; }
+
+        /// <summary>Gets or sets what the project conversion is made of.</summary>
+        public SoundProjectConversionTraits ConversionTraits { get; set; }
     }
 }

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Reflection;
+using BraraTia.SoundFoundation.Conversion;
 
 namespace BraraTia.SoundMaker.Framework
 {
@@ -25,5 +26,14 @@ namespace BraraTia.SoundMaker.Framework
 
         /// <summary>Gets what the project's components are made of.</summary>
         SoundComponentTraits ComponentTraits { get; }
+
+        /// <summary>Gets the document types and extensions of the intermediate files.</summary>
+        SoundIntermediateOutputTraits IntermediateOutputTraits { get; }
+
+        /// <summary>Gets the extensions of the binary files.</summary>
+        SoundBinaryOutputTraits BinaryOutputTraits { get; }
+
+        /// <summary>Gets what the project conversion is made of.</summary>
+        SoundProjectConversionTraits ConversionTraits { get; }
     }
 }

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.CommandHandlers;
 using BraraTia.SoundFoundation.Commands;
+using BraraTia.SoundFoundation.Conversion;
 using BraraTia.SoundFoundation.Core.Reflection;
 using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
@@ -20,6 +21,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         private readonly CommandBindingCollection commandBindings = new CommandBindingCollection();
         private readonly PresetListColumnsConfiguration presetListColumnsConfiguration;
         private readonly BookmarkConfiguration bookmarkConfiguration;
+        private ISoundProjectConvertService convertService;
 
         /// <summary>
         /// Initializes the application, makes it the running one and loads its configurations,
@@ -77,6 +79,19 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
 
         /// <summary>Gets the service of the open project.</summary>
         public SoundProjectService ProjectService { get; private set; }
+
+        /// <summary>Gets the service that converts the project, made by <see cref="CreateService"/>.</summary>
+        public ISoundProjectConvertService ConvertService
+        {
+            get
+            {
+                if (this.convertService == null)
+                {
+                    this.convertService = (ISoundProjectConvertService)this.CreateService(typeof(ISoundProjectConvertService));
+                }
+                return this.convertService;
+            }
+        }
 
         /// <summary>Gets the commands and their shortcut keys.</summary>
         public CommandService CommandService { get; private set; }
@@ -204,6 +219,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         protected virtual void InitializeCommandBindings()
         {
             this.BindCommand(FileCommands.OpenProject);
+            this.BindCommand(ProjectCommands.Convert);
         }
 
         /// <summary>
@@ -226,6 +242,10 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             if (command == FileCommands.OpenProject)
             {
                 return new CommandBinding(this, command.ID, c => CommandStatus.Enabled, this.ExecuteOpenProject);
+            }
+            if (command == ProjectCommands.Convert)
+            {
+                return new CommandBinding(this, command.ID, this.QueryStatusConvert, this.ExecuteConvert);
             }
             return null;
         }
@@ -358,6 +378,25 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 this.ProjectService.Open(dialog.FileName);
                 return true;
             }
+        }
+
+        private CommandStatus QueryStatusConvert(Command command)
+        {
+            if (!this.ProjectService.IsOpened || this.ConvertService.IsConverting)
+            {
+                return CommandStatus.Supported | CommandStatus.Visible;
+            }
+            return CommandStatus.Supported | CommandStatus.Visible | CommandStatus.Enabled;
+        }
+
+        /// <summary>
+        /// Converts the open project. The command's URI may carry parameters, as the install
+        /// folder of the sound player; the binaries stay in the project's output folder.
+        /// </summary>
+        private bool ExecuteConvert(Command command)
+        {
+            this.ConvertService.Convert(this.ProjectService.ProjectDocument);
+            return true;
         }
 
         private static string GetCommandID(Command command)
