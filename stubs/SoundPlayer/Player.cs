@@ -2,8 +2,9 @@
 // tool and the console. It listens on 127.0.0.1 on six ports (sync, func, ctrl, tool, viewer, ping;
 // defaults 54086 54087 54088 54084 54085 54099), keeps what the tool sends (output mode, effects,
 // sequence variables, player parameters, sound labels, archive path) and answers each packet the way
-// the tool expects: a reply of the same type on the tool channel, and the acks and variable values
-// on the viewer channel. Byte order: little-endian (PC), or big-endian with --big-endian (console).
+// the tool expects: a reply of the same type on the tool channel, and the acks, variable values and
+// player states on the viewer channel. It plays nothing: every player it knows of is stopped.
+// Byte order: little-endian (PC), or big-endian with --big-endian (console).
 // Usage: SoundPlayer.exe [sync func ctrl tool viewer ping] [--big-endian]
 using System;
 using System.Collections.Generic;
@@ -173,6 +174,13 @@ namespace SoundPlayerStandIn
             if (type == 0x0348 || type == 0x0352)
             {
                 SendViewer(type, Int(0));
+            }
+            else if (type == 0x0353)
+            {
+                // Player states: every player up to the highest labelled one is stopped.
+                int count = (int)Labels.Keys.Max() + 1;
+                byte[] head = Int(12).Concat(Int(count)).Concat(Int(4)).ToArray();
+                SendViewer(0x0343, head.Concat(Enumerable.Repeat(Int(1), count).SelectMany(b => b)).ToArray());
             }
             else if (type == 0x0351)
             {
