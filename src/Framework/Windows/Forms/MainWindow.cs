@@ -24,9 +24,10 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         private readonly StatusStrip statusStrip = new StatusStrip();
         private readonly ToolStripStatusLabel statusLabel = new ToolStripStatusLabel();
         private readonly CommandBindingCollection commandBindings = new CommandBindingCollection();
-        private readonly Dictionary<string, DockingPage> toolPages = new Dictionary<string, DockingPage>();
+        private readonly ToolPageDictionary toolPages = new ToolPageDictionary();
         private readonly Dictionary<string, DockingToolContainer> dockingToolContainers = new Dictionary<string, DockingToolContainer>();
         private DockingPage activeToolPage;
+        private bool initialized;
 
         #region Tool strip items
 
@@ -127,7 +128,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>Gets the tool pages by name.</summary>
-        public IDictionary<string, DockingPage> ToolPages
+        public ToolPageDictionary ToolPages
         {
             get { return this.toolPages; }
         }
@@ -196,33 +197,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
-        /// Updates the menus and tool strips from the state of the commands.
+        /// Updates the menus and tool strips from the state of the commands, once the window has
+        /// its tool pages; the connect strip and menu texts at any time.
         /// </summary>
         public void BuildCommandUI()
         {
-            if (this.Application == null)
+            if (this.initialized)
             {
-                return;
-            }
-            foreach (ToolStrip toolStrip in new[] { this.StandardTool, this.ToolWindowTool, this.OtherTool })
-            {
-                foreach (ToolStripItem item in toolStrip.Items)
-                {
-                    Command command = item.Tag as Command;
-                    if (command != null)
-                    {
-                        CommandStatus status = this.Application.QueryCommandStatus(command);
-                        item.Enabled = status.IsEnabled();
-                        item.Visible = status.IsVisible();
-                    }
-                }
-            }
-            if (this.MainMenuAdapter != null)
-            {
-                foreach (CommandBarPopupItem popup in this.MainMenuAdapter.CommandBar.Popups)
-                {
-                    this.UpdateMenuItems(popup);
-                }
+                this.UpdateCommandItems();
             }
             this.UpdateConnectToolBar();
             this.UpdateConnectMenuTexts();
@@ -311,6 +293,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             {
                 this.TopToolStripPanel.Join(toolStrip);
             }
+            this.initialized = true;
             this.BuildCommandUI();
         }
 
@@ -353,7 +336,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// </summary>
         protected void AddToolPage(DockingPage page)
         {
-            this.toolPages[page.PageName] = page;
+            this.toolPages.Add(page.PageName, page);
             page.Enter += delegate { this.SetActiveToolPage(page); };
             page.Leave += delegate
             {
@@ -520,6 +503,30 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             DockingToolContainer container = new DockingToolContainer { Name = name, Dock = DockStyle.Fill };
             parent.Controls.Add(container);
             this.dockingToolContainers[name] = container;
+        }
+
+        private void UpdateCommandItems()
+        {
+            foreach (ToolStrip toolStrip in new[] { this.StandardTool, this.ToolWindowTool, this.OtherTool })
+            {
+                foreach (ToolStripItem item in toolStrip.Items)
+                {
+                    Command command = item.Tag as Command;
+                    if (command != null)
+                    {
+                        CommandStatus status = this.Application.QueryCommandStatus(command);
+                        item.Enabled = status.IsEnabled();
+                        item.Visible = status.IsVisible();
+                    }
+                }
+            }
+            if (this.MainMenuAdapter != null)
+            {
+                foreach (CommandBarPopupItem popup in this.MainMenuAdapter.CommandBar.Popups)
+                {
+                    this.UpdateMenuItems(popup);
+                }
+            }
         }
 
         private void UpdateMenuItems(CommandBarPopupItem popup)

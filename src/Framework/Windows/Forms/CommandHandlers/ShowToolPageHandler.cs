@@ -30,7 +30,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms.CommandHandlers
         /// <inheritdoc/>
         protected override CommandStatus QueryStatusInternal(Command command, IQueryCommandParameter parameters)
         {
-            return MainWindow.ToolPages.ContainsKey(this.toolPageName) ? CommandStatus.Enabled : CommandStatus.NotSupported;
+            return MainWindow.ToolPages[this.toolPageName] != null ? CommandStatus.Enabled : CommandStatus.NotSupported;
         }
 
         /// <inheritdoc/>
