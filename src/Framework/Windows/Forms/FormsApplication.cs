@@ -77,9 +77,6 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// <summary>Gets the service that reads and writes the documents.</summary>
         public DocumentService DocumentService { get; private set; }
 
-        /// <summary>Gets the service of the open project.</summary>
-        public SoundProjectService ProjectService { get; private set; }
-
         /// <summary>Gets the service that converts the project, made by <see cref="CreateService"/>.</summary>
         public ISoundProjectConvertService ConvertService
         {
@@ -271,7 +268,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         {
             if (args.Length > 0)
             {
-                this.ProjectService.Open(args[0]);
+                this.OpenProject(args[0]);
             }
             this.UIService.MainWindow.Shown += delegate { SplashWindow.CloseWindow(); };
             System.Windows.Forms.Application.Run(this.UIService.MainWindow);
@@ -356,6 +353,23 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             }
         }
 
+        /// <summary>
+        /// Opens a project in place of the open one; a project that cannot be read is reported.
+        /// </summary>
+        internal bool OpenProject(string filePath)
+        {
+            try
+            {
+                this.ProjectService.Open(filePath);
+                return true;
+            }
+            catch (Exception exception)
+            {
+                this.UIService.ShowMessageBox(exception.Message);
+                return false;
+            }
+        }
+
         private void SaveProjectConfiguration()
         {
             this.OnProjectConfigurationSaving(this, EventArgs.Empty);
@@ -371,12 +385,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 {
                     return false;
                 }
-                if (this.ProjectService.IsOpened)
-                {
-                    this.ProjectService.Close();
-                }
-                this.ProjectService.Open(dialog.FileName);
-                return true;
+                return this.OpenProject(dialog.FileName);
             }
         }
 

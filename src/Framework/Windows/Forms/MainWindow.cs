@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.CommandHandlers;
 using BraraTia.SoundFoundation.Commands;
+using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundFoundation.Windows.CommandBars;
+using BraraTia.SoundFoundation.Windows.Forms;
 using BraraTia.SoundMaker.Framework.Commands;
 using BraraTia.SoundMaker.Framework.Windows.Forms.CommandHandlers;
 
@@ -23,6 +26,8 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         private readonly ToolStripContainer toolStripContainer = new ToolStripContainer();
         private readonly StatusStrip statusStrip = new StatusStrip();
         private readonly ToolStripStatusLabel statusLabel = new ToolStripStatusLabel();
+        private readonly NTabControl documentTabs = new NTabControl { Dock = DockStyle.Fill };
+        private readonly ContextMenuStrip tabMenu = new ContextMenuStrip();
         private readonly CommandBindingCollection commandBindings = new CommandBindingCollection();
         private readonly ToolPageDictionary toolPages = new ToolPageDictionary();
         private readonly Dictionary<string, DockingToolContainer> dockingToolContainers = new Dictionary<string, DockingToolContainer>();
@@ -68,6 +73,10 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             SplitContainer outer = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Vertical, SplitterDistance = 700 };
             SplitContainer inner = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 420 };
             this.DocumentArea = inner.Panel1;
+            this.DocumentArea.Controls.Add(this.documentTabs);
+            this.documentTabs.SelectedIndexChanged += delegate { this.OnDocumentActivated(); };
+            this.documentTabs.MouseUp += this.OnDocumentTabsMouseUp;
+            this.TabMenuTargetIndex = -1;
             this.AddDockingToolContainer("MainWindowBottom", inner.Panel2);
             this.AddDockingToolContainer("MainWindowRight", outer.Panel2);
             outer.Panel1.Controls.Add(inner);
@@ -106,6 +115,17 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             }
             this.MainMenuAdapter = new MainMenuAdapter(commandBar);
             this.MainMenuStrip = this.MainMenuAdapter.MenuStrip;
+
+            this.tabMenu.Items.AddRange(commands.Where(c => c.ID == PreviewCommands.RegisterOnPreviewBankFromPanel.ID)
+                .Select(c => (ToolStripItem)new ToolStripMenuItem(c.Text, c.Image, delegate { ExecuteCommand(c); }) { Tag = c }).ToArray());
+            if (this.ProjectService != null)
+            {
+                this.ProjectService.Opened += delegate { this.OpenSoundSetPanels(); };
+                this.ProjectService.Closed += delegate { this.CloseDocumentPages(); };
+            }
+            this.AllowDrop = true;
+            this.DragEnter += delegate(object sender, DragEventArgs e) { e.Effect = this.CanDropFiles(e) ? DragDropEffects.Copy : DragDropEffects.None; };
+            this.DragDrop += delegate(object sender, DragEventArgs e) { this.DropFiles(e.Data.GetData(DataFormats.FileDrop) as string[]); };
 
             this.statusStrip.Items.Add(this.statusLabel);
             this.Controls.Add(this.toolStripContainer);
@@ -148,6 +168,21 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             get { return this.activeToolPage; }
         }
 
+        /// <summary>Gets the tab of the active document, or null.</summary>
+        public CommonTabPage ActivePage
+        {
+            get { return this.documentTabs.SelectedTab as CommonTabPage; }
+        }
+
+        /// <summary>Gets the tab control whose tab menu was opened: the document tabs.</summary>
+        protected TabControl TabMenuTargetCtrl
+        {
+            get { return this.documentTabs; }
+        }
+
+        /// <summary>Gets the index of the tab whose menu was opened, or -1.</summary>
+        protected int TabMenuTargetIndex { get; private set; }
+
         /// <summary>Gets the strip of the run, connect and preview commands.</summary>
         protected ToolStrip StandardTool { get; private set; }
 
@@ -183,6 +218,25 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
 
         /// <summary>Gets the area that shows the documents.</summary>
         protected Control DocumentArea { get; private set; }
+
+        /// <summary>
+        /// Gets the focused control and its containers, inner first, short of the window.
+        /// </summary>
+        private IEnumerable<Control> FocusedControls
+        {
+            get
+            {
+                Control control = this.ActiveControl;
+                while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
+                {
+                    control = ((ContainerControl)control).ActiveControl;
+                }
+                for (; control != null && control != this; control = control.Parent)
+                {
+                    yield return control;
+                }
+            }
+        }
 
         private IEnumerable<Command> Commands
         {
@@ -225,6 +279,26 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
+        /// Whether files are dragged that the window can open.
+        /// </summary>
+        public bool CanDropFiles(DragEventArgs e)
+        {
+            string[] fileNames = e.Data.GetDataPresent(DataFormats.FileDrop) ? e.Data.GetData(DataFormats.FileDrop) as string[] : null;
+            return fileNames != null && fileNames.Length == 1 && File.Exists(fileNames[0]);
+        }
+
+        /// <summary>
+        /// Opens the dropped project file.
+        /// </summary>
+        public void DropFiles(string[] fileNames)
+        {
+            if (fileNames != null && fileNames.Length > 0)
+            {
+                this.Application.OpenProject(fileNames[0]);
+            }
+        }
+
+        /// <summary>
         /// Shows a text in the status bar.
         /// </summary>
         public void UpdateStatusText(string text)
@@ -234,11 +308,13 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
 
         ICommandTarget ICommandTarget.FindTarget(Command command)
         {
-            ICommandTarget pageTarget = this.activeToolPage as ICommandTarget;
-            ICommandTarget target = pageTarget == null ? null : pageTarget.FindTarget(command);
-            if (target != null)
+            foreach (Control control in this.FocusedControls)
             {
-                return target;
+                ICommandTarget target = control is ICommandTarget ? ((ICommandTarget)control).FindTarget(command) : null;
+                if (target != null)
+                {
+                    return target;
+                }
             }
             return this.commandBindings.Contains(command.ID) ? this : null;
         }
@@ -261,12 +337,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// </summary>
         object IQueryCommandParameter.GetParameter(string parameterName)
         {
-            Control control = this.ActiveControl;
-            while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
-            {
-                control = ((ContainerControl)control).ActiveControl;
-            }
-            for (; control != null && control != this; control = control.Parent)
+            foreach (Control control in this.FocusedControls)
             {
                 IQueryCommandParameter parameters = control as IQueryCommandParameter;
                 object value = parameters == null ? null : parameters.GetParameter(parameterName);
@@ -381,6 +452,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
+        /// Creates the panel of a sound set document.
+        /// </summary>
+        protected virtual SoundSetPanel CreateSoundSetPanel(DocumentReference docReference)
+        {
+            return new SoundSetPanel(docReference);
+        }
+
+        /// <summary>
         /// Plays a component chosen in a list of the window.
         /// </summary>
         protected virtual void PlayItem(Component component)
@@ -467,6 +546,57 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         private static bool ExecuteCommand(Command command)
         {
             return FormsApplication.Instance.ExecuteCommand(command);
+        }
+
+        private void OpenSoundSetPanels()
+        {
+            foreach (DocumentReference docReference in this.ProjectService.SoundSetDocuments)
+            {
+                SoundSetPanel panel = this.CreateSoundSetPanel(docReference);
+                this.documentTabs.TabPages.Add(new CommonTabPage(panel, Path.GetFileNameWithoutExtension(docReference.Document.Resource.Key)));
+            }
+            this.OnDocumentActivated();
+        }
+
+        private void CloseDocumentPages()
+        {
+            foreach (CommonTabPage page in this.documentTabs.TabPages.OfType<CommonTabPage>().ToArray())
+            {
+                SoundSetPanel panel = page.Panel as SoundSetPanel;
+                if (panel != null)
+                {
+                    panel.OnClosed();
+                }
+                this.documentTabs.TabPages.Remove(page);
+                page.Dispose();
+            }
+        }
+
+        private void OnDocumentActivated()
+        {
+            SoundSetPanel panel = this.ActivePage == null ? null : this.ActivePage.Panel as SoundSetPanel;
+            if (panel != null)
+            {
+                panel.Activated();
+            }
+            this.BuildCommandUI();
+        }
+
+        private void OnDocumentTabsMouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right)
+            {
+                return;
+            }
+            this.TabMenuTargetIndex = Enumerable.Range(0, this.documentTabs.TabCount)
+                .Where(i => this.documentTabs.GetTabRect(i).Contains(e.Location)).DefaultIfEmpty(-1).First();
+            foreach (ToolStripItem item in this.tabMenu.Items)
+            {
+                CommandStatus status = this.Application.QueryCommandStatus((Command)item.Tag);
+                item.Enabled = status.IsEnabled();
+                item.Visible = status.IsVisible();
+            }
+            this.tabMenu.Show(this.documentTabs, e.Location);
         }
 
         private ToolStrip CreateToolStrip(string name, IEnumerable<Command> commands)
