@@ -11,3 +11,7 @@ namespace BraraTia.SoundMaker.Presentation
 namespace BraraTia.SoundMaker.Proxies
 {
 }
+
+namespace BraraTia.SoundMaker.Framework.Preview.Player
+{
+}

@@ -35,4 +35,46 @@ namespace BraraTia.SoundMaker.Preview {
             }
         }
     }
+
+    /// <summary>
+    /// PC 用エフェクト監視クラスです。PC の再生にはエフェクトを送りません。
+    /// </summary>
+    public class EffectWatcherForPCCafe : EffectWatcherCafe {
+        /// <summary>
+        /// インスタンスを初期化します。
+        /// </summary>
+        public EffectWatcherForPCCafe(PreviewPlayerManagerCafe parent) :
+            base(parent) {
+        }
+
+        protected override bool IsSynchronized {
+            get {
+                return !_parent.IsSynchronizedViewer;
+            }
+        }
+
+        protected override void OnTimer(object state) {
+        }
+    }
+
+    /// <summary>
+    /// ビューア用エフェクト監視クラスです。エフェクトは変更時にエフェクトパネルが送ります。
+    /// </summary>
+    public class EffectWatcherForViewerCafe : EffectWatcherCafe {
+        /// <summary>
+        /// インスタンスを初期化します。
+        /// </summary>
+        public EffectWatcherForViewerCafe(PreviewPlayerManagerCafe parent) :
+            base(parent) {
+        }
+
+        protected override bool IsSynchronized {
+            get {
+                return _parent.IsSynchronizedViewer;
+            }
+        }
+
+        protected override void OnTimer(object state) {
+        }
+    }
 }

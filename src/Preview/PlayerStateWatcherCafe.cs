@@ -118,7 +118,7 @@ namespace BraraTia.SoundMaker.Preview {
 
             // The packet handler writes viewer handle state straight into this collection, so
             // OnTimer has nothing to poll.
-            BraraTia.SoundMaker.Framework.Preview.Communications.Ctrl.UpdateSoundHandleInfoPacketCafe.Target = _informations;
+            MCS.Viewer.GetSoundInformationPacket.Target = _informations;
         }
 
         //----------------------
@@ -130,11 +130,11 @@ namespace BraraTia.SoundMaker.Preview {
 
             // Target is cleared only if it still points at this instance, so a newer watcher's
             // target is not erased.
-            if (BraraTia.SoundMaker.Framework.Preview.Communications.Ctrl.UpdateSoundHandleInfoPacketCafe.Target != _informations) {
+            if (MCS.Viewer.GetSoundInformationPacket.Target != _informations) {
                 return;
             }
 
-            BraraTia.SoundMaker.Framework.Preview.Communications.Ctrl.UpdateSoundHandleInfoPacketCafe.Target = null;
+            MCS.Viewer.GetSoundInformationPacket.Target = null;
         }
 
         /// <summary>

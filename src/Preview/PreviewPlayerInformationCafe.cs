@@ -120,10 +120,10 @@ namespace BraraTia.SoundMaker.Preview
                 // only one update.
                 if (value == _nextState) return;
 
-                // Without an invoke control the update runs at once; _nextState is not assigned on
-                // this path, so OnUpdateState sees no difference and the value is not applied.
+                // Without an invoke control the update runs at once.
                 if (PreviewManagerCafe.Instance.InvokeControl == null)
                 {
+                    _nextState = value;
                     OnUpdateState();
                 }
                 else

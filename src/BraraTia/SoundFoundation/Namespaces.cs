@@ -47,3 +47,11 @@ namespace BraraTia.SoundFoundation.Presentation.Forms.Controls
 namespace BraraTia.SoundFoundation.Presentation.Forms.Controls.Commands
 {
 }
+
+namespace BraraTia.SoundFoundation.Codecs.Midi
+{
+}
+
+namespace BraraTia.SoundFoundation.Environment
+{
+}

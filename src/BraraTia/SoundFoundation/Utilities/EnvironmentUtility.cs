@@ -16,12 +16,12 @@ namespace BraraTia.SoundFoundation.Utilities
         /// </summary>
         public static void RemoveMultipleEnvironmentVariables()
         {
-            IEnumerable<string> names = Environment.GetEnvironmentVariables().Keys.Cast<string>();
+            IEnumerable<string> names = System.Environment.GetEnvironmentVariables().Keys.Cast<string>();
             foreach (IGrouping<string, string> group in names.GroupBy(n => n, StringComparer.OrdinalIgnoreCase))
             {
                 foreach (string name in group.Skip(1))
                 {
-                    Environment.SetEnvironmentVariable(name, null);
+                    System.Environment.SetEnvironmentVariable(name, null);
                 }
             }
         }
