@@ -484,10 +484,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             }
         }
 
-        /// <inheritdoc/>
+        /// <summary>
+        /// Runs the enabled command bound to the key, unless command keys are disabled or the key
+        /// is typing into a text control.
+        /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (this.Application != null && this.Application.CommandService != null && this.Application.IsCommandKeyProcessEnabled)
+            if (this.Application != null && this.Application.CommandService != null && this.Application.IsCommandKeyProcessEnabled
+                && !this.IsTextInput(keyData))
             {
                 Command command = this.Application.CommandService.KeyBindings.Find(KeyStroke.NullKeyStroke, keyData.ToKeyStroke());
                 if (command != null && this.Application.QueryCommandStatus(command).IsEnabled())
@@ -597,6 +601,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 item.Visible = status.IsVisible();
             }
             this.tabMenu.Show(this.documentTabs, e.Location);
+        }
+
+        private bool IsTextInput(Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            Control focused = this.FocusedControls.FirstOrDefault();
+            return (focused is TextBoxBase || focused is UpDownBase || focused is ComboBox)
+                && (keyData & (Keys.Control | Keys.Alt)) == 0 && !(key >= Keys.F1 && key <= Keys.F24);
         }
 
         private ToolStrip CreateToolStrip(string name, IEnumerable<Command> commands)
