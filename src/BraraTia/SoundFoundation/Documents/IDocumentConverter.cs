@@ -5,5 +5,12 @@ namespace BraraTia.SoundFoundation.Documents
     /// </summary>
     public interface IDocumentConverter
     {
+        /// <summary>The type name of the documents converted.</summary>
+        string InputDocumentTypeName { get; }
+
+        /// <summary>
+        /// Returns the document converted, kept in a file beside the input's.
+        /// </summary>
+        Document Convert(Document document);
     }
 }
