@@ -16,6 +16,24 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("Command_Edit_Delete_Text"); }
         }
 
+        /// <summary>The text "Import bank of another platform...".</summary>
+        public static string Command_File_ImportBank_Text
+        {
+            get { return Manager.GetString("Command_File_ImportBank_Text"); }
+        }
+
+        /// <summary>The text "Import project of another platform...".</summary>
+        public static string Command_File_ImportProject_Text
+        {
+            get { return Manager.GetString("Command_File_ImportProject_Text"); }
+        }
+
+        /// <summary>The text "Import sound set of another platform...".</summary>
+        public static string Command_File_ImportSoundSet_Text
+        {
+            get { return Manager.GetString("Command_File_ImportSoundSet_Text"); }
+        }
+
         /// <summary>The text "Open project...".</summary>
         public static string Command_File_OpenProject_Text
         {

@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.CommandHandlers;
 using BraraTia.SoundFoundation.Commands;
 using BraraTia.SoundFoundation.Conversion;
+using BraraTia.SoundFoundation.Core;
 using BraraTia.SoundFoundation.Core.Reflection;
 using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
@@ -40,6 +42,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.bookmarkConfiguration.Load();
 
             this.DocumentService = new DocumentService(this.CreateDocumentServiceTraits());
+            this.DocumentImportService = new DocumentImportService(this.DocumentService, this.CreateDocumentImportServiceTraits());
             this.ProjectService = new SoundProjectService(this.DocumentService);
             this.ProjectService.Opened += this.OnProjectOpened;
             this.ProjectService.Closing += delegate { this.SaveProjectConfiguration(); };
@@ -76,6 +79,9 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
 
         /// <summary>Gets the service that reads and writes the documents.</summary>
         public DocumentService DocumentService { get; private set; }
+
+        /// <summary>Gets the service that imports the documents of other platforms.</summary>
+        public DocumentImportService DocumentImportService { get; private set; }
 
         /// <summary>Gets the service that converts the project, made by <see cref="CreateService"/>.</summary>
         public ISoundProjectConvertService ConvertService
@@ -199,6 +205,17 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
+        /// Creates the importers of the documents of other platforms; an application adds its own.
+        /// </summary>
+        protected virtual DocumentImportServiceTraits CreateDocumentImportServiceTraits()
+        {
+            return new DocumentImportServiceTraits()
+            {
+                ImporterFactory = new ObjectAggregateFactory<DocumentImportServiceTraits.ImporterKey, IDocumentImporter>(),
+            };
+        }
+
+        /// <summary>
         /// Creates a service of the given type, or returns null for a type it does not know.
         /// </summary>
         protected virtual object CreateService(Type serviceType)
@@ -217,6 +234,9 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         {
             this.BindCommand(FileCommands.OpenProject);
             this.BindCommand(ProjectCommands.Convert);
+            this.BindCommand(FileCommands.ImportProject);
+            this.BindCommand(FileCommands.ImportSoundSet);
+            this.BindCommand(FileCommands.ImportBank);
         }
 
         /// <summary>
@@ -239,6 +259,20 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             if (command == FileCommands.OpenProject)
             {
                 return new CommandBinding(this, command.ID, c => CommandStatus.Enabled, this.ExecuteOpenProject);
+            }
+            if (command == FileCommands.ImportProject)
+            {
+                return new CommandBinding(this, command.ID, c => CommandStatus.Enabled, this.ExecuteImportProject);
+            }
+            if (command == FileCommands.ImportSoundSet)
+            {
+                return new CommandBinding(this, command.ID, c => CommandStatus.Enabled,
+                    c => this.Import(AnotherPlatformSoundSetFileQuester.QueryLoadFilePath(), this.Traits.IntermediateOutputTraits.SoundSetDocumentTypeName) != null);
+            }
+            if (command == FileCommands.ImportBank)
+            {
+                return new CommandBinding(this, command.ID, c => CommandStatus.Enabled,
+                    c => this.Import(AnotherPlatformBankFileQuester.QueryLoadFilePath(), this.Traits.IntermediateOutputTraits.BankDocumentTypeName) != null);
             }
             if (command == ProjectCommands.Convert)
             {
@@ -386,6 +420,45 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                     return false;
                 }
                 return this.OpenProject(dialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Imports a project of another platform and opens the project made.
+        /// </summary>
+        private bool ExecuteImportProject(Command command)
+        {
+            Document[] documents = this.Import(AnotherPlatformProjectFileQuester.QueryLoadFilePath(), this.Traits.IntermediateOutputTraits.SoundProjectDocumentTypeName);
+            if (documents == null)
+            {
+                return false;
+            }
+            if (this.ProjectService.IsOpened)
+            {
+                this.ProjectService.Close();
+            }
+            this.ProjectService.Open(documents[0].Resource.Key);
+            return true;
+        }
+
+        /// <summary>
+        /// Imports the file, beside which the documents made are saved; returns them, or null when
+        /// no file was given, the import was cancelled or the file could not be imported.
+        /// </summary>
+        private Document[] Import(string filePath, string documentTypeName)
+        {
+            if (filePath == null)
+            {
+                return null;
+            }
+            try
+            {
+                return this.DocumentImportService.Import(filePath, documentTypeName);
+            }
+            catch (Exception e) when (e is IOException || e is InvalidOperationException || e is UnauthorizedAccessException)
+            {
+                this.UIService.ShowMessageBox(e.Message);
+                return null;
             }
         }
 

@@ -50,6 +50,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         {
             this.MainWindow = this.CreateMainWindow();
             this.MainWindow.Initialize();
+            ((FormsApplication)ApplicationBase.Instance).DocumentImportService.Importing += this.OnDocumentImporting;
+        }
+
+        /// <summary>
+        /// Called before documents of another platform are imported; it may cancel the import.
+        /// </summary>
+        protected virtual void OnDocumentImporting(object sender, DocumentImportEventArgs e)
+        {
         }
 
         /// <summary>
