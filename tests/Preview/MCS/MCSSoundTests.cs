@@ -5,6 +5,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using BraraTia.SoundMaker.Framework.Preview.Communications;
+using BraraTia.SoundMaker.Framework.Preview.Communications.Viewer;
+using BraraTia.SoundMaker.Preview;
 using BraraTia.SoundMaker.Preview.MCS;
 using SoundPlayerStandIn;
 using Xunit;
@@ -54,6 +56,45 @@ namespace BraraTia.SoundMaker.Tests.Preview.MCS
 
             sound.Disconnect();
             Assert.False(sound.IsConnected);
+            player.Stop();
+        }
+
+        /// <summary>Maps the two answers read here, until SoundPacketFactoryCafe joins the build.</summary>
+        private class AnswerFactory : SoundPacketFactory
+        {
+            protected override ViewerPacket InternalCreatePacket(CommPacketHeader header)
+            {
+                return header.PacketType == 0x0348 ? new BraraTia.SoundMaker.Preview.MCS.Viewer.SetEffectParametersPacket()
+                     : header.PacketType == 0x0351 ? new BraraTia.SoundMaker.Preview.MCS.Viewer.GetSeqVariablesPacket()
+                     : (ViewerPacket)null;
+            }
+        }
+
+        [Fact]
+        public void EffectAckAndVariableValuesComeBackThroughTheViewerConnection()
+        {
+            var player = new Player(new int[6], true);
+            MCSSound sound = ConnectToPC(player.Ports);
+            SoundPacketFactory.Instance = new AnswerFactory();
+            NextEvent();
+            Assert.Equal(ConnectionState.Connected, NextEvent().State);
+
+            sound.SetEffectParameters(new EffectParameterCollectionCafe(), 1);
+            Assert.True(SpinWait.SpinUntil(() => player.Effects != null, 5000));
+            Assert.True(SpinWait.SpinUntil(() => BraraTia.SoundMaker.Preview.MCS.Viewer.SetEffectParametersPacket.Received, 5000));
+
+            var id = new SeqVariableContainerIDCafe(SeqVariableType.Local, 2, 0);
+            var variables = new SeqVariableContainerCafe(id);
+            variables.Variables[3].Value = -100;
+            variables.Variables[3].Checked = true;
+            sound.SetSeqVariables(variables);
+            var target = new SeqVariableContainerCafe(id);
+            BraraTia.SoundMaker.Preview.MCS.Viewer.GetSeqVariablesPacket.Target = new SeqVariableContainerCollectionCafe { target };
+            sound.GetSeqVariables(target);
+            Assert.True(SpinWait.SpinUntil(() => target.Variables[3].Value == -100, 5000));
+            Assert.Equal(SeqVariableCafe.InvalidValue, target.Variables[4].Value);
+
+            sound.Disconnect();
             player.Stop();
         }
 
