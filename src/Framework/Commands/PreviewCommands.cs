@@ -51,11 +51,5 @@ namespace BraraTia.SoundMaker.Framework.Commands
             Text = MessageResource.Command_Preview_PlayKeySpaceWithShift_Text,
             ShortcutKeyText = "Shift+Space",
         };
-
-        /// <summary>RegisterOnPreviewBank: puts the selected bank or sequence sound's banks on the preview banks.</summary>
-        public static readonly Command RegisterOnPreviewBank = new Command("Preview.RegisterOnPreviewBank", "RegisterOnPreviewBank")
-        {
-            Text = MessageResource.Command_Preview_RegisterOnPreviewBank_Text,
-        };
     }
 }

@@ -88,12 +88,6 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("Command_Preview_RegisterOnPreviewBankFromPanel_Text"); }
         }
 
-        /// <summary>The text "Register on preview bank".</summary>
-        public static string Command_Preview_RegisterOnPreviewBank_Text
-        {
-            get { return Manager.GetString("Command_Preview_RegisterOnPreviewBank_Text"); }
-        }
-
         /// <summary>The text "Stop all".</summary>
         public static string Command_Preview_StopAll_Text
         {

@@ -19,7 +19,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
     /// the tool pages in their docking containers. Its command parameters are those of the
     /// focused panel that gives them ("TargetComponents" ...), and the project service.
     /// </summary>
-    public class MainWindow : Form, ICommandTarget, IQueryCommandParameter
+    public partial class MainWindow : Form, ICommandTarget, IQueryCommandParameter
     {
         private static readonly string[] MenuCategories = { "File", "Edit", "View", "Project", "Preview", "Tool", "Help" };
 
@@ -77,6 +77,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.documentTabs.SelectedIndexChanged += delegate { this.OnDocumentActivated(); };
             this.documentTabs.MouseUp += this.OnDocumentTabsMouseUp;
             this.TabMenuTargetIndex = -1;
+            this.InitializeProjectPanel();
             this.AddDockingToolContainer("MainWindowBottom", inner.Panel2);
             this.AddDockingToolContainer("MainWindowRight", outer.Panel2);
             outer.Panel1.Controls.Add(inner);

@@ -152,7 +152,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             switch (parameterName)
             {
                 case "TargetComponentService":
-                    return ApplicationBase.Instance == null ? null : ApplicationBase.Instance.ProjectService;
+                    return FormsApplication.Instance == null ? null : FormsApplication.Instance.ProjectService;
                 case "TargetComponents":
                     return this.TargetComponents;
             }
@@ -207,7 +207,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         {
             this.BindCommand(PreviewCommands.Play, "QueryStatusPlay", "ExecutePlay");
             this.BindCommand(PreviewCommands.PlayKeySpaceWithShift, "QueryStatusPlay", "ExecutePlayKeySpaceWithShift");
-            this.BindCommand(PreviewCommands.RegisterOnPreviewBank, "QueryStatusRegisterOnPreviewBank", "ExecuteRegisterOnPreviewBank");
+            this.BindCommand(PreviewCommands.RegisterOnPreviewBankFromPanel, "QueryStatusRegisterOnPreviewBank", "ExecuteRegisterOnPreviewBank");
         }
 
         /// <summary>
