@@ -28,8 +28,17 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this._midiLamp = new System.Windows.Forms.ToolStripLabel();
             this.labelWarning = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.ConnectTool = new System.Windows.Forms.ToolStrip();
+            this.cmb_ConnectTarget = new System.Windows.Forms.ToolStripComboBox();
+            this.tsb_RunViewer = new System.Windows.Forms.ToolStripButton();
+            this.tsb_RunPCViewer = new System.Windows.Forms.ToolStripButton();
+            this.tsb_ConnectToViewer = new System.Windows.Forms.ToolStripButton();
+            this.tsb_DisconnectFromViewer = new System.Windows.Forms.ToolStripButton();
+            this.tsb_ConnectToPCViewer = new System.Windows.Forms.ToolStripButton();
+            this.tsb_DisconnectFromPCViewer = new System.Windows.Forms.ToolStripButton();
             this.TopToolStripPanel.SuspendLayout();
             this._previewStatusTool.SuspendLayout();
+            this.ConnectTool.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -37,6 +46,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 
             this.TopToolStripPanel.Controls.Add(this._previewStatusTool);
             resources.ApplyResources(this.TopToolStripPanel, "TopToolStripPanel");
+            this.TopToolStripPanel.Controls.Add(this.ConnectTool);
             this.TopToolStripPanel.Controls.SetChildIndex(this._previewStatusTool, 0);
             // 
             // LeftToolStripPanel
@@ -117,6 +127,64 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.TabStop = false;
             // 
+            // ConnectTool
+            // 
+            this.ConnectTool.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.cmb_ConnectTarget,
+            this.tsb_RunViewer,
+            this.tsb_RunPCViewer,
+            this.tsb_ConnectToViewer,
+            this.tsb_DisconnectFromViewer,
+            this.tsb_ConnectToPCViewer,
+            this.tsb_DisconnectFromPCViewer});
+            this.ConnectTool.Name = "ConnectTool";
+            this.ConnectTool.Tag = "ConnectTool";
+            // 
+            // cmb_ConnectTarget
+            // 
+            this.cmb_ConnectTarget.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_ConnectTarget.Items.AddRange(new object[] {
+            resources.GetString("cmb_ConnectTarget.Items"),
+            resources.GetString("cmb_ConnectTarget.Items1")});
+            this.cmb_ConnectTarget.Name = "cmb_ConnectTarget";
+            resources.ApplyResources(this.cmb_ConnectTarget, "cmb_ConnectTarget");
+            // 
+            // tsb_RunViewer
+            // 
+            this.tsb_RunViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_RunViewer.Name = "tsb_RunViewer";
+            resources.ApplyResources(this.tsb_RunViewer, "tsb_RunViewer");
+            // 
+            // tsb_RunPCViewer
+            // 
+            this.tsb_RunPCViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_RunPCViewer.Name = "tsb_RunPCViewer";
+            resources.ApplyResources(this.tsb_RunPCViewer, "tsb_RunPCViewer");
+            // 
+            // tsb_ConnectToViewer
+            // 
+            this.tsb_ConnectToViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_ConnectToViewer.Name = "tsb_ConnectToViewer";
+            resources.ApplyResources(this.tsb_ConnectToViewer, "tsb_ConnectToViewer");
+            // 
+            // tsb_DisconnectFromViewer
+            // 
+            this.tsb_DisconnectFromViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_DisconnectFromViewer.Name = "tsb_DisconnectFromViewer";
+            resources.ApplyResources(this.tsb_DisconnectFromViewer, "tsb_DisconnectFromViewer");
+            // 
+            // tsb_ConnectToPCViewer
+            // 
+            this.tsb_ConnectToPCViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_ConnectToPCViewer.Name = "tsb_ConnectToPCViewer";
+            resources.ApplyResources(this.tsb_ConnectToPCViewer, "tsb_ConnectToPCViewer");
+            // 
+            // tsb_DisconnectFromPCViewer
+            // 
+            this.tsb_DisconnectFromPCViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_DisconnectFromPCViewer.Name = "tsb_DisconnectFromPCViewer";
+            resources.ApplyResources(this.tsb_DisconnectFromPCViewer, "tsb_DisconnectFromPCViewer");
+            // 
             // MainWindowCafe
             // 
             resources.ApplyResources(this, "$this");
@@ -125,6 +193,8 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.TopToolStripPanel.PerformLayout();
             this._previewStatusTool.ResumeLayout(false);
             this._previewStatusTool.PerformLayout();
+            this.ConnectTool.ResumeLayout(false);
+            this.ConnectTool.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -142,5 +212,13 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private System.Windows.Forms.ToolStripLabel toolStripLabel2;
         private System.Windows.Forms.ToolStripLabel toolStripLabel1;
         private System.Windows.Forms.ToolStripComboBox cmb_DrcOutputMode;
+        private System.Windows.Forms.ToolStrip ConnectTool;
+        private System.Windows.Forms.ToolStripComboBox cmb_ConnectTarget;
+        private System.Windows.Forms.ToolStripButton tsb_RunViewer;
+        private System.Windows.Forms.ToolStripButton tsb_RunPCViewer;
+        private System.Windows.Forms.ToolStripButton tsb_ConnectToViewer;
+        private System.Windows.Forms.ToolStripButton tsb_DisconnectFromViewer;
+        private System.Windows.Forms.ToolStripButton tsb_ConnectToPCViewer;
+        private System.Windows.Forms.ToolStripButton tsb_DisconnectFromPCViewer;
     }
 }
