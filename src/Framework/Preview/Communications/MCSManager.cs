@@ -14,6 +14,7 @@ namespace BraraTia.SoundMaker.Framework.Preview.Communications
     public class MCSManager : CommManager
     {
         private readonly MCSToolConnection _toolConnection = new MCSToolConnection();
+        private readonly MCSSndEditConnection _funcConnection = new MCSSndEditConnection(54087);
         private readonly ConnectionGroup _viewerGroup;
         private readonly ConnectionGroup _sndEditGroup;
         private bool _isTargetPC;
@@ -27,7 +28,7 @@ namespace BraraTia.SoundMaker.Framework.Preview.Communications
                 new MCSConnection[] { _toolConnection, viewerConnection, new MCSPingConnection() },
                 () => new[] { ToolPortPC, ViewerPortPC, PingPortPC });
             _sndEditGroup = new ConnectionGroup(this,
-                new MCSConnection[] { new MCSSndEditConnection(54086), new MCSSndEditConnection(54087), new MCSSndEditConnection(54088) },
+                new MCSConnection[] { new MCSSndEditConnection(54086), _funcConnection, new MCSSndEditConnection(54088) },
                 () => new[] { SyncPortPC, FuncPortPC, CtrlPortPC });
         }
 
@@ -89,6 +90,15 @@ namespace BraraTia.SoundMaker.Framework.Preview.Communications
         public ConnectionState GetSndEditState()
         {
             return _sndEditGroup.State;
+        }
+
+        /// <summary>
+        /// Sends a packet on the realtime-edit function channel, its body written by
+        /// <paramref name="writeBody"/>; false when that channel is not connected.
+        /// </summary>
+        public bool SendSndEdit(ushort packetType, Action<ProtocolSoundWriter> writeBody)
+        {
+            return _sndEditGroup.State == ConnectionState.Connected && _funcConnection.Send(packetType, writeBody);
         }
 
         /// <summary>

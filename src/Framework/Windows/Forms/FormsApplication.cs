@@ -12,6 +12,7 @@ using BraraTia.SoundFoundation.Core.Reflection;
 using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Framework.Commands;
+using BraraTia.SoundMaker.Preview.Service;
 
 namespace BraraTia.SoundMaker.Framework.Windows.Forms
 {
@@ -24,6 +25,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         private readonly PresetListColumnsConfiguration presetListColumnsConfiguration;
         private readonly BookmarkConfiguration bookmarkConfiguration;
         private ISoundProjectConvertService convertService;
+        private RealtimeEditService realtimeEditService;
 
         /// <summary>
         /// Initializes the application, makes it the running one and loads its configurations,
@@ -93,6 +95,19 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                     this.convertService = (ISoundProjectConvertService)this.CreateService(typeof(ISoundProjectConvertService));
                 }
                 return this.convertService;
+            }
+        }
+
+        /// <summary>Gets the realtime-edit service, made by <see cref="CreateService"/>.</summary>
+        public RealtimeEditService RealtimeEditService
+        {
+            get
+            {
+                if (this.realtimeEditService == null)
+                {
+                    this.realtimeEditService = (RealtimeEditService)this.CreateService(typeof(RealtimeEditService));
+                }
+                return this.realtimeEditService;
             }
         }
 
