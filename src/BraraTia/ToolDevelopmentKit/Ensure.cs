@@ -22,6 +22,28 @@ namespace BraraTia.ToolDevelopmentKit
                     throw new ArgumentNullException();
                 }
             }
+
+            /// <summary>
+            /// Throws ArgumentException when the condition on the arguments is false.
+            /// </summary>
+            public static void True(bool condition)
+            {
+                if (!condition)
+                {
+                    throw new ArgumentException();
+                }
+            }
+
+            /// <summary>
+            /// Throws ArgumentException when the string argument is empty.
+            /// </summary>
+            public static void StringNotEmpty(string argument)
+            {
+                if (argument == string.Empty)
+                {
+                    throw new ArgumentException();
+                }
+            }
         }
     }
 }
