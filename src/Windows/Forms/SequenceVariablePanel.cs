@@ -180,6 +180,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
         {
           // Clears the sync target while inactive; on activation UpdateEdit sets it again,
           // provided a player is selected and an editor is shown.
+          if (PreviewPlayerManager.Settings.SyncTargetVariables != null)
+          {
+            PreviewPlayerManager.Settings.SyncTargetVariables.ValueChanged -= new EventHandler(OnVariableCurrentValueChanged);
+          }
           PreviewPlayerManager.Settings.SyncTargetVariables = null;
         }
         return;
