@@ -15,3 +15,7 @@ namespace BraraTia.SoundMaker.Proxies
 namespace BraraTia.SoundMaker.Framework.Preview.Player
 {
 }
+
+namespace BraraTia.SoundMaker.FileFormats.SoundArchive
+{
+}

@@ -55,3 +55,11 @@ namespace BraraTia.SoundFoundation.Codecs.Midi
 namespace BraraTia.SoundFoundation.Environment
 {
 }
+
+namespace BraraTia.SoundFoundation.ToolFramework
+{
+}
+
+namespace BraraTia.SoundFoundation.ToolFramework.IO
+{
+}
