@@ -9,12 +9,19 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
     public class DockingToolContainer : NTabControl
     {
         /// <summary>
-        /// Puts a tool page on a tab of its own, taking it from where it was.
+        /// Puts a tool page on a tab of its own, with the page's text and image, taking it from
+        /// where it was.
         /// </summary>
         public void AddPage(DockingPage page)
         {
             TabPage oldTab = page.Parent as TabPage;
             TabPage tab = new TabPage(page.Text) { Name = page.PageName };
+            if (page.Image != null)
+            {
+                this.ImageList = this.ImageList ?? new ImageList();
+                this.ImageList.Images.Add(page.PageName, page.Image);
+                tab.ImageKey = page.PageName;
+            }
             page.Dock = DockStyle.Fill;
             tab.Controls.Add(page);
             this.TabPages.Add(tab);
