@@ -10,6 +10,7 @@ using BraraTia.SoundFoundation.Commands;
 using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Framework.Commands;
+using BraraTia.SoundMaker.Windows.Forms.CommandHandlers;
 
 namespace BraraTia.SoundMaker.Framework.Windows.Forms
 {
@@ -199,12 +200,19 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
-        /// Binds the preview commands to the methods of the panel's class that carry their
-        /// names: QueryStatusPlay with ExecutePlay and ExecutePlayKeySpaceWithShift,
+        /// Binds the command handlers that act on the selected items (Open text sequence for
+        /// wave only while the panel's IsTextSequenceToWaveFileEnabled, where its class has one,
+        /// says so), and the preview commands to the methods of the panel's class that carry
+        /// their names: QueryStatusPlay with ExecutePlay and ExecutePlayKeySpaceWithShift,
         /// QueryStatusRegisterOnPreviewBank with ExecuteRegisterOnPreviewBank.
         /// </summary>
         protected virtual void InitializeCommandBindings()
         {
+            MethodInfo textSequenceGate = this.GetType().GetMethod("IsTextSequenceToWaveFileEnabled", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            if (textSequenceGate == null || (bool)textSequenceGate.Invoke(this, null))
+            {
+                this.BindCommand(new CommandBinding(this, new OpenTextSequenceForWaveHandler(this)));
+            }
             this.BindCommand(PreviewCommands.Play, "QueryStatusPlay", "ExecutePlay");
             this.BindCommand(PreviewCommands.PlayKeySpaceWithShift, "QueryStatusPlay", "ExecutePlayKeySpaceWithShift");
             this.BindCommand(PreviewCommands.RegisterOnPreviewBankFromPanel, "QueryStatusRegisterOnPreviewBank", "ExecuteRegisterOnPreviewBank");
