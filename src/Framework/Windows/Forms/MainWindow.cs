@@ -118,7 +118,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.MainMenuStrip = this.MainMenuAdapter.MenuStrip;
 
             this.tabMenu.Items.AddRange(commands.Where(c => c.ID == PreviewCommands.RegisterOnPreviewBankFromPanel.ID)
-                .Select(c => (ToolStripItem)new ToolStripMenuItem(c.Text, c.Image, delegate { ExecuteCommand(c); }) { Tag = c }).ToArray());
+                .Select(c => (ToolStripItem)new ToolStripMenuItem(c.Text, c.Image, delegate { ((ICommandTarget)this).Execute(c); }) { Tag = c }).ToArray());
             if (this.ProjectService != null)
             {
                 this.ProjectService.Opened += delegate { this.OpenSoundSetPanels(); };
@@ -587,6 +587,9 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.BuildCommandUI();
         }
 
+        /// <summary>
+        /// Opens the tab menu, whose commands act on the window's own bindings for the tab clicked.
+        /// </summary>
         private void OnDocumentTabsMouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right)
@@ -597,7 +600,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 .Where(i => this.documentTabs.GetTabRect(i).Contains(e.Location)).DefaultIfEmpty(-1).First();
             foreach (ToolStripItem item in this.tabMenu.Items)
             {
-                CommandStatus status = this.Application.QueryCommandStatus((Command)item.Tag);
+                CommandStatus status = ((ICommandTarget)this).QueryStatus((Command)item.Tag);
                 item.Enabled = status.IsEnabled();
                 item.Visible = status.IsVisible();
             }
