@@ -56,6 +56,10 @@ namespace BraraTia.SoundFoundation.Environment
 {
 }
 
+namespace BraraTia.SoundFoundation.FileFormats.SoundArchive
+{
+}
+
 namespace BraraTia.SoundFoundation.ToolFramework
 {
 }
