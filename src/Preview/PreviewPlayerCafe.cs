@@ -32,6 +32,7 @@ namespace BraraTia.SoundMaker.Preview
             Type = PreviewPlayerType.Unknown;
             LocalVariables = new SeqVariableContainerSetCafe(new SeqVariableContainerIDCafe(SeqVariableType.Local, index, 0));
             TrackVariables = new TrackVariableContainerSetsCafe(index);
+            Parameter = new PreviewPlayerParameterCafe();
             _information = new PreviewPlayerInformationCafe(this, PreviewPlayerState.Disabled);
             _information.StateChanged += OnInformationStateChanged;
         }
@@ -56,6 +57,9 @@ namespace BraraTia.SoundMaker.Preview
 
         /// <summary>Gets where the player plays.</summary>
         public PreviewPlayerType Type { get; private set; }
+
+        /// <summary>Gets the player's parameters (volume, pitch, pan ...).</summary>
+        public PreviewPlayerParameterCafe Parameter { get; private set; }
 
         /// <summary>Gets the local variables.</summary>
         public SeqVariableContainerSetCafe LocalVariables { get; private set; }
