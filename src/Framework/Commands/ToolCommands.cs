@@ -26,6 +26,12 @@ namespace BraraTia.SoundMaker.Framework.Commands
             Text = MessageResource.Command_Tool_MeasureWaveReferenceCount_Text,
         };
 
+        /// <summary>ConvertSmfFile.</summary>
+        public static readonly Command ConvertSmfFile = new Command("Tool.ConvertSmfFile", "ConvertSmfFile")
+        {
+            Text = MessageResource.Command_Tool_ConvertSmfFile_Text,
+        };
+
         /// <summary>ShowOptions.</summary>
         public static readonly Command ShowOptions = new Command("Tool.ShowOptions", "ShowOptions")
         {

@@ -100,6 +100,12 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("Command_Project_Convert_Text"); }
         }
 
+        /// <summary>The text "Convert SMF file...".</summary>
+        public static string Command_Tool_ConvertSmfFile_Text
+        {
+            get { return Manager.GetString("Command_Tool_ConvertSmfFile_Text"); }
+        }
+
         /// <summary>The text "Measure wave reference count...".</summary>
         public static string Command_Tool_MeasureWaveReferenceCount_Text
         {
@@ -218,6 +224,12 @@ namespace BraraTia.SoundMaker.Framework.Resources
         public static string Message_EditorNotFound
         {
             get { return Manager.GetString("Message_EditorNotFound"); }
+        }
+
+        /// <summary>The text "Failed to convert the SMF file {0}.".</summary>
+        public static string Message_FailedToConvertSmfFile
+        {
+            get { return Manager.GetString("Message_FailedToConvertSmfFile"); }
         }
 
         /// <summary>The text "Failed to convert text sequence.".</summary>

@@ -11,8 +11,9 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
 {
     /// <summary>
     /// A list of components, one row each, with the columns of its header adapter. A double click
-    /// (or F2) edits a cell in place as its column style says; dragging rows puts them on the drag
-    /// as component data.
+    /// (or F2) edits a cell in place as its column style says (a drop-down for enumerations and
+    /// for the on/off columns of the adapter's setters, else a text box); dragging rows puts them
+    /// on the drag as component data.
     /// </summary>
     public class CommonListCtrl : ListView
     {
@@ -199,6 +200,10 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                     argument = new DropDownListInplaceEditor.Argument(Enum.GetValues(parameter.Value.GetType()).Cast<object>()
                         .Select(value => (IParameterValue)Activator.CreateInstance(type, value)).ToArray());
                 }
+            }
+            if (argument == null && this.adapter.Setters.ContainsKey(name))
+            {
+                argument = new DropDownListInplaceEditor.Argument(new IParameterValue[] { new ParameterValue<bool>(false), new ParameterValue<bool>(true) });
             }
             return this.ReplaceArgument(style, argument, item);
         }

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.CommandHandlers;
 using BraraTia.SoundFoundation.Commands;
+using BraraTia.SoundFoundation.Conversion.BraraTiaBinary;
 using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Framework.Commands;
@@ -202,7 +203,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// <summary>
         /// Binds the command handlers that act on the selected items (Open text sequence for
         /// wave only while the panel's IsTextSequenceToWaveFileEnabled, where its class has one,
-        /// says so), and the preview commands to the methods of the panel's class that carry
+        /// says so; Convert SMF file with the application's converter), and the preview commands to the methods of the panel's class that carry
         /// their names: QueryStatusPlay with ExecutePlay and ExecutePlayKeySpaceWithShift,
         /// QueryStatusRegisterOnPreviewBank with ExecuteRegisterOnPreviewBank.
         /// </summary>
@@ -212,6 +213,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             if (textSequenceGate == null || (bool)textSequenceGate.Invoke(this, null))
             {
                 this.BindCommand(new CommandBinding(this, new OpenTextSequenceForWaveHandler(this)));
+            }
+            if (ApplicationBase.Instance != null && ApplicationBase.Instance.Traits.ConversionTraits != null)
+            {
+                QueryAndConvertSmfFileHandler smfHandler = new QueryAndConvertSmfFileHandler(this)
+                {
+                    SmfConverter = new SmfConverter(ApplicationBase.Instance.Traits.ConversionTraits.SmfConverterPath),
+                };
+                this.BindCommand(new CommandBinding(this, smfHandler));
             }
             this.BindCommand(PreviewCommands.Play, "QueryStatusPlay", "ExecutePlay");
             this.BindCommand(PreviewCommands.PlayKeySpaceWithShift, "QueryStatusPlay", "ExecutePlayKeySpaceWithShift");
