@@ -14,5 +14,12 @@ namespace BraraTia.SoundMaker.Framework.Commands
             Text = MessageResource.Command_Edit_Delete_Text,
             ShortcutKeyText = "Delete",
         };
+
+        /// <summary>Find: finds items of the project.</summary>
+        public static readonly Command Find = new Command("Edit.Find", "Find")
+        {
+            Text = MessageResource.Command_Edit_Find_Text,
+            ShortcutKeyText = "Ctrl+F",
+        };
     }
 }

@@ -16,6 +16,12 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("Command_Edit_Delete_Text"); }
         }
 
+        /// <summary>The text "Find...".</summary>
+        public static string Command_Edit_Find_Text
+        {
+            get { return Manager.GetString("Command_Edit_Find_Text"); }
+        }
+
         /// <summary>The text "Import bank of another platform...".</summary>
         public static string Command_File_ImportBank_Text
         {
@@ -178,6 +184,12 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("FileFilter_SoundSetFilesforOtherPlatforms"); }
         }
 
+        /// <summary>The text "Find results".</summary>
+        public static string Label_FindResult
+        {
+            get { return Manager.GetString("Label_FindResult"); }
+        }
+
         /// <summary>The text "Measure time (seconds):".</summary>
         public static string Label_MeasureTime
         {
@@ -284,6 +296,12 @@ namespace BraraTia.SoundMaker.Framework.Resources
         public static string ToolWindowName_Effect
         {
             get { return Manager.GetString("ToolWindowName_Effect"); }
+        }
+
+        /// <summary>The text "In game".</summary>
+        public static string ToolWindowName_InGame
+        {
+            get { return Manager.GetString("ToolWindowName_InGame"); }
         }
 
         /// <summary>The text "Preview bank".</summary>

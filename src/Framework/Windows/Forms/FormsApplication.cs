@@ -111,6 +111,12 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             }
         }
 
+        /// <summary>Gets the tool page "InGame", or null before the main window makes it.</summary>
+        public InGamePanel InGamePanel
+        {
+            get { return this.UIService == null || this.UIService.MainWindow == null ? null : this.UIService.MainWindow.ToolPages["InGame"] as InGamePanel; }
+        }
+
         /// <summary>Gets the commands and their shortcut keys.</summary>
         public CommandService CommandService { get; private set; }
 

@@ -1,11 +1,14 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using BraraTia.SoundFoundation.CommandHandlers;
+using BraraTia.SoundFoundation.Commands;
+using BraraTia.SoundMaker.Framework.Commands;
 
 namespace BraraTia.SoundMaker.Framework.Windows.Forms
 {
     /// <summary>
-    /// The project panel beside the document tabs, and the bank tabs.
+    /// The project panel beside the document tabs, the bank tabs and the find-result tab.
     /// </summary>
     public partial class MainWindow
     {
@@ -36,8 +39,17 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             return new BankPanel(filePath);
         }
 
+        /// <summary>
+        /// Creates the panel of the find results.
+        /// </summary>
+        protected virtual FindResultPanel2 CreateFindResultPanel()
+        {
+            return new FindResultPanel2();
+        }
+
         private void InitializeProjectPanel()
         {
+            this.commandBindings.Add(new CommandBinding(this, EditCommands.Find.ID, command => CommandStatus.Enabled, this.ExecuteFind));
             this.ProjectPanel = new ProjectPanel() { Dock = DockStyle.Fill };
             SplitContainer split = new SplitContainer() { Dock = DockStyle.Fill, SplitterDistance = 220 };
             this.DocumentArea.Controls.Remove(this.documentTabs);
@@ -58,6 +70,20 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 this.ProjectService.Opened += delegate { this.ProjectPanel.Project = this.ProjectService.Project; };
                 this.ProjectService.Closed += delegate { this.ProjectPanel.Project = null; };
             }
+        }
+
+        private bool ExecuteFind(Command command)
+        {
+            CommonTabPage page = this.documentTabs.TabPages.OfType<CommonTabPage>().FirstOrDefault(p => p.Panel is FindResultPanel2);
+            if (page == null)
+            {
+                FindResultPanel2 panel = this.CreateFindResultPanel();
+                page = new CommonTabPage(panel, panel.Text);
+                this.documentTabs.TabPages.Add(page);
+            }
+            this.documentTabs.SelectedTab = page;
+            page.Panel.SelectNextControl(page.Panel, true, true, true, false);
+            return true;
         }
     }
 }
