@@ -461,6 +461,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         // events
         private void OnPaint(object sender, PaintEventArgs e)
         {
+            e.Graphics.Clear(BackColor);
             e.Graphics.DrawLine(SystemPens.ControlDark, ClientRectangle.Left, ClientRectangle.Bottom - 1, ClientRectangle.Right, ClientRectangle.Bottom - 1);
             if (Images.IconID.None == IconID) return;
             IconImages.Draw(e.Graphics, ImageRect.Location, (int)IconID);

@@ -800,6 +800,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private void OnPaint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
+            g.Clear(BackColor);
 
             g.DrawLine(SystemPens.ControlDark,
                 ClientRectangle.Left, ClientRectangle.Bottom - 1,
