@@ -111,6 +111,12 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             }
         }
 
+        /// <summary>Gets the main window's parameter panel, or null before the window exists.</summary>
+        public ParameterPanel ParameterPanel
+        {
+            get { return this.UIService == null || this.UIService.MainWindow == null ? null : this.UIService.MainWindow.ParameterPanel; }
+        }
+
         /// <summary>Gets the tool page "InGame", or null before the main window makes it.</summary>
         public InGamePanel InGamePanel
         {

@@ -8,12 +8,16 @@ using BraraTia.SoundMaker.Framework.Commands;
 namespace BraraTia.SoundMaker.Framework.Windows.Forms
 {
     /// <summary>
-    /// The project panel beside the document tabs, the bank tabs and the find-result tab.
+    /// The project and parameter panels beside the document tabs, the bank tabs and the
+    /// find-result tab.
     /// </summary>
     public partial class MainWindow
     {
         /// <summary>Gets the panel of the project tree.</summary>
         public ProjectPanel ProjectPanel { get; private set; }
+
+        /// <summary>Gets the panel of the selected item's parameters.</summary>
+        public ParameterPanel ParameterPanel { get; private set; }
 
         /// <summary>
         /// Shows a bank in its tab, opening the tab when the bank has none.
@@ -40,6 +44,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
+        /// Lets a derived window add its parameters to the parameter panel; the base window adds
+        /// none.
+        /// </summary>
+        protected void InitializeParameterPanel(SoundParameterPanel panel)
+        {
+        }
+
+        /// <summary>
         /// Creates the panel of the find results.
         /// </summary>
         protected virtual FindResultPanel2 CreateFindResultPanel()
@@ -51,9 +63,13 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         {
             this.commandBindings.Add(new CommandBinding(this, EditCommands.Find.ID, command => CommandStatus.Enabled, this.ExecuteFind));
             this.ProjectPanel = new ProjectPanel() { Dock = DockStyle.Fill };
+            this.ParameterPanel = new ParameterPanel() { Dock = DockStyle.Fill };
             SplitContainer split = new SplitContainer() { Dock = DockStyle.Fill, SplitterDistance = 220 };
+            SplitContainer left = new SplitContainer() { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
             this.DocumentArea.Controls.Remove(this.documentTabs);
-            split.Panel1.Controls.Add(this.ProjectPanel);
+            left.Panel1.Controls.Add(this.ProjectPanel);
+            left.Panel2.Controls.Add(this.ParameterPanel);
+            split.Panel1.Controls.Add(left);
             split.Panel2.Controls.Add(this.documentTabs);
             this.DocumentArea.Controls.Add(split);
 
