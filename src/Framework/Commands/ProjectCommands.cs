@@ -13,5 +13,11 @@ namespace BraraTia.SoundMaker.Framework.Commands
         {
             Text = MessageResource.Command_Project_Convert_Text,
         };
+
+        /// <summary>ShowProjectSettings.</summary>
+        public static readonly Command ShowProjectSettings = new Command("Project.ShowProjectSettings", "ShowProjectSettings")
+        {
+            Text = MessageResource.Command_Project_ShowProjectSettings_Text,
+        };
     }
 }

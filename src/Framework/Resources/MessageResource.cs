@@ -106,6 +106,12 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("Command_Project_Convert_Text"); }
         }
 
+        /// <summary>The text "Project settings...".</summary>
+        public static string Command_Project_ShowProjectSettings_Text
+        {
+            get { return Manager.GetString("Command_Project_ShowProjectSettings_Text"); }
+        }
+
         /// <summary>The text "Convert SMF file...".</summary>
         public static string Command_Tool_ConvertSmfFile_Text
         {

@@ -8,8 +8,8 @@ using BraraTia.SoundMaker.Framework.Commands;
 namespace BraraTia.SoundMaker.Framework.Windows.Forms
 {
     /// <summary>
-    /// The project and parameter panels beside the document tabs, the bank tabs and the
-    /// find-result tab.
+    /// The project and parameter panels beside the document tabs, the bank tabs, the find-result
+    /// tab and the project settings.
     /// </summary>
     public partial class MainWindow
     {
@@ -62,6 +62,11 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         private void InitializeProjectPanel()
         {
             this.commandBindings.Add(new CommandBinding(this, EditCommands.Find.ID, command => CommandStatus.Enabled, this.ExecuteFind));
+            this.commandBindings.Add(new CommandBinding(
+                this,
+                ProjectCommands.ShowProjectSettings.ID,
+                command => this.ProjectService != null && this.ProjectService.IsOpened ? CommandStatus.Enabled : CommandStatus.Disabled,
+                this.ExecuteShowProjectSettings));
             this.ProjectPanel = new ProjectPanel() { Dock = DockStyle.Fill };
             this.ParameterPanel = new ParameterPanel() { Dock = DockStyle.Fill };
             SplitContainer split = new SplitContainer() { Dock = DockStyle.Fill, SplitterDistance = 220 };
@@ -86,6 +91,19 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 this.ProjectService.Opened += delegate { this.ProjectPanel.Project = this.ProjectService.Project; };
                 this.ProjectService.Closed += delegate { this.ProjectPanel.Project = null; };
             }
+        }
+
+        private bool ExecuteShowProjectSettings(Command command)
+        {
+            using (ProjectSettingsDialog dialog = new ProjectSettingsDialog(this.ProjectService.Project))
+            {
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return false;
+                }
+            }
+            this.ProjectService.ProjectDocument.Dirty = true;
+            return true;
         }
 
         private bool ExecuteFind(Command command)
