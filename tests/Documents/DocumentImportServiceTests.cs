@@ -26,16 +26,26 @@ namespace BraraTia.SoundMaker.Tests.Documents
             string legacyPath = Path.Combine(_folder, "old.rsst");
             File.WriteAllText(legacyPath,
                 "<LegacySoundSetFile DocumentType=\"MELRATRO SoundSet LegacyDocument\"><Body><SoundSet><Items><StreamSoundPack><Items>" +
-                "<StreamSound><Parameters><Parameter Name=\"Name\" Value=\"STRM\" /></Parameters></StreamSound>" +
-                "</Items></StreamSoundPack></Items></SoundSet></Body></LegacySoundSetFile>");
+                "<StreamSound><Parameters><Parameter Name=\"Name\" Value=\"STRM\" /></Parameters></StreamSound></Items></StreamSoundPack>" +
+                "<SoundSetBankPack><Items><Bank><Parameters><Parameter Name=\"FilePath\" Value=\"old.rbnk\" /></Parameters></Bank></Items></SoundSetBankPack>" +
+                "</Items></SoundSet></Body></LegacySoundSetFile>");
+            File.WriteAllText(Path.Combine(_folder, "old.rbnk"), "<LegacyBankFile DocumentType=\"MELRATRO Bank LegacyDocument\"><Body><Bank><Items>" +
+                "<Instrument><Parameters><Parameter Name=\"ProgramNo\" Value=\"7\" /></Parameters></Instrument></Items></Bank></Body></LegacyBankFile>");
             SoundIntermediateOutputTraits traits = new SoundIntermediateOutputTraits()
             {
                 SoundSetDocumentTypeName = SoundSetDocumentFactoryCafe.DocumentTypeName,
                 SoundSetFileExtension = "fsst",
+                BankFileExtension = "fbnk",
             };
             DocumentServiceTraits documentTraits = new DocumentServiceTraits();
             documentTraits.DocumentFactorys.Add(new SoundSetDocumentFactoryCafe());
             documentTraits.DocumentFactorys.Add(new SoundSetRvlDocumentFactory());
+            documentTraits.DocumentFactorys.Add(new BankDocumentFactoryCafe());
+            documentTraits.DocumentFactorys.Add(new BankRvlDocumentFactory());
+            documentTraits.DocumentReaders.Add(new BankDocumentReaderCafe());
+            documentTraits.DocumentReaders.Add(new BankRvlDocumentReader());
+            documentTraits.DocumentWriters.Add(new BankDocumentWriterCafe());
+            documentTraits.DocumentConverters.Add(new BankRvlLegacyToBankDocumentConverterCafe());
             documentTraits.DocumentReaders.Add(new SoundSetDocumentReaderCafe(new SoundSetComponentFactoryCafe()));
             documentTraits.DocumentReaders.Add(new SoundSetRvlDocumentReader());
             documentTraits.DocumentWriters.Add(new SoundSetDocumentWriterCafe());
@@ -52,9 +62,12 @@ namespace BraraTia.SoundMaker.Tests.Documents
 
             Assert.IsType<SoundSetRvlDocument>(asked);
             string cafePath = Path.Combine(_folder, "old.fsst");
-            Assert.Equal(cafePath, imported.Single().Resource.Key);
+            Assert.Equal(cafePath, imported[0].Resource.Key);
             SoundSetDocument reopened = (SoundSetDocument)documents.OpenDocument(cafePath).Document;
             Assert.Equal("STRM", Assert.IsType<StreamSoundCafe>(reopened.SoundSet.Children[0].Children[0]).Name);
+            string bankPath = Assert.IsType<SoundSetBankCafe>(reopened.SoundSet.Children[1].Children[0]).FilePath;
+            Assert.Equal(Path.Combine(_folder, "old.fbnk"), bankPath);
+            Assert.Equal(7, ((Instrument)((BankDocument)documents.OpenDocument(bankPath).Document).Bank.Children.Single()).ProgramNo);
         }
     }
 }

@@ -7,27 +7,28 @@ namespace BraraTia.SoundFoundation.Documents
     /// <summary>
     /// Converts a sound project, sound set or bank document of another platform into a Cafe
     /// document: the same components, made by the Cafe factory, with the same parameters, kept
-    /// beside the input file with the Cafe extension.
+    /// beside the input file with the Cafe extension; the files a project or sound set refers to
+    /// (sound sets, banks) take their Cafe extension too.
     /// </summary>
     public abstract class LegacyDocumentConverter : IDocumentConverter
     {
         private readonly string outputDocumentTypeName;
         private readonly string outputFileExtension;
         private readonly SoundSetComponentFactory factory;
-        private readonly string soundSetFileExtension;
+        private readonly string referencedFileExtension;
 
         /// <summary>
         /// Creates the converter of <paramref name="inputDocumentTypeName"/> documents; a project
-        /// converter also gives the extension its sound set files take.
+        /// or sound set converter also gives the extension its sound set or bank files take.
         /// </summary>
         protected LegacyDocumentConverter(string inputDocumentTypeName, string outputDocumentTypeName, string outputFileExtension,
-            SoundSetComponentFactory factory, string soundSetFileExtension = null)
+            SoundSetComponentFactory factory, string referencedFileExtension = null)
         {
             InputDocumentTypeName = inputDocumentTypeName;
             this.outputDocumentTypeName = outputDocumentTypeName;
             this.outputFileExtension = outputFileExtension;
             this.factory = factory;
-            this.soundSetFileExtension = soundSetFileExtension;
+            this.referencedFileExtension = referencedFileExtension;
         }
 
         /// <summary>Gets the type name of the documents converted.</summary>
@@ -46,7 +47,7 @@ namespace BraraTia.SoundFoundation.Documents
                 Copy(input.Project, project.Project);
                 foreach (string path in input.SoundSetFilePaths)
                 {
-                    project.SoundSetFilePaths.Add(Path.ChangeExtension(path, soundSetFileExtension));
+                    project.SoundSetFilePaths.Add(Path.ChangeExtension(path, referencedFileExtension));
                 }
                 output = project;
             }
@@ -54,6 +55,10 @@ namespace BraraTia.SoundFoundation.Documents
             {
                 SoundSetDocument soundSet = new SoundSetDocument(outputDocumentTypeName);
                 Copy(((SoundSetDocument)document).SoundSet, soundSet.SoundSet);
+                foreach (SoundSetBank bank in soundSet.SoundSet.GetDescendantsAndSelf().OfType<SoundSetBank>().Where(bank => !string.IsNullOrEmpty(bank.FilePath)))
+                {
+                    bank.FilePath = Path.ChangeExtension(bank.FilePath, referencedFileExtension);
+                }
                 output = soundSet;
             }
             else

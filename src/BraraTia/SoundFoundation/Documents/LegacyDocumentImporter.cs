@@ -8,7 +8,8 @@ namespace BraraTia.SoundFoundation.Documents
 {
     /// <summary>
     /// Imports a document of another platform through the converter of its type. A project comes
-    /// with its sound sets; a sound importer makes a project around an imported sound set.
+    /// with its sound sets, a sound set with its banks; a sound importer makes a project around an
+    /// imported sound set.
     /// </summary>
     public abstract class LegacyDocumentImporter : IDocumentImporter
     {
@@ -35,24 +36,36 @@ namespace BraraTia.SoundFoundation.Documents
         {
             Document converted = Convert(document);
             SoundProjectDocument project = converted as SoundProjectDocument;
+            List<Document> documents = new List<Document> { converted };
+            List<SoundSetDocument> soundSets = new List<SoundSetDocument>();
             if (project != null)
             {
-                List<Document> documents = new List<Document> { project };
-                documents.AddRange(((SoundProjectDocument)document).SoundSetFilePaths
-                    .Select(path => Convert(documentService.OpenDocument(path).Document)));
-                return documents.ToArray();
-            }
-            if (importsProject)
-            {
-                project = new SoundProjectDocument(traits.SoundProjectDocumentTypeName)
+                foreach (string path in ((SoundProjectDocument)document).SoundSetFilePaths)
                 {
-                    Resource = new FileResource(Path.ChangeExtension(document.Resource.Key, traits.SoundProjectFileExtension)),
-                    Dirty = true,
-                };
-                project.SoundSetFilePaths.Add(converted.Resource.Key);
-                return new[] { project, converted };
+                    SoundSetDocument soundSet = (SoundSetDocument)documentService.OpenDocument(path).Document;
+                    soundSets.Add(soundSet);
+                    documents.Add(Convert(soundSet));
+                }
             }
-            return new[] { converted };
+            else if (document is SoundSetDocument)
+            {
+                soundSets.Add((SoundSetDocument)document);
+                if (importsProject)
+                {
+                    project = new SoundProjectDocument(traits.SoundProjectDocumentTypeName)
+                    {
+                        Resource = new FileResource(Path.ChangeExtension(document.Resource.Key, traits.SoundProjectFileExtension)),
+                        Dirty = true,
+                    };
+                    project.SoundSetFilePaths.Add(converted.Resource.Key);
+                    documents.Insert(0, project);
+                }
+            }
+
+            IEnumerable<string> bankPaths = soundSets.SelectMany(soundSet => soundSet.SoundSet.GetDescendantsAndSelf().OfType<SoundSetBank>())
+                .Select(bank => bank.FilePath).Where(File.Exists).Distinct();
+            documents.AddRange(bankPaths.Select(path => Convert(documentService.OpenDocument(path).Document)));
+            return documents.ToArray();
         }
 
         private Document Convert(Document document)

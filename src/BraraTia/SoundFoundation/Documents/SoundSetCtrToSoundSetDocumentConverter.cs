@@ -12,7 +12,7 @@ namespace BraraTia.SoundFoundation.Documents
         /// Creates the converter.
         /// </summary>
         public SoundSetCtrToSoundSetDocumentConverter(SoundIntermediateOutputTraits traits, SoundSetComponentFactory factory)
-            : base(PlatformCafe.SoundSetCtrLegacyDocument, traits.SoundSetDocumentTypeName, traits.SoundSetFileExtension, factory)
+            : base(PlatformCafe.SoundSetCtrLegacyDocument, traits.SoundSetDocumentTypeName, traits.SoundSetFileExtension, factory, traits.BankFileExtension)
         {
         }
     }

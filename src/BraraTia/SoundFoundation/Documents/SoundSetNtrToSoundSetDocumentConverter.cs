@@ -12,7 +12,7 @@ namespace BraraTia.SoundFoundation.Documents
         /// Creates the converter.
         /// </summary>
         public SoundSetNtrToSoundSetDocumentConverter(SoundIntermediateOutputTraits traits, SoundSetComponentFactory factory)
-            : base(SoundSetNtrDocumentFactory.DocumentTypeName, traits.SoundSetDocumentTypeName, traits.SoundSetFileExtension, factory)
+            : base(SoundSetNtrDocumentFactory.DocumentTypeName, traits.SoundSetDocumentTypeName, traits.SoundSetFileExtension, factory, traits.BankFileExtension)
         {
         }
     }

@@ -12,7 +12,7 @@ namespace BraraTia.SoundFoundation.Documents
         /// Creates the converter.
         /// </summary>
         public SoundSetRvlToSoundSetDocumentConverterCafe(SoundIntermediateOutputTraits traits, SoundSetComponentFactory factory)
-            : base(SoundSetRvlDocumentFactory.DocumentTypeName, traits.SoundSetDocumentTypeName, traits.SoundSetFileExtension, factory)
+            : base(SoundSetRvlDocumentFactory.DocumentTypeName, traits.SoundSetDocumentTypeName, traits.SoundSetFileExtension, factory, traits.BankFileExtension)
         {
         }
     }
