@@ -1,9 +1,11 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
 using BraraTia.SoundFoundation.Conversion;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundFoundation.Windows.Forms;
 using BraraTia.SoundMaker.Framework.Preview.Communications;
+using BraraTia.SoundMaker.Framework.Windows.Forms;
 
 namespace BraraTia.SoundMaker.Preview.Service
 {
@@ -18,6 +20,7 @@ namespace BraraTia.SoundMaker.Preview.Service
         private readonly FormsBasedInvoker invoker;
         private SoundProjectService projectService;
         private ISoundProjectConvertService convertService;
+        private ParameterPanel parameterPanel;
         private Component[] converting = new Component[0];
 
         /// <summary>
@@ -41,6 +44,16 @@ namespace BraraTia.SoundMaker.Preview.Service
             this.convertService = convertService;
             convertService.EndConvert += OnEndConvert;
             SndEdit.MonitoringTargetsChanged += OnMonitoringTargetsChanged;
+        }
+
+        /// <summary>
+        /// Sends a monitored item again, with the others, after its value is edited in
+        /// <paramref name="parameterPanel"/>.
+        /// </summary>
+        public void Attach(ParameterPanel parameterPanel)
+        {
+            this.parameterPanel = parameterPanel;
+            parameterPanel.SoundParameterPanel.CellEndEdit += OnParameterEdited;
         }
 
         /// <summary>
@@ -81,11 +94,26 @@ namespace BraraTia.SoundMaker.Preview.Service
         }
 
         /// <summary>
-        /// Detaches the service.
+        /// Detaches the service, from the parameter panel too.
         /// </summary>
         public void Dispose()
         {
             Detach();
+            if (parameterPanel != null)
+            {
+                parameterPanel.SoundParameterPanel.CellEndEdit -= OnParameterEdited;
+                parameterPanel = null;
+            }
+        }
+
+        private void OnParameterEdited(object sender, DataGridViewCellEventArgs e)
+        {
+            Component target = parameterPanel.SoundParameterPanel.Target;
+            if (target != null && SndEdit.GetSndEditState(target) != null)
+            {
+                SndEdit.SetState(target, SndEditState.Updating);
+                ConvertAllMonitoringTargets();
+            }
         }
 
         private void OnMonitoringTargetsChanged(object sender, EventArgs e)
