@@ -202,6 +202,36 @@ namespace BraraTia.SoundMaker.Framework.Resources
             get { return Manager.GetString("Label_MeasureTime"); }
         }
 
+        /// <summary>The text "Arguments ($(file), $(line)):".</summary>
+        public static string Label_OptionEditorArguments
+        {
+            get { return Manager.GetString("Label_OptionEditorArguments"); }
+        }
+
+        /// <summary>The text "Open text sequences in this editor:".</summary>
+        public static string Label_OptionEditorUseEditor
+        {
+            get { return Manager.GetString("Label_OptionEditorUseEditor"); }
+        }
+
+        /// <summary>The text "General".</summary>
+        public static string Label_OptionGeneral
+        {
+            get { return Manager.GetString("Label_OptionGeneral"); }
+        }
+
+        /// <summary>The text "Space stops a playing preview".</summary>
+        public static string Label_OptionKeySpaceToggle
+        {
+            get { return Manager.GetString("Label_OptionKeySpaceToggle"); }
+        }
+
+        /// <summary>The text "Shift+Space stops a playing preview".</summary>
+        public static string Label_OptionKeySpaceWithShiftToggle
+        {
+            get { return Manager.GetString("Label_OptionKeySpaceWithShiftToggle"); }
+        }
+
         /// <summary>The text "Wave references (bank / program / key / velocity: count)".</summary>
         public static string Label_WaveReferenceCount
         {

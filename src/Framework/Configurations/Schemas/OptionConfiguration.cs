@@ -104,6 +104,12 @@ namespace BraraTia.SoundMaker.Framework.Configurations.Schemas
         public string EditorCommand { get; set; }
 
         public string EditorArguments { get; set; }
+
+        /// <summary>Whether Space stops a playing preview rather than playing again.</summary>
+        public bool FunctionOfKeySpaceIsToggle { get; set; }
+
+        /// <summary>Whether Shift+Space stops a playing preview rather than playing again.</summary>
+        public bool FunctionOfKeySpaceWithShiftIsToggle { get; set; }
     }
 
     [XmlType(AnonymousType = true, Namespace = "BraraTia.SoundMaker.OptionConfiguration")]

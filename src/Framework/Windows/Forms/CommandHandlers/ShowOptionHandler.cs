@@ -8,8 +8,9 @@ using BraraTia.SoundMaker.Framework.Configurations.Schemas;
 namespace BraraTia.SoundMaker.Framework.Windows.Forms.CommandHandlers
 {
     /// <summary>
-    /// Shows the options dialog; on OK stores its values in the application configuration, tells
-    /// of a changed wave output or MIDI input device, and saves the configuration.
+    /// Shows the options dialog with the general options; on OK stores its values in the
+    /// application configuration, tells of a changed wave output or MIDI input device, and saves
+    /// the configuration.
     /// </summary>
     public class ShowOptionHandler : CommandHandler
     {
@@ -49,6 +50,12 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms.CommandHandlers
         /// </summary>
         protected virtual void LoadOptions(OptionDialog dialog)
         {
+            XmlOptionsApplicationGeneral general = this.Options.Application.General;
+            dialog.FunctionOfKeySpaceIsToggle = general.FunctionOfKeySpaceIsToggle;
+            dialog.FunctionOfKeySpaceWithShiftIsToggle = general.FunctionOfKeySpaceWithShiftIsToggle;
+            dialog.EditorUseEditor = general.EditorUseEditor;
+            dialog.EditorCommand = general.EditorCommand;
+            dialog.EditorArguments = general.EditorArguments;
         }
 
         /// <summary>
@@ -56,6 +63,12 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms.CommandHandlers
         /// </summary>
         protected virtual void ApplyOptions(OptionDialog dialog)
         {
+            XmlOptionsApplicationGeneral general = this.Options.Application.General;
+            general.FunctionOfKeySpaceIsToggle = dialog.FunctionOfKeySpaceIsToggle;
+            general.FunctionOfKeySpaceWithShiftIsToggle = dialog.FunctionOfKeySpaceWithShiftIsToggle;
+            general.EditorUseEditor = dialog.EditorUseEditor;
+            general.EditorCommand = dialog.EditorCommand;
+            general.EditorArguments = dialog.EditorArguments;
         }
 
         /// <inheritdoc/>
