@@ -288,7 +288,7 @@ namespace BraraTia.SoundMaker.Preview
                 return;
             }
 
-            PreviewSequenceSoundCafe sequence = _previewSound as PreviewSequenceSoundCafe;
+            PreviewSequenceSoundCafe sequence = SequencePreview;
             if (sequence == null) { return; }
             foreach (SeqVariableCafe variable in WrittenVariables(LocalVariables.Edit))
             {
@@ -306,7 +306,7 @@ namespace BraraTia.SoundMaker.Preview
                 return;
             }
 
-            PreviewSequenceSoundCafe sequence = _previewSound as PreviewSequenceSoundCafe;
+            PreviewSequenceSoundCafe sequence = SequencePreview;
             if (sequence == null) { return; }
             foreach (SeqVariableCafe variable in WrittenVariables(variables))
             {
@@ -356,6 +356,22 @@ namespace BraraTia.SoundMaker.Preview
             if (_manager.Settings != null && _manager.Settings.PlayerStateWatcher != null)
             {
                 _manager.Settings.PlayerStateWatcher.Detach(_information);
+            }
+        }
+
+        /// <summary>
+        /// The preview of a sequence item, made on first use so that variables written before Play
+        /// are kept for it.
+        /// </summary>
+        private PreviewSequenceSoundCafe SequencePreview
+        {
+            get
+            {
+                if (_previewSound == null && _item is SequenceSound)
+                {
+                    _previewSound = CreatePreviewSound(_item);
+                }
+                return _previewSound as PreviewSequenceSoundCafe;
             }
         }
 

@@ -71,9 +71,15 @@ namespace BraraTia.SoundMaker.Tests.Preview
             Directory.Delete(_folder, true);
         }
 
+        /// <summary>Gets the project's sequence sound.</summary>
+        internal SequenceSound Sequence
+        {
+            get { return (SequenceSound)_service.ComponentDictionary["SEQ"].Single(); }
+        }
+
         private PreviewSequenceSoundCafe NewPreview()
         {
-            return new PreviewSequenceSoundCafe((SequenceSound)_service.ComponentDictionary["SEQ"].Single(), _service, OutputWaveFileRenderType.k32KHz);
+            return new PreviewSequenceSoundCafe(Sequence, _service, OutputWaveFileRenderType.k32KHz);
         }
 
         [Fact]
