@@ -63,15 +63,20 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         {
             this.Application = FormsApplication.Instance;
             this.KeyPreview = true;
-            this.Size = new System.Drawing.Size(1024, 768);
+            this.Size = new System.Drawing.Size(1200, 860);
             if (this.Application != null && this.Application.Traits != null)
             {
                 this.Text = this.Application.Traits.ProductName;
                 this.Icon = this.Application.Traits.ApplicationIcon;
             }
 
-            SplitContainer outer = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Vertical, SplitterDistance = 700 };
-            SplitContainer inner = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 420 };
+            SplitContainer outer = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Vertical, FixedPanel = FixedPanel.Panel2 };
+            SplitContainer inner = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, FixedPanel = FixedPanel.Panel2 };
+            this.Load += delegate
+            {
+                outer.SplitterDistance = Math.Max(outer.Panel1MinSize, outer.Width - 420);
+                inner.SplitterDistance = Math.Max(inner.Panel1MinSize, inner.Height - 220);
+            };
             this.DocumentArea = inner.Panel1;
             this.DocumentArea.Controls.Add(this.documentTabs);
             this.documentTabs.SelectedIndexChanged += delegate { this.OnDocumentActivated(); };
