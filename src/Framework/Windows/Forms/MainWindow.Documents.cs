@@ -77,6 +77,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             split.Panel1.Controls.Add(left);
             split.Panel2.Controls.Add(this.documentTabs);
             this.DocumentArea.Controls.Add(split);
+            this.Load += delegate { split.SplitterDistance = 220; };
 
             this.documentTabs.Deselecting += delegate(object sender, TabControlCancelEventArgs e)
             {

@@ -74,7 +74,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             SplitContainer inner = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, FixedPanel = FixedPanel.Panel2 };
             this.Load += delegate
             {
-                outer.SplitterDistance = Math.Max(outer.Panel1MinSize, outer.Width - 420);
+                outer.SplitterDistance = Math.Max(outer.Panel1MinSize, outer.Width - 380);
                 inner.SplitterDistance = Math.Max(inner.Panel1MinSize, inner.Height - 220);
             };
             this.DocumentArea = inner.Panel1;
