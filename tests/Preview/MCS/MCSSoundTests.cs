@@ -19,6 +19,8 @@ namespace BraraTia.SoundMaker.Tests.Preview.MCS
 
         private MCSSound ConnectToPC(int[] ports)
         {
+            // Events come straight from the connection threads, not through a form left by another test.
+            SynchronizationContext.SetSynchronizationContext(null);
             CommManager.Instance = null;
             CommSound.Instance = new MCSSound();
             MCSSound.Instance.ViewerConnectionChanged += (sender, e) => _viewerEvents.Add(e);
