@@ -191,8 +191,8 @@ namespace BraraTia.SoundMaker.Windows.Forms.CommandHandlers
     private string GetTextSequenceFilePathForWave(WaveSound sound)
     {
       // Comment7 has the form "path | digit | number | ...". Only the first field is used,
-      // relative to the sound file's folder, with '/' turned into '\'. For example, "seq/a.txt | 0
-      // | 12" gives the folder plus "seq\a.txt".
+      // relative to the sound file's folder. For example, "seq/a.txt | 0 | 12" gives the folder
+      // plus "seq/a.txt".
       string path = sound.Comment7.Trim(' ');
       if (string.IsNullOrEmpty(path))
       {
@@ -212,7 +212,7 @@ namespace BraraTia.SoundMaker.Windows.Forms.CommandHandlers
       }
       try
       {
-        return Path.Combine(Path.GetDirectoryName(sound.FilePath), match.Groups[1].Value.Trim(' ')).Replace('/', '\\');
+        return Path.Combine(Path.GetDirectoryName(sound.FilePath), match.Groups[1].Value.Trim(' '));
       }
       catch
       {
