@@ -161,7 +161,11 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 DropDownListInplaceEditor dropDown = new DropDownListInplaceEditor(argument);
                 string text = item.GetValueText(name);
                 dropDown.SelectedItem = argument.Items.FirstOrDefault(value => value.ToString() == text);
-                dropDown.SelectionChangeCommitted += delegate { this.CommitEdit(item, name, ((IParameterValue)dropDown.SelectedItem).Value); };
+                dropDown.SelectionChangeCommitted += delegate
+                {
+                    object value = ((IParameterValue)dropDown.SelectedItem).Value;
+                    this.BeginInvoke(new Action(() => this.CommitEdit(item, name, value)));
+                };
                 this.editor = dropDown;
             }
             else

@@ -18,7 +18,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
     /// <summary>
     /// The document panel of a sound set: one list per kind of item (stream sounds with the
     /// tracks of the selected one, wave sounds, sequence sounds, banks), with the columns of the
-    /// project configuration. Edits, copies and pastes items, takes dropped files, and binds the
+    /// project configuration, where a changed column width goes back. Edits, copies and pastes items, takes dropped files, and binds the
     /// preview commands to the methods a derived panel declares.
     /// </summary>
     public class SoundSetPanel : UserControl, ICommandTarget, IQueryCommandParameter
@@ -73,6 +73,10 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             }
             this.UpdateLists();
             this.InitializeCommandBindings();
+            foreach (CommonListCtrl list in this.listKinds.Keys)
+            {
+                list.ColumnWidthChanged += delegate { this.ExtractListConfiguration(); };
+            }
         }
 
         /// <summary>Raised to preview an item; the sender is the item.</summary>
@@ -366,6 +370,15 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             list.DragEnter += this.OnListDragEnter;
             list.DragDrop += this.OnListDragDrop;
             return list;
+        }
+
+        private void ExtractListConfiguration()
+        {
+            FormsApplication application = FormsApplication.Instance;
+            if (application != null && application.ProjectConfiguration != null && application.ProjectConfiguration.Lists != null)
+            {
+                application.UIService.CreateListConfigurationApplier(this.headerAdapters).Extract(application.ProjectConfiguration.Lists);
+            }
         }
 
         private void BindCommand(Command command, string queryStatusName, string executeName)
