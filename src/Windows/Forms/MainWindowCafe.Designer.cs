@@ -151,39 +151,45 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 
             // tsb_RunViewer
             // 
-            this.tsb_RunViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_RunViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsb_RunViewer.Name = "tsb_RunViewer";
             resources.ApplyResources(this.tsb_RunViewer, "tsb_RunViewer");
+            this.tsb_RunViewer.VisibleChanged += new System.EventHandler(this.OnConnectToolItemVisibleChanged);
             // 
             // tsb_RunPCViewer
             // 
-            this.tsb_RunPCViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_RunPCViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsb_RunPCViewer.Name = "tsb_RunPCViewer";
             resources.ApplyResources(this.tsb_RunPCViewer, "tsb_RunPCViewer");
+            this.tsb_RunPCViewer.VisibleChanged += new System.EventHandler(this.OnConnectToolItemVisibleChanged);
             // 
             // tsb_ConnectToViewer
             // 
-            this.tsb_ConnectToViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_ConnectToViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsb_ConnectToViewer.Name = "tsb_ConnectToViewer";
             resources.ApplyResources(this.tsb_ConnectToViewer, "tsb_ConnectToViewer");
+            this.tsb_ConnectToViewer.VisibleChanged += new System.EventHandler(this.OnConnectToolItemVisibleChanged);
             // 
             // tsb_DisconnectFromViewer
             // 
-            this.tsb_DisconnectFromViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_DisconnectFromViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsb_DisconnectFromViewer.Name = "tsb_DisconnectFromViewer";
             resources.ApplyResources(this.tsb_DisconnectFromViewer, "tsb_DisconnectFromViewer");
+            this.tsb_DisconnectFromViewer.VisibleChanged += new System.EventHandler(this.OnConnectToolItemVisibleChanged);
             // 
             // tsb_ConnectToPCViewer
             // 
-            this.tsb_ConnectToPCViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_ConnectToPCViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsb_ConnectToPCViewer.Name = "tsb_ConnectToPCViewer";
             resources.ApplyResources(this.tsb_ConnectToPCViewer, "tsb_ConnectToPCViewer");
+            this.tsb_ConnectToPCViewer.VisibleChanged += new System.EventHandler(this.OnConnectToolItemVisibleChanged);
             // 
             // tsb_DisconnectFromPCViewer
             // 
-            this.tsb_DisconnectFromPCViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.tsb_DisconnectFromPCViewer.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
             this.tsb_DisconnectFromPCViewer.Name = "tsb_DisconnectFromPCViewer";
             resources.ApplyResources(this.tsb_DisconnectFromPCViewer, "tsb_DisconnectFromPCViewer");
+            this.tsb_DisconnectFromPCViewer.VisibleChanged += new System.EventHandler(this.OnConnectToolItemVisibleChanged);
             // 
             // MainWindowCafe
             // 
@@ -201,6 +207,15 @@ namespace BraraTia.SoundMaker.Windows.Forms
         }
 
         #endregion
+
+        /// <summary>
+        /// Under Mono a tool strip lays its items out again when one shows but not when one hides,
+        /// so the connect strip is laid out on every change.
+        /// </summary>
+        private void OnConnectToolItemVisibleChanged(object sender, System.EventArgs e)
+        {
+            this.ConnectTool.PerformLayout();
+        }
 
         private System.Windows.Forms.ToolStrip _previewStatusTool;
         private System.Windows.Forms.ToolStripComboBox cmb_MainOutputMode;
