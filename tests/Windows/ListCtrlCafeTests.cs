@@ -1,7 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using BraraTia.SoundFoundation.Core.Parameters;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Configurations;
+using BraraTia.SoundMaker.Framework;
 using BraraTia.SoundMaker.Framework.Windows.Forms;
 using BraraTia.SoundMaker.Windows.Forms;
 using Xunit;
@@ -30,6 +33,33 @@ namespace BraraTia.SoundMaker.Tests.Windows
                 Assert.Equal("BGM", row.SubItems[System.Array.IndexOf(names, "Name")].Text);
                 Assert.Equal("3", row.SubItems[System.Array.IndexOf(names, "RemoteFilter")].Text);
                 Assert.Equal("40", row.SubItems[System.Array.IndexOf(names, "Sends/AuxCSend")].Text);
+            }
+        }
+
+        [Fact]
+        public void AMultichannelAACStreamIsEncodedOnlyAsAAC()
+        {
+            new TestApplication();
+            StreamSoundCafe sound = new StreamSoundCafe() { Name = "BGM" };
+            sound.Children.Add(new StreamSoundTrackCafe() { FilePath = "bgm.aac" });
+
+            using (ListCtrlCafe list = new ListCtrlCafe())
+            {
+                list.HeaderAdapter.Columns = new List<HeaderColumnData>() { new HeaderColumnData() { Name = "WaveEncoding", Text = "WaveEncoding", Length = 80, Visible = true } };
+                list.Adapter.Items = new Component[] { sound };
+                list.BeginEdit(list.Items[0], 0);
+
+                DropDownListInplaceEditor editor = list.Controls.OfType<DropDownListInplaceEditor>().Single();
+                Assert.Equal(new object[] { WaveEncoding.AAC }, editor.Items.Cast<IParameterValue>().Select(value => value.Value).ToArray());
+            }
+        }
+
+        private class TestApplication : ApplicationBase
+        {
+            public TestApplication()
+                : base(new ApplicationTraits() { ApplicationAssembly = typeof(AppConfigurationCafe).Assembly })
+            {
+                this.AppConfiguration = new AppConfigurationCafe();
             }
         }
     }

@@ -194,20 +194,22 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         private IInplaceEditorArgument GetEditorArgument(string name, ComponentListItem item)
         {
             ListColumnStyle style = this.columnStyles.FirstOrDefault(s => s.Name == name);
+            IParameterValue parameter = item.Target.Parameters.ContainsKey(name) ? item.Target.Parameters.GetValue(name) : null;
             IInplaceEditorArgument argument = style != null && style.Argument != null ? style.Argument.EditorArgument : null;
-            if (argument == null && item.Target.Parameters.ContainsKey(name))
+            if (argument == null && parameter != null && parameter.Value is Enum)
             {
-                IParameterValue parameter = item.Target.Parameters.GetValue(name);
-                if (parameter.Value is Enum)
-                {
-                    Type type = typeof(ParameterValue<>).MakeGenericType(parameter.Value.GetType());
-                    argument = new DropDownListInplaceEditor.Argument(Enum.GetValues(parameter.Value.GetType()).Cast<object>()
-                        .Select(value => (IParameterValue)Activator.CreateInstance(type, value)).ToArray());
-                }
+                Type type = typeof(ParameterValue<>).MakeGenericType(parameter.Value.GetType());
+                argument = new DropDownListInplaceEditor.Argument(Enum.GetValues(parameter.Value.GetType()).Cast<object>()
+                    .Select(value => (IParameterValue)Activator.CreateInstance(type, value)).ToArray());
             }
             if (argument == null && this.adapter.Setters.ContainsKey(name))
             {
                 argument = new DropDownListInplaceEditor.Argument(new IParameterValue[] { new ParameterValue<bool>(false), new ParameterValue<bool>(true) });
+            }
+            if (style == null)
+            {
+                Type valueType = parameter == null || parameter.Value == null ? typeof(object) : parameter.Value.GetType();
+                style = new ListColumnStyle(name, argument is DropDownListInplaceEditor.Argument ? "DropDownList" : "Text", valueType);
             }
             return this.ReplaceArgument(style, argument, item);
         }
