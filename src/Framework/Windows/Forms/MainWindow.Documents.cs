@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.CommandHandlers;
 using BraraTia.SoundFoundation.Commands;
+using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Framework.Commands;
 
 namespace BraraTia.SoundMaker.Framework.Windows.Forms
@@ -68,6 +69,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 command => this.ProjectService != null && this.ProjectService.IsOpened ? CommandStatus.Enabled : CommandStatus.Disabled,
                 this.ExecuteShowProjectSettings));
             this.ProjectPanel = new ProjectPanel() { Dock = DockStyle.Fill };
+            this.ProjectPanel.PreviewPlay += delegate(object sender, EventArgs e) { this.PlayItem((Component)sender); };
             this.ParameterPanel = new ParameterPanel() { Dock = DockStyle.Fill };
             SplitContainer split = new SplitContainer() { Dock = DockStyle.Fill, SplitterDistance = 220 };
             SplitContainer left = new SplitContainer() { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };

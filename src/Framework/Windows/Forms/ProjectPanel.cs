@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.CommandHandlers;
@@ -8,7 +9,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
 {
     /// <summary>
     /// The project tree: the project, its sound sets and their items. Items can be dragged (as
-    /// component data); a double click on a bank opens it.
+    /// component data); a double click or Enter opens a bank, or plays a sound.
     /// </summary>
     public class ProjectPanel : UserControl, ICommandTarget, IQueryCommandParameter
     {
@@ -30,15 +31,19 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                     this.DoDragDrop(ComponentDataObject.Create(new[] { component }), DragDropEffects.Copy | DragDropEffects.Link);
                 }
             };
-            this.treeView.NodeMouseDoubleClick += delegate(object sender, TreeNodeMouseClickEventArgs e)
+            this.treeView.NodeMouseDoubleClick += delegate(object sender, TreeNodeMouseClickEventArgs e) { this.OpenNode(e.Node); };
+            this.treeView.KeyDown += delegate(object sender, KeyEventArgs e)
             {
-                SoundSetBank bank = e.Node.Tag as SoundSetBank;
-                if (bank != null && !string.IsNullOrEmpty(bank.FilePath))
+                if (e.KeyCode == Keys.Enter && this.treeView.SelectedNode != null)
                 {
-                    FormsApplication.Instance.UIService.MainWindow.OpenBankPanel(bank.FilePath);
+                    this.OpenNode(this.treeView.SelectedNode);
+                    e.Handled = true;
                 }
             };
         }
+
+        /// <summary>Raised to play a sound opened in the tree; the sender is the sound.</summary>
+        public event EventHandler PreviewPlay;
 
         /// <summary>Gets or sets the project shown; null shows nothing.</summary>
         public SoundProject Project
@@ -97,6 +102,19 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         object IQueryCommandParameter.GetParameter(string parameterName)
         {
             return parameterName == "TargetComponents" && this.TargetComponents.Length > 0 ? this.TargetComponents : null;
+        }
+
+        private void OpenNode(TreeNode node)
+        {
+            SoundSetBank bank = node.Tag as SoundSetBank;
+            if (bank != null && !string.IsNullOrEmpty(bank.FilePath))
+            {
+                FormsApplication.Instance.UIService.MainWindow.OpenBankPanel(bank.FilePath);
+            }
+            else if (node.Tag is Sound && this.PreviewPlay != null)
+            {
+                this.PreviewPlay(node.Tag, EventArgs.Empty);
+            }
         }
 
         private void UpdateTree()
