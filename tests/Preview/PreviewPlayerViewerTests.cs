@@ -23,6 +23,20 @@ namespace BraraTia.SoundMaker.Tests.Preview
             return condition();
         }
 
+        /// <summary>Player 0's label as the stand-in keeps it; its thread may be writing it.</summary>
+        private static string Label(Player player)
+        {
+            try
+            {
+                string label;
+                return player.Labels.TryGetValue(0, out label) ? label : null;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<uint> GetSoundInformationPacketTarget()
         {
             foreach (PreviewPlayerInformationCafe information in BraraTia.SoundMaker.Preview.MCS.Viewer.GetSoundInformationPacket.Target)
@@ -55,7 +69,7 @@ namespace BraraTia.SoundMaker.Tests.Preview
             MCSSound.Instance.Connect();
             Assert.True(WaitFor(() => players.IsSynchronizedViewer));
             Assert.Equal(PreviewPlayerType.ViewerPlayer, first.Type);
-            Assert.True(WaitFor(() => player.Labels.ContainsKey(0) && player.Labels[0] == "SE_JUMP"));
+            Assert.True(WaitFor(() => Label(player) == "SE_JUMP"));
             Assert.True(WaitFor(() => first.State == PreviewPlayerState.Stopped));
             Assert.Contains(first.Index, GetSoundInformationPacketTarget());
 

@@ -99,6 +99,35 @@ namespace BraraTia.SoundMaker.Preview.MCS
             Tool.Sound.GetSeqVariablesPacket.Send(target);
         }
 
+        /// <summary>Sends the sound label of every preview player.</summary>
+        public void SetSoundLabels(PreviewPlayerManagerCafe manager)
+        {
+            foreach (PreviewPlayerCafe player in manager.PreviewPlayers)
+            {
+                SetSoundLabel(player);
+            }
+        }
+
+        /// <summary>Sends the sound label of a preview player (its sound's name).</summary>
+        public void SetSoundLabel(PreviewPlayerCafe player)
+        {
+            Tool.Sound.SetSoundLabelPacket.Send(player.Index, player.Text);
+        }
+
+        /// <summary>Sends the parameters of the preview player that Viewer.SetPreviewPlayerParameterPacket.Target names.</summary>
+        public void SetPreviewPlayerParameter()
+        {
+            PreviewPlayerCafe player = Viewer.SetPreviewPlayerParameterPacket.Target;
+            if (player == null)
+            {
+                return;
+            }
+
+            // The next parameters go once the viewer has acknowledged these.
+            Viewer.SetPreviewPlayerParameterPacket.Received = false;
+            Tool.Sound.SetPreviewPlayerParameterPacket.Send(player.Index, player.Parameter);
+        }
+
         /// <summary>Asks the player to load the archive at the path relative to its content root.</summary>
         public void TransferSoundArchive(string relativePath)
         {
