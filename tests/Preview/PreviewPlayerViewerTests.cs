@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Framework.Preview.Communications;
-using BraraTia.SoundMaker.Framework.Preview.Communications.Viewer;
 using BraraTia.SoundMaker.Preview;
 using BraraTia.SoundMaker.Preview.MCS;
 using SoundPlayerStandIn;
@@ -54,7 +53,6 @@ namespace BraraTia.SoundMaker.Tests.Preview
             players.Uninitialize();
             CommManager.Instance = null;
             players.Initialize();
-            SoundPacketFactory.Instance = new SoundPacketFactoryCafe();
             MCSManager manager = (MCSManager)CommManager.Instance;
             manager.TargetIsPC();
             manager.SyncPortPC = player.Ports[0];

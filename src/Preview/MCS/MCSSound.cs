@@ -1,6 +1,7 @@
 using System;
 using BraraTia.SoundMaker.Framework.Preview.Communications;
 using BraraTia.SoundMaker.Framework.Preview.Communications.Tool;
+using BraraTia.SoundMaker.Framework.Preview.Communications.Viewer;
 using MELRATRO.ProtocolSound;
 
 namespace BraraTia.SoundMaker.Preview.MCS
@@ -13,7 +14,8 @@ namespace BraraTia.SoundMaker.Preview.MCS
     {
         private readonly MCSManager _manager;
 
-        /// <summary>Creates the link; the first one also creates the connection manager.</summary>
+        /// <summary>Creates the link; the first one also creates the connection manager and registers the
+        /// viewer packets it reads.</summary>
         public MCSSound()
         {
             _manager = CommManager.Instance as MCSManager;
@@ -21,6 +23,7 @@ namespace BraraTia.SoundMaker.Preview.MCS
             {
                 _manager = new MCSManager(new global::BraraTia.Cafe.Preview.MCS.Viewer.MCSViewerConnection());
                 CommManager.Instance = _manager;
+                SoundPacketFactory.Instance = new SoundPacketFactoryCafe();
             }
 
             _manager.ViewerConnectionChanged += (sender, e) => ViewerConnectionChanged?.Invoke(this, e);
