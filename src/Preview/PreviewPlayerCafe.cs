@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Framework;
@@ -157,7 +158,7 @@ namespace BraraTia.SoundMaker.Preview
             get { return Tracks.Any(track => track.PreviewSoloPlay); }
         }
 
-        private System.Collections.Generic.IEnumerable<StreamSoundTrack> Tracks
+        private IEnumerable<StreamSoundTrack> Tracks
         {
             get { return _item is StreamSound ? _item.Children.OfType<StreamSoundTrack>() : Enumerable.Empty<StreamSoundTrack>(); }
         }
@@ -375,7 +376,7 @@ namespace BraraTia.SoundMaker.Preview
             }
         }
 
-        private static System.Collections.Generic.IEnumerable<SeqVariableCafe> WrittenVariables(SeqVariableContainerCafe variables)
+        private static IEnumerable<SeqVariableCafe> WrittenVariables(SeqVariableContainerCafe variables)
         {
             return variables.Variables.Where(variable => variable.Checked && variable.Value != SeqVariableCafe.InvalidValue);
         }
