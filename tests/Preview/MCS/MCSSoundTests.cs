@@ -5,7 +5,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using BraraTia.SoundMaker.Framework.Preview.Communications;
-using BraraTia.SoundMaker.Framework.Preview.Communications.Viewer;
 using BraraTia.SoundMaker.Preview;
 using BraraTia.SoundMaker.Preview.MCS;
 using SoundPlayerStandIn;
@@ -61,23 +60,11 @@ namespace BraraTia.SoundMaker.Tests.Preview.MCS
             player.Stop();
         }
 
-        /// <summary>Maps the two answers read here, until SoundPacketFactoryCafe joins the build.</summary>
-        private class AnswerFactory : SoundPacketFactory
-        {
-            protected override ViewerPacket InternalCreatePacket(CommPacketHeader header)
-            {
-                return header.PacketType == 0x0348 ? new BraraTia.SoundMaker.Preview.MCS.Viewer.SetEffectParametersPacket()
-                     : header.PacketType == 0x0351 ? new BraraTia.SoundMaker.Preview.MCS.Viewer.GetSeqVariablesPacket()
-                     : (ViewerPacket)null;
-            }
-        }
-
         [Fact]
         public void EffectAckAndVariableValuesComeBackThroughTheViewerConnection()
         {
             var player = new Player(new int[6], true);
             MCSSound sound = ConnectToPC(player.Ports);
-            SoundPacketFactory.Instance = new AnswerFactory();
             NextEvent();
             Assert.Equal(ConnectionState.Connected, NextEvent().State);
 
