@@ -21,7 +21,11 @@ namespace BraraTia.SoundMaker.Tests.Pages
 
         private static PreviewPlayerManagerCafe Manager
         {
-            get { return FormsApplicationCafe.Instance != null ? PreviewManagerCafe.Instance.PreviewPlayerManager : null; }
+            get
+            {
+                PageTestApplication.Start();
+                return PreviewManagerCafe.Instance.PreviewPlayerManager;
+            }
         }
 
         [Fact]

@@ -39,7 +39,7 @@ namespace BraraTia.SoundMaker.Tests.Pages
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            FormsApplicationCafe application = FormsApplicationCafe.Instance;
+            FormsApplicationCafe application = PageTestApplication.Start();
             application.ProjectService.Open(WriteProject(application.DocumentService, folder));
             using (Form form = new Form())
             using (PreviewBankPanel panel = new PreviewBankPanel())

@@ -17,7 +17,7 @@ namespace BraraTia.SoundMaker.Tests.Pages
         [Fact]
         public void EditingAVariableAndApplyWritesIt()
         {
-            Assert.NotNull(FormsApplicationCafe.Instance);
+            PageTestApplication.Start();
             using (Form form = new Form())
             using (SequenceVariablePanel panel = new SequenceVariablePanel())
             {
