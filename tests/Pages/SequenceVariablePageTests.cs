@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.Windows.Forms;
@@ -32,6 +33,28 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 Field<Button>(edit, "_applyButton").PerformClick();
 
                 Assert.Equal(42, PreviewSequenceSoundCafe.GetGlobalVariable(3));
+            }
+        }
+
+        [Fact]
+        public void ActivatingThePageAgainAttachesItsCurrentValueHandlerOnce()
+        {
+            PageTestApplication.Start();
+            using (Form form = new Form())
+            using (SequenceVariablePanel panel = new SequenceVariablePanel())
+            {
+                form.Controls.Add(panel);
+                form.Show();
+                for (int i = 0; i < 3; i++)
+                {
+                    panel.SetActive(true, true);
+                    panel.SetActive(false, false);
+                }
+                panel.SetActive(true, true);
+
+                SeqVariableContainerCafe current = PreviewManagerCafe.Instance.PreviewPlayerManager.SelectedPreviewPlayer.LocalVariables.Current;
+                Delegate handlers = (Delegate)typeof(SeqVariableContainerCafe).GetField("ValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(current);
+                Assert.Single(handlers.GetInvocationList(), handler => handler.Target == panel);
             }
         }
     }
