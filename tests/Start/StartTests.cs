@@ -1,0 +1,143 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using BraraTia.SoundMaker.Commands;
+using BraraTia.SoundMaker.Framework.ObjectModel;
+using BraraTia.SoundMaker.Preview.MCS;
+using BraraTia.SoundMaker.Windows.Forms;
+using SoundPlayerStandIn;
+using Xunit;
+
+namespace BraraTia.SoundMaker.Tests.Start
+{
+    /// <summary>
+    /// The program as its users start it: Program.Main runs in an application domain of its own
+    /// (so that the program is its entry assembly), until its main window is closed.
+    /// </summary>
+    public class StartTests
+    {
+        private static readonly string[] ToolPageNames = { "PreviewPlayer", "PreviewBank", "PreviewPlayerParameter", "SequenceVariable", "Effect", "InGame" };
+
+        /// <summary>
+        /// Runs the program with <paramref name="args"/>; once its main window shows, the domain's
+        /// "step" is called every 100 ms on the window's thread until it returns true, then the
+        /// window is closed. Data passes to and from the domain by its SetData/GetData.
+        /// </summary>
+        private static AppDomain RunProgram(string[] args, CrossAppDomainDelegate setStep, params (string, object)[] data)
+        {
+            string exe = typeof(FormsApplicationCafe).Assembly.Location;
+            AppDomain domain = AppDomain.CreateDomain("program", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(exe) });
+            foreach ((string name, object value) in data)
+            {
+                domain.SetData(name, value);
+            }
+            domain.DoCallBack(setStep);
+            domain.DoCallBack(CloseAfterStep);
+            domain.ExecuteAssembly(exe, args);
+            Assert.Null(domain.GetData("failure"));
+            Assert.True((bool)domain.GetData("closed"));
+            return domain;
+        }
+
+        private static void CloseAfterStep()
+        {
+            AppDomain domain = AppDomain.CurrentDomain;
+            ConfigurationBase.UserDirectoryPath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            var step = (Func<FormsApplicationCafe, MainWindowCafe, bool>)domain.GetData("step");
+            DateTime limit = DateTime.Now.AddSeconds(30);
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                FormsApplicationCafe app = FormsApplicationCafe.Instance;
+                MainWindowCafe window = app.UIService == null ? null : app.UIService.MainWindow as MainWindowCafe;
+                bool done;
+                try
+                {
+                    Assert.True(DateTime.Now < limit, "timed out");
+                    done = window != null && window.Visible && step(app, window);
+                }
+                catch (Exception e)
+                {
+                    domain.SetData("failure", e.ToString());
+                    done = true;
+                }
+                if (done)
+                {
+                    timer.Stop();
+                    window.FormClosed += delegate { domain.SetData("closed", true); };
+                    window.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void TheProgramShowsItsSixToolPagesOpensTheProjectGivenAndCloses()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "project.fspj"),
+                "<SoundProjectFile DocumentType=\"LORVELIN SoundProject Document 1.4.0.0\"><Body><SoundProject><SoundSets /></SoundProject></Body></SoundProjectFile>");
+
+            RunProgram(new[] { Path.Combine(folder, "project.fspj") }, SetProjectStep, ("project", Path.Combine(folder, "project.fspj")));
+            Directory.Delete(folder, true);
+        }
+
+        private static void SetProjectStep()
+        {
+            string project = (string)AppDomain.CurrentDomain.GetData("project");
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                Assert.Equal(project, app.ProjectService.ProjectFilePath);
+                foreach (string page in ToolPageNames)
+                {
+                    Assert.Same(window, window.ToolPages[page].FindForm());
+                }
+                return true;
+            }));
+        }
+
+        [Fact]
+        public void TheConnectCommandConnectsToTheStandInPlayer()
+        {
+            Player player = new Player(new int[6], true);
+            RunProgram(new string[0], SetConnectStep, ("ports", player.Ports));
+            player.Stop();
+        }
+
+        private static void SetConnectStep()
+        {
+            int[] ports = (int[])AppDomain.CurrentDomain.GetData("ports");
+            bool asked = false;
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                if (!asked)
+                {
+                    var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
+                    soundPlayer.Port0 = ports[0];
+                    soundPlayer.Port1 = ports[1];
+                    soundPlayer.Port2 = ports[2];
+                    soundPlayer.Port3 = ports[3];
+                    soundPlayer.Port4 = ports[4];
+                    soundPlayer.Port5 = ports[5];
+                    Field<ToolStripComboBox>(window, "cmb_ConnectTarget").SelectedIndex = 1;
+                    asked = app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer);
+                    Assert.True(asked);
+                }
+                if (!MCSSound.Instance.IsConnected || !Field<ToolStripButton>(window, "tsb_DisconnectFromPCViewer").Enabled)
+                {
+                    return false;
+                }
+                Assert.False(Field<ToolStripComboBox>(window, "cmb_ConnectTarget").Enabled);
+                Assert.True(app.ExecuteCommand(PreviewCafeCommands.DisconnectFromPCViewer));
+                return true;
+            }));
+        }
+    }
+}
