@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -17,23 +16,25 @@ namespace BraraTia.SoundMaker.Tests.Pages
     internal static class PageTestApplication
     {
         private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        private static FormsApplicationCafe application;
 
         internal static FormsApplicationCafe Start()
         {
-            FormsApplicationCafe application = FormsApplicationCafe.Instance;
-            if (application.UIService != null)
+            if (application == null)
             {
-                return application;
+                application = FormsApplicationCafe.Instance;
+                System.Type forms = typeof(FormsApplication);
+                IEnumerable<Command> commands = ((IEnumerable<Command>)forms.GetProperty("FrameworkCommands", Flags).GetValue(null))
+                    .Concat((IEnumerable<Command>)forms.GetProperty("ExtendedCommands", Flags).GetValue(application));
+                forms.GetProperty("CommandService").SetValue(application, new CommandService(commands));
+                forms.GetMethod("InitializeCommandBindings", Flags).Invoke(application, null);
+                object service = forms.GetMethod("CreateService", Flags).Invoke(application, new object[] { typeof(UIServiceBase) });
+                typeof(ApplicationBase).GetProperty("UIService").SetValue(application, service);
+                application.UIService.Initialize();
             }
 
-            Type forms = typeof(FormsApplication);
-            IEnumerable<Command> commands = ((IEnumerable<Command>)forms.GetProperty("FrameworkCommands", Flags).GetValue(null))
-                .Concat((IEnumerable<Command>)forms.GetProperty("ExtendedCommands", Flags).GetValue(application));
-            forms.GetProperty("CommandService").SetValue(application, new CommandService(commands));
-            forms.GetMethod("InitializeCommandBindings", Flags).Invoke(application, null);
-            typeof(ApplicationBase).GetProperty("UIService").SetValue(application, forms.GetMethod("CreateService", Flags).Invoke(application, new object[] { typeof(UIServiceBase) }));
-            application.UIService.Initialize();
-            application.UIService.MainWindow.Show();
+            // Other tests make applications of their own; this one is made current again.
+            typeof(ApplicationBase).GetProperty("Instance").SetValue(null, application);
             return application;
         }
     }

@@ -33,7 +33,8 @@ namespace BraraTia.SoundMaker.Tests.Pages
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            PreviewPlayerCafe player = Manager.PreviewPlayers[0];
+            PreviewPlayerCafe player = new PreviewPlayerCafe(Manager, 7);
+            player.SwitchPlayer(PreviewPlayerType.PCPlayer);
             player.Item = new WaveSound { Name = "wave", FilePath = PreviewSoundTests.WriteWave(folder, "w.wav", 32000, 1, 320000), Volume = 127 };
             using (Form form = new Form())
             using (PreviewPlayerControl row = new PreviewPlayerControl(player))
@@ -57,7 +58,7 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 }
                 Assert.True(player.Stopped);
             }
-            player.Item = null;
+            player.Dispose();
             Directory.Delete(folder, true);
         }
 
