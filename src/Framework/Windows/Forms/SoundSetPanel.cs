@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.CommandHandlers;
 using BraraTia.SoundFoundation.Commands;
-using BraraTia.SoundFoundation.Conversion.BraraTiaBinary;
 using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Framework.Commands;
@@ -205,9 +204,9 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
-        /// Binds the command handlers that act on the selected items (Open text sequence for
-        /// wave only while the panel's IsTextSequenceToWaveFileEnabled, where its class has one,
-        /// says so; Convert SMF file with the application's converter), and the preview commands to the methods of the panel's class that carry
+        /// Binds the command handlers that act on the selected items (Output wave file, Convert
+        /// SMF file, and Open text sequence for wave only while the panel's
+        /// IsTextSequenceToWaveFileEnabled, where its class has one, says so), and the preview commands to the methods of the panel's class that carry
         /// their names: QueryStatusPlay with ExecutePlay and ExecutePlayKeySpaceWithShift,
         /// QueryStatusRegisterOnPreviewBank with ExecuteRegisterOnPreviewBank.
         /// </summary>
@@ -218,14 +217,8 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             {
                 this.BindCommand(new CommandBinding(this, new OpenTextSequenceForWaveHandler(this)));
             }
-            if (ApplicationBase.Instance != null && ApplicationBase.Instance.Traits.ConversionTraits != null)
-            {
-                QueryAndConvertSmfFileHandler smfHandler = new QueryAndConvertSmfFileHandler(this)
-                {
-                    SmfConverter = new SmfConverter(ApplicationBase.Instance.Traits.ConversionTraits.SmfConverterPath),
-                };
-                this.BindCommand(new CommandBinding(this, smfHandler));
-            }
+            this.BindCommand(new CommandBinding(this, new QueryAndOutputWaveFileHandler(this)));
+            this.BindCommand(new CommandBinding(this, new QueryAndConvertSmfFileHandlerCafe(this)));
             this.BindCommand(PreviewCommands.Play, "QueryStatusPlay", "ExecutePlay");
             this.BindCommand(PreviewCommands.PlayKeySpaceWithShift, "QueryStatusPlay", "ExecutePlayKeySpaceWithShift");
             this.BindCommand(PreviewCommands.RegisterOnPreviewBankFromPanel, "QueryStatusRegisterOnPreviewBank", "ExecuteRegisterOnPreviewBank");
