@@ -92,6 +92,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             if (this.ProjectService != null)
             {
                 this.ProjectService.Opened += delegate { this.ProjectPanel.Project = this.ProjectService.Project; };
+                this.ProjectService.Closing += delegate { this.ProjectPanel.Focus(); };
                 this.ProjectService.Closed += delegate { this.ProjectPanel.Project = null; };
             }
         }
