@@ -126,7 +126,10 @@ namespace SoundPlayerStandIn
 
         private void Handle(Stream tool, ushort type, byte[] body)
         {
-            Console.WriteLine("packet 0x{0:x4}, {1} bytes", type, body.Length);
+            if (type != 0x0351 && type != 0x0352) // the tool repeats these every interval
+            {
+                Console.WriteLine("packet 0x{0:x4}, {1} bytes", type, body.Length);
+            }
             byte[] reply = new byte[0];
             switch (type)
             {
