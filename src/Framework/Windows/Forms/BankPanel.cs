@@ -36,7 +36,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.bankServiceReference.Target.Reloaded += delegate { this.UpdateLists(); };
 
             this.CurrentListCtrl = this.CreateList("Instrument", "Name", "ProgramNo");
-            this.PercussionListPanel = new PercussionListPanel(this.CreateList("VelocityRegion", "FilePath", "OriginalKey", "InterpolationType"));
+            this.PercussionListPanel = new PercussionListPanel(this.CreateList("VelocityRegion", "FilePath", "OriginalKey", "InterpolationType")) { Dock = DockStyle.Fill };
             this.CurrentListCtrl.SelectedIndexChanged += delegate { this.OnInstrumentSelected(); };
 
             Panel keyPanel = new Panel() { Dock = DockStyle.Bottom, Height = 24 };
