@@ -39,7 +39,9 @@ namespace BraraTia.SoundMaker.Tests.Windows
         [Fact]
         public void AMultichannelAACStreamIsEncodedOnlyAsAAC()
         {
+            ApplicationBase previous = ApplicationBase.Instance;
             new TestApplication();
+            typeof(ApplicationBase).GetProperty("Instance").SetValue(null, previous);
             StreamSoundCafe sound = new StreamSoundCafe() { Name = "BGM" };
             sound.Children.Add(new StreamSoundTrackCafe() { FilePath = "bgm.aac" });
 

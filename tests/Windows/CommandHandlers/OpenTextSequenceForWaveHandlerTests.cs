@@ -22,6 +22,7 @@ namespace BraraTia.SoundMaker.Tests.Windows.CommandHandlers
             Directory.CreateDirectory(folder);
             string userFolder = ConfigurationBase.UserDirectoryPath;
             ConfigurationBase.UserDirectoryPath = folder;
+            ApplicationBase previous = ApplicationBase.Instance;
             TestApplication application = new TestApplication();
             File.WriteAllText(Path.Combine(folder, "seq.txt"), "; text\n\nJINGLE:\n  cn4 100, 48\n");
             string editor = Path.Combine(folder, "editor.sh");
@@ -42,6 +43,7 @@ namespace BraraTia.SoundMaker.Tests.Windows.CommandHandlers
             }
             Assert.Equal(Path.Combine(folder, "seq.txt") + " 3", File.ReadAllText(args));
             ConfigurationBase.UserDirectoryPath = userFolder;
+            typeof(ApplicationBase).GetProperty("Instance").SetValue(null, previous);
             Directory.Delete(folder, true);
         }
 
