@@ -194,7 +194,7 @@ namespace BraraTia.SoundRuntime
         }
 
         /// <summary>
-        /// Starts the release; the voice ends when it has faded out.
+        /// Starts the release, of a paused voice too; the voice ends when it has faded out.
         /// </summary>
         public void NoteOff()
         {
@@ -202,6 +202,7 @@ namespace BraraTia.SoundRuntime
             {
                 if (active && !releasing)
                 {
+                    paused = false;
                     releasing = true;
                     releaseStep = envelope / releaseFrames;
                 }

@@ -7,11 +7,15 @@ using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Framework.Commands;
 using BraraTia.SoundMaker.Framework.Windows.Forms;
+using BraraTia.SoundMaker.Tests.Start;
 using BraraTia.SoundMaker.Windows.Forms;
 using Xunit;
 
 namespace BraraTia.SoundMaker.Tests.Pages
 {
+    /// <summary>
+    /// The preview-bank page of the started program (see <see cref="StartTests.RunProgram"/>).
+    /// </summary>
     public class PreviewBankPageTests
     {
         private static string WriteProject(DocumentService documents, string folder)
@@ -39,15 +43,19 @@ namespace BraraTia.SoundMaker.Tests.Pages
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            FormsApplicationCafe application = PageTestApplication.Start();
-            application.ProjectService.Open(WriteProject(application.DocumentService, folder));
-            using (Form form = new Form())
-            using (PreviewBankPanel panel = new PreviewBankPanel())
+            StartTests.RunProgram(new string[0], SetDropStep, ("folder", folder));
+            Directory.Delete(folder, true);
+        }
+
+        private static void SetDropStep()
+        {
+            string folder = (string)AppDomain.CurrentDomain.GetData("folder");
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
             {
-                form.Controls.Add(panel);
-                form.Show();
+                app.ProjectService.Open(WriteProject(app.DocumentService, folder));
+                PreviewBankPanel panel = (PreviewBankPanel)window.ToolPages["PreviewBank"];
                 PreviewBankControl slot = panel.GetItem(1);
-                DataObject data = ComponentDataObject.Create(application.ProjectService.ComponentDictionary["BANK"]);
+                DataObject data = ComponentDataObject.Create(app.ProjectService.ComponentDictionary["BANK"]);
                 DragEventArgs drop = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link);
                 typeof(PreviewBankControl).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(DragEventArgs) }, null).Invoke(slot, new object[] { slot, drop });
                 Assert.Equal("BANK", slot.Item.Name);
@@ -55,9 +63,9 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 panel.SelectItem(1);
                 Assert.True(((ICommandTarget)panel).Execute(EditCommands.Delete));
                 Assert.Null(slot.Item);
-            }
-            application.ProjectService.Close();
-            Directory.Delete(folder, true);
+                app.ProjectService.Close();
+                return true;
+            }));
         }
     }
 }

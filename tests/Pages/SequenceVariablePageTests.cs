@@ -2,12 +2,17 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.Windows.Forms;
+using BraraTia.SoundMaker.Framework.Commands;
 using BraraTia.SoundMaker.Preview;
+using BraraTia.SoundMaker.Tests.Start;
 using BraraTia.SoundMaker.Windows.Forms;
 using Xunit;
 
 namespace BraraTia.SoundMaker.Tests.Pages
 {
+    /// <summary>
+    /// The sequence-variable page of the started program (see <see cref="StartTests.RunProgram"/>).
+    /// </summary>
     public class SequenceVariablePageTests
     {
         private static T Field<T>(object owner, string name)
@@ -18,12 +23,15 @@ namespace BraraTia.SoundMaker.Tests.Pages
         [Fact]
         public void EditingAVariableAndApplyWritesIt()
         {
-            PageTestApplication.Start();
-            using (Form form = new Form())
-            using (SequenceVariablePanel panel = new SequenceVariablePanel())
+            StartTests.RunProgram(new string[0], SetApplyStep);
+        }
+
+        private static void SetApplyStep()
+        {
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
             {
-                form.Controls.Add(panel);
-                form.Show();
+                Assert.True(app.ExecuteCommand(ViewCommands.ShowSequenceVariableWindow));
+                SequenceVariablePanel panel = (SequenceVariablePanel)window.ToolPages["SequenceVariable"];
                 TreeView tree = Field<TreeView>(panel, "_variablesTree");
                 tree.SelectedNode = tree.Nodes[0];
 
@@ -33,18 +41,22 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 Field<Button>(edit, "_applyButton").PerformClick();
 
                 Assert.Equal(42, PreviewSequenceSoundCafe.GetGlobalVariable(3));
-            }
+                return true;
+            }));
         }
 
         [Fact]
         public void ActivatingThePageAgainAttachesItsCurrentValueHandlerOnce()
         {
-            PageTestApplication.Start();
-            using (Form form = new Form())
-            using (SequenceVariablePanel panel = new SequenceVariablePanel())
+            StartTests.RunProgram(new string[0], SetActivateStep);
+        }
+
+        private static void SetActivateStep()
+        {
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
             {
-                form.Controls.Add(panel);
-                form.Show();
+                Assert.True(app.ExecuteCommand(ViewCommands.ShowSequenceVariableWindow));
+                SequenceVariablePanel panel = (SequenceVariablePanel)window.ToolPages["SequenceVariable"];
                 for (int i = 0; i < 3; i++)
                 {
                     panel.SetActive(true, true);
@@ -55,7 +67,8 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 SeqVariableContainerCafe current = PreviewManagerCafe.Instance.PreviewPlayerManager.SelectedPreviewPlayer.LocalVariables.Current;
                 Delegate handlers = (Delegate)typeof(SeqVariableContainerCafe).GetField("ValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(current);
                 Assert.Single(handlers.GetInvocationList(), handler => handler.Target == panel);
-            }
+                return true;
+            }));
         }
     }
 }

@@ -24,7 +24,7 @@ namespace BraraTia.SoundMaker.Tests.Start
         /// "step" is called every 100 ms on the window's thread until it returns true, then the
         /// window is closed. Data passes to and from the domain by its SetData/GetData.
         /// </summary>
-        private static AppDomain RunProgram(string[] args, CrossAppDomainDelegate setStep, params (string, object)[] data)
+        internal static AppDomain RunProgram(string[] args, CrossAppDomainDelegate setStep, params (string, object)[] data)
         {
             string exe = typeof(FormsApplicationCafe).Assembly.Location;
             AppDomain domain = AppDomain.CreateDomain("program", null, new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(exe) });
