@@ -4,10 +4,15 @@ using System.Reflection;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundFoundation.Windows.Forms;
+using BraraTia.SoundMaker.Commands;
+using BraraTia.SoundMaker.Framework.Commands;
 using BraraTia.SoundMaker.Preview;
+using BraraTia.SoundMaker.Preview.MCS;
+using BraraTia.SoundMaker.Preview.MCS.Viewer;
 using BraraTia.SoundMaker.Tests.Preview;
 using BraraTia.SoundMaker.Tests.Start;
 using BraraTia.SoundMaker.Windows.Forms;
+using SoundPlayerStandIn;
 using Xunit;
 
 namespace BraraTia.SoundMaker.Tests.Pages
@@ -53,32 +58,52 @@ namespace BraraTia.SoundMaker.Tests.Pages
         }
 
         [Fact]
-        public void AParameterChangeOnTheParameterPanelReachesThePlayer()
+        public void AParameterChangeOnTheParameterPanelReachesTheViewerPlayer()
         {
-            StartTests.RunProgram(new string[0], SetParameterStep);
+            Player viewer = new Player(new int[6], true);
+            StartTests.RunProgram(new string[0], SetParameterStep, ("ports", viewer.Ports));
+            viewer.Stop();
+            Assert.Equal(1u, BitConverter.ToUInt32(viewer.PlayerParameters, 0));
+            Assert.Equal(2.5f, BitConverter.ToSingle(viewer.PlayerParameters, 4));
+            Assert.Equal(1500, BitConverter.ToInt32(viewer.PlayerParameters, 16));
         }
 
         private static void SetParameterStep()
         {
+            int[] ports = (int[])AppDomain.CurrentDomain.GetData("ports");
+            int ticksAfterEdit = -1;
             AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
             {
                 PreviewPlayerManagerCafe manager = PreviewManagerCafe.Instance.PreviewPlayerManager;
-                Control panel = window.ToolPages["PreviewPlayerParameter"];
-                manager.SelectedPreviewPlayerIndex = 1;
-
-                Field<NumericEdit>(panel, "_volumeEdit").Value = 2.5m;
-                Field<Button>(panel, "_startOffsetTimeUnitButton").PerformClick();
-                Field<NumericEdit>(panel, "_startOffsetTimeEdit").Value = 1.5m;
-                Field<CheckBox>(panel, "track03_C_CheckBox").Checked = true;
-                Field<CheckBox>(panel, "track05_C_CheckBox").Checked = true;
-                Field<NumericEdit>(panel, "track03_NumericEdit").Value = 0.5m;
-
-                PreviewPlayerParameterCafe parameter = manager.PreviewPlayers[1].Parameter;
-                Assert.Equal(2.5f, parameter.Volume);
-                Assert.Equal(1500, parameter.StartOffsetTime);
-                Assert.Equal(0.5f, parameter.Tracks[5].Volume);
-                Assert.Equal(1.0f, manager.PreviewPlayers[0].Parameter.Volume);
-                return true;
+                if (ticksAfterEdit < 0 && !MCSSound.Instance.IsConnected)
+                {
+                    var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
+                    soundPlayer.Port0 = ports[0];
+                    soundPlayer.Port1 = ports[1];
+                    soundPlayer.Port2 = ports[2];
+                    soundPlayer.Port3 = ports[3];
+                    soundPlayer.Port4 = ports[4];
+                    soundPlayer.Port5 = ports[5];
+                    Field<ToolStripComboBox>(window, "cmb_ConnectTarget").SelectedIndex = 1;
+                    Assert.True(app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer));
+                    ticksAfterEdit = -2;
+                }
+                if (ticksAfterEdit == -2 && manager.IsSynchronizedViewer)
+                {
+                    Assert.True(app.ExecuteCommand(ViewCommands.ShowPreviewPlayerParameterWindow));
+                    Control panel = window.ToolPages["PreviewPlayerParameter"];
+                    manager.SelectedPreviewPlayerIndex = 1;
+                    Field<NumericEdit>(panel, "_volumeEdit").Value = 2.5m;
+                    Field<Button>(panel, "_startOffsetTimeUnitButton").PerformClick();
+                    Field<NumericEdit>(panel, "_startOffsetTimeEdit").Value = 1.5m;
+                    Field<CheckBox>(panel, "track03_C_CheckBox").Checked = true;
+                    Field<CheckBox>(panel, "track05_C_CheckBox").Checked = true;
+                    Field<NumericEdit>(panel, "track03_NumericEdit").Value = 0.5m;
+                    Assert.Equal(0.5f, manager.PreviewPlayers[1].Parameter.Tracks[5].Volume);
+                    ticksAfterEdit = 0;
+                }
+                // The parameter watcher sends every 100 ms once the last packet is acknowledged.
+                return ticksAfterEdit >= 0 && ++ticksAfterEdit > 5 && SetPreviewPlayerParameterPacket.Received;
             }));
         }
     }
