@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using BraraTia.SoundFoundation.Documents;
+using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Commands;
 using BraraTia.SoundMaker.Framework.ObjectModel;
 using BraraTia.SoundMaker.Preview.MCS;
@@ -136,6 +138,31 @@ namespace BraraTia.SoundMaker.Tests.Start
                 }
                 Assert.False(Field<ToolStripComboBox>(window, "cmb_ConnectTarget").Enabled);
                 Assert.True(app.ExecuteCommand(PreviewCafeCommands.DisconnectFromPCViewer));
+                return true;
+            }));
+        }
+
+        [Fact]
+        public void ABankOpenedHasItsInterpolationNoneTurnedIntoLinearAndIsMarkedDirty()
+        {
+            RunProgram(new string[0], SetBankStep);
+        }
+
+        private static void SetBankStep()
+        {
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                BankDocument bank = new BankDocument(BankDocumentFactoryCafe.DocumentTypeName);
+                bank.Resource = new FileResource(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".fbnk"));
+                bank.Bank.Children.Add(new Instrument());
+                bank.Bank.Children[0].Children.Add(new KeyRegion());
+                bank.Bank.Children[0].Children[0].Children.Add(new VelocityRegion() { InterpolationType = InterpolationType.None });
+                app.DocumentService.SaveDocument(bank);
+
+                BankService opened = app.BankServices.OpenItem(bank.Resource.Key).Target;
+                Assert.Equal(InterpolationType.Linear, ((VelocityRegion)opened.Bank.Children[0].Children[0].Children[0]).InterpolationType);
+                Assert.True(opened.BankDocument.Dirty);
+                File.Delete(bank.Resource.Key);
                 return true;
             }));
         }
