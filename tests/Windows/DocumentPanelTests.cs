@@ -1,0 +1,157 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BraraTia.SoundFoundation.Documents;
+using BraraTia.SoundFoundation.Projects;
+using BraraTia.SoundMaker.Framework.Commands;
+using BraraTia.SoundMaker.Framework.Windows.Forms;
+using BraraTia.SoundMaker.Tests.Preview;
+using BraraTia.SoundMaker.Tests.Start;
+using BraraTia.SoundMaker.Windows.Forms;
+using Xunit;
+
+namespace BraraTia.SoundMaker.Tests.Windows
+{
+    /// <summary>
+    /// The sound set and bank panels, and the dialogs of the project, in the started program.
+    /// </summary>
+    public class DocumentPanelTests
+    {
+        [Fact]
+        public void ABankSelectedInASoundSetIsRegisteredOnThePreviewBank()
+        {
+            AppDomain domain = RunWithProject(SetRegisterStep);
+
+            Assert.Equal("BANK", domain.GetData("slot0"));
+        }
+
+        [Fact]
+        public void TheBankKeyboardPlaysTheSelectedInstrument()
+        {
+            AppDomain domain = RunWithProject(SetKeyboardStep);
+
+            Assert.True((int)domain.GetData("voices") > 0);
+        }
+
+        [Fact]
+        public void AnAACFileWithoutADTSHeaderIsRefusedAsAFilePath()
+        {
+            AppDomain domain = RunWithProject(SetAACStep);
+
+            Assert.Equal(false, domain.GetData("valid"));
+            Assert.Equal(string.Empty, domain.GetData("filePath"));
+        }
+
+        [Fact]
+        public void TheProjectSettingsDialogHidesTheSndEditChannelTab()
+        {
+            AppDomain domain = RunWithProject(SetSettingsStep);
+
+            Assert.Equal(new[] { "soundArchivePlayerPage" }, domain.GetData("tabs"));
+        }
+
+        private static AppDomain RunWithProject(CrossAppDomainDelegate setStep)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            AppDomain domain = StartTests.RunProgram(new string[0], setStep, ("folder", folder));
+            Directory.Delete(folder, true);
+            return domain;
+        }
+
+        private static void SetStep(Func<FormsApplicationCafe, MainWindowCafe, string, object> step)
+        {
+            AppDomain domain = AppDomain.CurrentDomain;
+            string folder = (string)domain.GetData("folder");
+            domain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                app.ProjectService.Open(WriteProject(app.DocumentService, folder));
+                step(app, window, folder);
+                app.ProjectService.Close();
+                return true;
+            }));
+        }
+
+        private static void SetRegisterStep()
+        {
+            SetStep((app, window, folder) =>
+            {
+                SoundSetPanel panel = (SoundSetPanel)window.ActivePage.Panel;
+                panel.Controls.OfType<TabControl>().Single().SelectedIndex = 3;
+                panel.ActiveListCtrl.Items[0].Selected = true;
+                panel.ActiveListCtrl.Focus();
+                Assert.True(app.ExecuteCommand(PreviewCommands.RegisterOnPreviewBankFromPanel));
+                Component bank = ((PreviewBankPanel)window.ToolPages["PreviewBank"]).GetItem(0).Item;
+                AppDomain.CurrentDomain.SetData("slot0", bank == null ? null : bank.Name);
+                return null;
+            });
+        }
+
+        private static void SetKeyboardStep()
+        {
+            SetStep((app, window, folder) =>
+            {
+                window.OpenBankPanel(Path.Combine(folder, "bank.fbnk"));
+                BankPanel panel = (BankPanel)window.ActivePage.Panel;
+                panel.CurrentListCtrl.Items[0].Selected = true;
+                Control keyboard = panel.Controls.Cast<Control>().Single(control => control.GetType().Name == "KeyboardControl");
+                MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                mouseDown.Invoke(keyboard, new object[] { new MouseEventArgs(MouseButtons.Left, 1, keyboard.Width / 2, 5, 0) });
+                System.Threading.Thread.Sleep(100);
+                AppDomain.CurrentDomain.SetData("voices", BraraTia.SoundRuntime.SoundSystemCafe.GetActiveVoiceCount());
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(keyboard, new object[] { new MouseEventArgs(MouseButtons.Left, 1, keyboard.Width / 2, 5, 0) });
+                return null;
+            });
+        }
+
+        private static void SetAACStep()
+        {
+            SetStep((app, window, folder) =>
+            {
+                string aac = Path.Combine(folder, "noheader.aac");
+                File.WriteAllBytes(aac, new byte[64]);
+                WaveSoundCafe sound = new WaveSoundCafe() { Name = "AAC" };
+                AppDomain.CurrentDomain.SetData("valid", new CommonListAdapter().SetValue(sound, "FilePath", aac).IsValid);
+                AppDomain.CurrentDomain.SetData("filePath", sound.FilePath);
+                return null;
+            });
+        }
+
+        private static void SetSettingsStep()
+        {
+            SetStep((app, window, folder) =>
+            {
+                using (ProjectSettingsDialog dialog = new ProjectSettingsDialog(app.ProjectService.Project))
+                {
+                    AppDomain.CurrentDomain.SetData("tabs", dialog.Controls.OfType<TabControl>().Single().TabPages.Cast<TabPage>().Select(page => page.Name).ToArray());
+                }
+                return null;
+            });
+        }
+
+        private static string WriteProject(DocumentService documents, string folder)
+        {
+            Directory.CreateDirectory(folder);
+            BankDocument bank = new BankDocument(BankDocumentFactoryCafe.DocumentTypeName);
+            bank.Resource = new FileResource(Path.Combine(folder, "bank.fbnk"));
+            bank.Bank.Children.Add(new Instrument() { Name = "PIANO" });
+            bank.Bank.Children[0].Children.Add(new KeyRegion());
+            bank.Bank.Children[0].Children[0].Children.Add(new VelocityRegion() { FilePath = PreviewSoundTests.WriteWave(folder, "note.wav", 32000, 1, 64000) });
+            documents.SaveDocument(bank);
+
+            SoundSetDocument soundSet = new SoundSetDocument(SoundSetDocumentFactoryCafe.DocumentTypeName);
+            soundSet.Resource = new FileResource(Path.Combine(folder, "set.fsst"));
+            soundSet.SoundSet.Children.Add(new SoundSetBankPack());
+            soundSet.SoundSet.Children[0].Children.Add(new SoundSetBankCafe() { Name = "BANK", FilePath = bank.Resource.Key });
+            documents.SaveDocument(soundSet);
+
+            SoundProjectDocument project = new SoundProjectDocument(SoundProjectDocumentFactoryCafe.DocumentTypeName);
+            project.Resource = new FileResource(Path.Combine(folder, "project.fspj"));
+            project.SoundSetFilePaths.Add(soundSet.Resource.Key);
+            documents.SaveDocument(project);
+            return project.Resource.Key;
+        }
+    }
+}
