@@ -52,6 +52,14 @@ namespace BraraTia.SoundMaker.Tests.Windows
             Assert.Equal(new[] { "soundArchivePlayerPage" }, domain.GetData("tabs"));
         }
 
+        [Fact]
+        public void AFoundSoundPlaysOnTheSelectedPreviewPlayer()
+        {
+            AppDomain domain = RunWithProject(SetFindStep);
+
+            Assert.Equal("JINGLE", domain.GetData("played"));
+        }
+
         private static AppDomain RunWithProject(CrossAppDomainDelegate setStep)
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -119,6 +127,22 @@ namespace BraraTia.SoundMaker.Tests.Windows
             });
         }
 
+        private static void SetFindStep()
+        {
+            SetStep((app, window, folder) =>
+            {
+                Assert.True(app.ExecuteCommand(EditCommands.Find));
+                FindResultPanel2 panel = (FindResultPanel2)window.ActivePage.Panel;
+                panel.Find("JING");
+                CommonListCtrl list = panel.Controls.OfType<CommonListCtrl>().Single();
+                list.Items[0].Selected = true;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new KeyEventArgs(Keys.Enter) });
+                Sound played = PreviewPlayerOperator.SelectedPreviewPlayer.Item;
+                AppDomain.CurrentDomain.SetData("played", played == null ? null : played.Name);
+                return null;
+            });
+        }
+
         private static void SetSettingsStep()
         {
             SetStep((app, window, folder) =>
@@ -145,6 +169,10 @@ namespace BraraTia.SoundMaker.Tests.Windows
             soundSet.Resource = new FileResource(Path.Combine(folder, "set.fsst"));
             soundSet.SoundSet.Children.Add(new SoundSetBankPack());
             soundSet.SoundSet.Children[0].Children.Add(new SoundSetBankCafe() { Name = "BANK", FilePath = bank.Resource.Key });
+            WaveSoundSet waveSounds = new WaveSoundSet() { Name = "WSDSET" };
+            waveSounds.Children.Add(new WaveSoundCafe() { Name = "JINGLE", FilePath = PreviewSoundTests.WriteWave(folder, "jingle.wav", 32000, 1, 3200) });
+            soundSet.SoundSet.Children.Add(new WaveSoundSetPack());
+            soundSet.SoundSet.Children[1].Children.Add(waveSounds);
             documents.SaveDocument(soundSet);
 
             SoundProjectDocument project = new SoundProjectDocument(SoundProjectDocumentFactoryCafe.DocumentTypeName);
