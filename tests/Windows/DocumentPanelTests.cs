@@ -60,6 +60,14 @@ namespace BraraTia.SoundMaker.Tests.Windows
             Assert.Equal("JINGLE", domain.GetData("played"));
         }
 
+        [Fact]
+        public void ACopiedStreamSoundIsPastedAsTheCafeTypes()
+        {
+            AppDomain domain = RunWithProject(SetPasteStep);
+
+            Assert.Equal(new[] { "StreamSoundCafe", "StreamSoundCafe", "StreamSoundTrackCafe" }, domain.GetData("types"));
+        }
+
         private static AppDomain RunWithProject(CrossAppDomainDelegate setStep)
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -143,6 +151,24 @@ namespace BraraTia.SoundMaker.Tests.Windows
             });
         }
 
+        private static void SetPasteStep()
+        {
+            SetStep((app, window, folder) =>
+            {
+                SoundSetPanel panel = (SoundSetPanel)window.ActivePage.Panel;
+                panel.ActiveListCtrl.Items[0].Selected = true;
+                panel.ActiveListCtrl.Focus();
+                MethodInfo processCmdKey = typeof(SoundSetPanel).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                foreach (Keys key in new[] { Keys.Control | Keys.C, Keys.Control | Keys.V })
+                {
+                    processCmdKey.Invoke(panel, new object[] { new Message(), key });
+                }
+                Component pack = app.ProjectService.Project.GetDescendantsAndSelf().OfType<StreamSoundPack>().Single();
+                AppDomain.CurrentDomain.SetData("types", pack.Children.Select(c => c.GetType().Name).Concat(pack.Children.Skip(1).SelectMany(c => c.Children).Select(c => c.GetType().Name)).ToArray());
+                return null;
+            });
+        }
+
         private static void SetSettingsStep()
         {
             SetStep((app, window, folder) =>
@@ -169,10 +195,16 @@ namespace BraraTia.SoundMaker.Tests.Windows
             soundSet.Resource = new FileResource(Path.Combine(folder, "set.fsst"));
             soundSet.SoundSet.Children.Add(new SoundSetBankPack());
             soundSet.SoundSet.Children[0].Children.Add(new SoundSetBankCafe() { Name = "BANK", FilePath = bank.Resource.Key });
+            StreamSoundCafe stream = new StreamSoundCafe() { Name = "BGM" };
+            stream.Children.Add(new StreamSoundTrackCafe() { FilePath = Path.Combine(folder, "bgm.wav") });
+            StreamSoundPack streams = new StreamSoundPack();
+            streams.Children.Add(stream);
+            soundSet.SoundSet.Children.Add(streams);
             WaveSoundSet waveSounds = new WaveSoundSet() { Name = "WSDSET" };
             waveSounds.Children.Add(new WaveSoundCafe() { Name = "JINGLE", FilePath = PreviewSoundTests.WriteWave(folder, "jingle.wav", 32000, 1, 3200) });
-            soundSet.SoundSet.Children.Add(new WaveSoundSetPack());
-            soundSet.SoundSet.Children[1].Children.Add(waveSounds);
+            WaveSoundSetPack waves = new WaveSoundSetPack();
+            waves.Children.Add(waveSounds);
+            soundSet.SoundSet.Children.Add(waves);
             documents.SaveDocument(soundSet);
 
             SoundProjectDocument project = new SoundProjectDocument(SoundProjectDocumentFactoryCafe.DocumentTypeName);

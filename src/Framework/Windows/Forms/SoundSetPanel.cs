@@ -285,7 +285,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                     continue;
                 }
 
-                Component target = types.Any(type => type == typeof(StreamSoundTrack)) && lastSound != null ? lastSound : parent;
+                Component target = types.Any(type => typeof(StreamSoundTrack).IsAssignableFrom(type)) && lastSound != null ? lastSound : parent;
                 Type childType = target == null ? null : GetChildType(target.GetType());
                 if (childType == null || !types.Any(type => type.IsAssignableFrom(childType)))
                 {
