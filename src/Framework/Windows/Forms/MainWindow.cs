@@ -670,6 +670,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                         item.Visible = status.IsVisible();
                     }
                 }
+                toolStrip.PerformLayout();
             }
             if (this.MainMenuAdapter != null)
             {
