@@ -68,6 +68,15 @@ namespace BraraTia.SoundMaker.Tests.Windows
             Assert.Equal(new[] { "StreamSoundCafe", "StreamSoundCafe", "StreamSoundTrackCafe" }, domain.GetData("types"));
         }
 
+        [Fact]
+        public void ADroppedAACFileWithoutADTSHeaderIsRefusedAndReported()
+        {
+            AppDomain domain = RunWithProject(SetDropStep);
+
+            Assert.Equal(1, domain.GetData("streams"));
+            Assert.Equal(1, domain.GetData("messages"));
+        }
+
         private static AppDomain RunWithProject(CrossAppDomainDelegate setStep)
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -165,6 +174,34 @@ namespace BraraTia.SoundMaker.Tests.Windows
                 }
                 Component pack = app.ProjectService.Project.GetDescendantsAndSelf().OfType<StreamSoundPack>().Single();
                 AppDomain.CurrentDomain.SetData("types", pack.Children.Select(c => c.GetType().Name).Concat(pack.Children.Skip(1).SelectMany(c => c.Children).Select(c => c.GetType().Name)).ToArray());
+                return null;
+            });
+        }
+
+        private static void SetDropStep()
+        {
+            SetStep((app, window, folder) =>
+            {
+                string aac = Path.Combine(folder, "dropped.aac");
+                File.WriteAllBytes(aac, new byte[64]);
+                SoundSetPanel panel = (SoundSetPanel)window.ActivePage.Panel;
+                DataObject data = new DataObject(DataFormats.FileDrop, new[] { aac });
+                int messages = 0;
+                Timer closer = new Timer() { Interval = 100 };
+                closer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        messages++;
+                        form.Close();
+                    }
+                };
+                closer.Start();
+                typeof(SoundSetPanel).GetMethod("OnListDragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { panel.ActiveListCtrl, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                closer.Stop();
+                AppDomain.CurrentDomain.SetData("streams", app.ProjectService.Project.GetDescendantsAndSelf().OfType<StreamSound>().Count());
+                AppDomain.CurrentDomain.SetData("messages", messages);
                 return null;
             });
         }
