@@ -46,6 +46,35 @@ namespace BraraTia.SoundMaker.Tests.Pages
         }
 
         [Fact]
+        public void ReversingTheChecksWithAutoWriteOnWritesTheNewlyCheckedVariable()
+        {
+            StartTests.RunProgram(new string[0], SetReverseStep);
+        }
+
+        private static void SetReverseStep()
+        {
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                Assert.True(app.ExecuteCommand(ViewCommands.ShowSequenceVariableWindow));
+                SequenceVariablePanel panel = (SequenceVariablePanel)window.ToolPages["SequenceVariable"];
+                TreeView tree = Field<TreeView>(panel, "_variablesTree");
+                tree.SelectedNode = tree.Nodes[0];
+                PreviewPlayerSettingsCafe settings = PreviewManagerCafe.Instance.PreviewPlayerManager.Settings;
+                settings.AutoWriteVariables = false;
+
+                SeqVariableEdit edit = Field<SeqVariableEdit>(panel, "_variablesEdit");
+                Control row = Field<SeqVariableSetControl>(edit, "_varSet").Controls[5];
+                Field<NumericEdit>(row, "_varEdit").Value = 7;
+                Field<Button>(edit, "_clearCheckButton").PerformClick();
+                settings.AutoWriteVariables = true;
+                Field<Button>(edit, "_reverseCheckButton").PerformClick();
+
+                Assert.Equal(7, PreviewSequenceSoundCafe.GetGlobalVariable(5));
+                return true;
+            }));
+        }
+
+        [Fact]
         public void ActivatingThePageAgainAttachesItsCurrentValueHandlerOnce()
         {
             StartTests.RunProgram(new string[0], SetActivateStep);

@@ -144,7 +144,6 @@ namespace BraraTia.SoundMaker.Windows.Forms
             if (!PreviewPlayerManager.Settings.AutoWriteVariables) return;
             // During a bulk change or a refresh, the write is left to the unlock, or skipped when
             // unlocking with false.
-            if (this._lockedEditVariables) return;
             this.ApplyVariables();
         }
 
