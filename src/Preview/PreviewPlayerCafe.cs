@@ -398,7 +398,16 @@ namespace BraraTia.SoundMaker.Preview
 
             if (_information.State == PreviewPlayerState.Stopped && _repeat && !_stopping && _item != null)
             {
-                Play();
+                // A stream sound plays only the tracks marked for it, as when it was first played.
+                PreviewStreamSound.AddPlayMuteParameter(_item as StreamSound);
+                try
+                {
+                    Play();
+                }
+                finally
+                {
+                    PreviewStreamSound.RemovePlayMuteParameter(_item as StreamSound);
+                }
             }
         }
     }

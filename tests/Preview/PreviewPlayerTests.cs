@@ -17,6 +17,7 @@ namespace BraraTia.SoundMaker.Tests.Preview
             while (!condition() && clock.ElapsedMilliseconds < 5000)
             {
                 SoundSystemCafe.SoundFrameProcess();
+                Global.AXSynthesize(new short[192], 32000);
                 Application.DoEvents();
             }
         }
@@ -43,6 +44,30 @@ namespace BraraTia.SoundMaker.Tests.Preview
             WaitFor(() => player.Stopped);
             Assert.Equal(PreviewPlayerState.Stopped, player.State);
             Assert.True(changes >= 3);
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void ARepeatedStreamSoundPlaysItsTracksAgainAfterItsEnd()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            PreviewManagerCafe.Instance.Initialize();
+            PreviewPlayerCafe player = PreviewManagerCafe.Instance.PreviewPlayerManager.PreviewPlayers[1];
+            StreamSound sound = new StreamSound { Name = "s", Volume = 127 };
+            sound.Children.Add(new StreamSoundTrack { FilePath = PreviewSoundTests.WriteWave(folder, "s.wav", 32000, 1, 3200), ChannelCount = 1, Volume = 127 });
+            var voicesAtStart = new System.Collections.Generic.List<int>();
+            player.PlayerStateChanged += (sender, e) => { if (player.State == PreviewPlayerState.Playing) { voicesAtStart.Add(SoundSystemCafe.GetActiveVoiceCount()); } };
+            player.Repeat = true;
+
+            PreviewStreamSound.AddPlayMuteParameter(sound);
+            player.Play(sound);
+            PreviewStreamSound.RemovePlayMuteParameter(sound);
+            WaitFor(() => voicesAtStart.Count >= 2);
+            player.Repeat = false;
+            player.Reset();
+
+            Assert.Equal(new[] { 1, 1 }, voicesAtStart.GetRange(0, 2));
             Directory.Delete(folder, true);
         }
 
