@@ -21,5 +21,15 @@ namespace BraraTia.SoundMaker.Tests.Windows
                 Assert.False(ok.Enabled);
             }
         }
+
+        [Fact]
+        public void AnOutputDeviceNotInTheListSelectsTheWaveMapper()
+        {
+            using (OptionDialogCafe dialog = new OptionDialogCafe())
+            {
+                dialog.AudioOutputDeviceName = string.Empty;
+                Assert.Equal("WAVE_MAPPER", dialog.AudioOutputDeviceName);
+            }
+        }
     }
 }

@@ -153,7 +153,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 {
                     // デバイス名が見つからなかったら、 
                     // "Wave Mapper" を選択する.
-                    audioOutputDeviceComboBox.SelectedItem = value;
+                    audioOutputDeviceComboBox.SelectedIndex = Math.Max( 0, audioOutputDeviceComboBox.Items.IndexOf( value ) );
                 }
                 catch
                 {
