@@ -256,12 +256,13 @@ namespace BraraTia.SoundMaker.Preview
             if (MuteChanged != null) { MuteChanged(this, EventArgs.Empty); }
         }
 
-        /// <summary>Sends the player's parameters to the viewer with the next parameter packet.</summary>
+        /// <summary>Sends the player's parameters to the viewer now and with the next parameter packets.</summary>
         public void SetParameter()
         {
             if (Type == PreviewPlayerType.ViewerPlayer)
             {
                 SetPreviewPlayerParameterPacket.Target = this;
+                MCS.MCSSound.Instance.SetPreviewPlayerParameter();
             }
         }
 
