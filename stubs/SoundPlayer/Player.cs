@@ -1,7 +1,7 @@
 // Stand-in for the sound player on the console or on the PC, and for the host bridge between the
 // tool and the console. It listens on 127.0.0.1 on six ports (sync, func, ctrl, tool, viewer, ping;
 // defaults 54086 54087 54088 54084 54085 54099), keeps what the tool sends (output mode, effects,
-// sequence variables, player parameters, sound labels, archive path) and answers each packet the way
+// sequence variables, each player's parameters, sound labels, archive path) and answers each packet the way
 // the tool expects: a reply of the same type on the tool channel, and the acks, variable values and
 // player states on the viewer channel. It plays nothing: every player it knows of is stopped.
 // Byte order: little-endian (PC), or big-endian with --big-endian (console).
@@ -27,9 +27,10 @@ namespace SoundPlayerStandIn
         private Stream _viewer;
 
         public uint MainOutputMode, DrcOutputMode, EffectDeviceType;
-        public byte[] Effects, PlayerParameters;
+        public byte[] Effects;
         public string ArchivePath;
         public readonly Dictionary<uint, string> Labels = new Dictionary<uint, string>();
+        public readonly Dictionary<uint, byte[]> PlayerParameters = new Dictionary<uint, byte[]>();
         public readonly Dictionary<string, byte[]> Variables = new Dictionary<string, byte[]>();
 
         public static void Main(string[] args)
@@ -166,7 +167,7 @@ namespace SoundPlayerStandIn
                 case 0x0351: // variables request: answered with the kept values of each container asked for
                     break;
                 case 0x0352: // preview player parameters; acked on the viewer channel
-                    PlayerParameters = body;
+                    PlayerParameters[UInt(body, 0)] = body;
                     break;
                 case 0x0353: // sound label: player index, then the name
                     Labels[UInt(body, 0)] = Encoding.UTF8.GetString(body, 4, body.Length - 4);

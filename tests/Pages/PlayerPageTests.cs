@@ -63,9 +63,8 @@ namespace BraraTia.SoundMaker.Tests.Pages
             Player viewer = new Player(new int[6], true);
             StartTests.RunProgram(new string[0], SetParameterStep, ("ports", viewer.Ports));
             viewer.Stop();
-            Assert.Equal(1u, BitConverter.ToUInt32(viewer.PlayerParameters, 0));
-            Assert.Equal(2.5f, BitConverter.ToSingle(viewer.PlayerParameters, 4));
-            Assert.Equal(1500, BitConverter.ToInt32(viewer.PlayerParameters, 16));
+            Assert.Equal(2.5f, BitConverter.ToSingle(viewer.PlayerParameters[1], 4));
+            Assert.Equal(1500, BitConverter.ToInt32(viewer.PlayerParameters[1], 16));
         }
 
         private static void SetParameterStep()

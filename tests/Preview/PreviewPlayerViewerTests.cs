@@ -36,6 +36,20 @@ namespace BraraTia.SoundMaker.Tests.Preview
             }
         }
 
+        /// <summary>Player 0's volume as the stand-in keeps it; its thread may be writing it.</summary>
+        private static float? Volume(Player player)
+        {
+            try
+            {
+                byte[] parameters;
+                return player.PlayerParameters.TryGetValue(0, out parameters) ? BitConverter.ToSingle(parameters, 4) : (float?)null;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
         private static System.Collections.Generic.IEnumerable<uint> GetSoundInformationPacketTarget()
         {
             foreach (PreviewPlayerInformationCafe information in BraraTia.SoundMaker.Preview.MCS.Viewer.GetSoundInformationPacket.Target)
@@ -45,7 +59,7 @@ namespace BraraTia.SoundMaker.Tests.Preview
         }
 
         [Fact]
-        public void ConnectedPlayersSwitchToTheViewerSendTheirLabelsAndTakeItsStates()
+        public void ConnectedPlayersSwitchToTheViewerSendTheirLabelsAndParametersAndTakeItsStates()
         {
             Player player = new Player(new int[6], true);
             PreviewManagerCafe.Instance.Initialize();
@@ -63,11 +77,13 @@ namespace BraraTia.SoundMaker.Tests.Preview
             manager.PingPortPC = player.Ports[5];
             PreviewPlayerCafe first = players.PreviewPlayers[0];
             first.Item = new WaveSound { Name = "SE_JUMP" };
+            first.Parameter.Volume = 0.5f;
 
             MCSSound.Instance.Connect();
             Assert.True(WaitFor(() => players.IsSynchronizedViewer));
             Assert.Equal(PreviewPlayerType.ViewerPlayer, first.Type);
             Assert.True(WaitFor(() => Label(player) == "SE_JUMP"));
+            Assert.True(WaitFor(() => Volume(player) == 0.5f));
             Assert.True(WaitFor(() => first.State == PreviewPlayerState.Stopped));
             Assert.Contains(first.Index, GetSoundInformationPacketTarget());
 
