@@ -47,6 +47,26 @@ namespace BraraTia.SoundMaker.Tests.Pages
             Directory.Delete(folder, true);
         }
 
+        [Fact]
+        public void AMousePressOnASlotsNameSelectsTheSlot()
+        {
+            StartTests.RunProgram(new string[0], SetPressStep);
+        }
+
+        private static void SetPressStep()
+        {
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                PreviewBankPanel panel = (PreviewBankPanel)window.ToolPages["PreviewBank"];
+                window.ActivateToolPage(panel);
+                PreviewBankControl slot = panel.GetItem(2);
+                Label name = (Label)typeof(PreviewBankControl).GetField("nameLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(slot);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(name, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                Assert.Same(slot, panel.SelectedItem);
+                return true;
+            }));
+        }
+
         private static void SetDropStep()
         {
             string folder = (string)AppDomain.CurrentDomain.GetData("folder");
