@@ -482,7 +482,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             {
                 return this.DocumentImportService.Import(filePath, documentTypeName);
             }
-            catch (Exception e) when (e is IOException || e is InvalidOperationException || e is UnauthorizedAccessException)
+            catch (Exception e) when (e is IOException || e is InvalidDataException || e is InvalidOperationException || e is UnauthorizedAccessException)
             {
                 this.UIService.ShowMessageBox(e.Message);
                 return null;
