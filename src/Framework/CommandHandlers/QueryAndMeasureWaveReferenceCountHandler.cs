@@ -56,7 +56,15 @@ namespace BraraTia.SoundMaker.Framework.CommandHandlers
             }
 
             ProjectProfileService.MeasureWaveReferenceCount.Data data = new ProjectProfileService.MeasureWaveReferenceCount.Data();
-            WaveReferenceCountMeasurer(sound, measureTime, data);
+            try
+            {
+                WaveReferenceCountMeasurer(sound, measureTime, data);
+            }
+            catch (System.ApplicationException exception)
+            {
+                ApplicationBase.Instance.UIService.ShowMessageBox(exception.Message);
+                return false;
+            }
 
             StringBuilder text = new StringBuilder(MessageResource.Label_WaveReferenceCount).AppendLine();
             foreach (KeyValuePair<System.Tuple<int, int, int, int>, int> count in data.Counts)
