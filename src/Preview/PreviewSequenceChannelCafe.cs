@@ -51,7 +51,7 @@ namespace BraraTia.SoundMaker.Preview
         }
 
         /// <summary>
-        /// Finds the note's region in an instrument of an open bank; throws when there is none.
+        /// Finds the note's region in an instrument of an open bank; with none, the channel is null.
         /// </summary>
         public PreviewSequenceChannelCafe(string bankFilePath, Instrument instrument, ref NoteOnInfo noteOnInfo)
         {
@@ -69,7 +69,7 @@ namespace BraraTia.SoundMaker.Preview
                 .FirstOrDefault(region => region.VelocityMin <= velocity && velocity <= region.VelocityMax);
             if (velocityRegion == null)
             {
-                throw new ApplicationException("no region for the note.");
+                return;
             }
 
             Initialize(bankFilePath, velocityRegion.FilePath, velocityRegion.OriginalKey, ref noteOnInfo, ChannelCafe.RendererType.Mono32KHz);
