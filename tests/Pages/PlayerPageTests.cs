@@ -65,6 +65,9 @@ namespace BraraTia.SoundMaker.Tests.Pages
             viewer.Stop();
             Assert.Equal(2.5f, BitConverter.ToSingle(viewer.PlayerParameters[1], 4));
             Assert.Equal(1500, BitConverter.ToInt32(viewer.PlayerParameters[1], 16));
+            Assert.Equal(-0.4f, BitConverter.ToSingle(viewer.PlayerParameters[1], 40));
+            Assert.Equal(0.5f, BitConverter.ToSingle(viewer.PlayerParameters[1], 104));
+            Assert.Equal(0.5f, BitConverter.ToSingle(viewer.PlayerParameters[1], 148 + 5 * 12));
         }
 
         private static void SetParameterStep()
@@ -95,6 +98,8 @@ namespace BraraTia.SoundMaker.Tests.Pages
                     Field<NumericEdit>(panel, "_volumeEdit").Value = 2.5m;
                     Field<Button>(panel, "_startOffsetTimeUnitButton").PerformClick();
                     Field<NumericEdit>(panel, "_startOffsetTimeEdit").Value = 1.5m;
+                    Field<NumericEdit>(panel, "_lpfFrequencyEdit").Value = -0.4m;
+                    Field<NumericEdit>(panel, "_effectAuxASendEdit").Value = 0.5m;
                     Field<CheckBox>(panel, "track03_C_CheckBox").Checked = true;
                     Field<CheckBox>(panel, "track05_C_CheckBox").Checked = true;
                     Field<NumericEdit>(panel, "track03_NumericEdit").Value = 0.5m;

@@ -5,8 +5,9 @@ using BraraTia.SoundMaker.Framework.Preview.Communications.Tool;
 namespace BraraTia.SoundMaker.Preview.MCS.Tool.Sound
 {
     /// <summary>
-    /// Sends the parameters of a preview player: its index, volume, pitch, pan and start offset.
-    /// The viewer acknowledges it with its own 0x0352 packet.
+    /// Sends the parameters of a preview player: its index, volume, pitch, pan, start offset, the
+    /// other pans, the filters, the outputs, the sends and each track's volume, mute and solo, all
+    /// 4 bytes each (true is 1). The viewer acknowledges it with its own 0x0352 packet.
     /// </summary>
     internal class SetPreviewPlayerParameterPacket : ToolSoundPacket
     {
@@ -26,7 +27,7 @@ namespace BraraTia.SoundMaker.Preview.MCS.Tool.Sound
 
         public override UInt16 Size
         {
-            get { return 20; }
+            get { return 148 + 12 * 16; }
         }
 
         public static void Send(uint playerIndex, PreviewPlayerParameterCafe parameter)
@@ -52,6 +53,44 @@ namespace BraraTia.SoundMaker.Preview.MCS.Tool.Sound
             writer.Write(_parameter.Pitch);
             writer.Write(_parameter.Pan);
             writer.Write(_parameter.StartOffsetTime);
+            writer.Write(_parameter.SurroundPan);
+            writer.Write(_parameter.MainPan);
+            writer.Write(_parameter.MainSurroundPan);
+            writer.Write(_parameter.DrcPan);
+            writer.Write(_parameter.DrcSurroundPan);
+            writer.Write(_parameter.LpfFrequency);
+            writer.Write((UInt32)_parameter.BiquadType);
+            writer.Write(_parameter.BiquadValue);
+            writer.Write(Convert.ToUInt32(_parameter.MainOutEnabled));
+            writer.Write(_parameter.MainVolume);
+            writer.Write(Convert.ToUInt32(_parameter.DrcOutEnabled));
+            writer.Write(_parameter.DrcVolume);
+            writer.Write(Convert.ToUInt32(_parameter.Remote1OutEnabled));
+            writer.Write(_parameter.Remote1Volume);
+            writer.Write(Convert.ToUInt32(_parameter.Remote2OutEnabled));
+            writer.Write(_parameter.Remote2Volume);
+            writer.Write(Convert.ToUInt32(_parameter.Remote3OutEnabled));
+            writer.Write(_parameter.Remote3Volume);
+            writer.Write(Convert.ToUInt32(_parameter.Remote4OutEnabled));
+            writer.Write(_parameter.Remote4Volume);
+            writer.Write(_parameter.MainSend);
+            writer.Write(_parameter.EffectAuxASend);
+            writer.Write(_parameter.EffectAuxBSend);
+            writer.Write(_parameter.EffectAuxCSend);
+            writer.Write(_parameter.MainMainSend);
+            writer.Write(_parameter.MainEffectAuxASend);
+            writer.Write(_parameter.MainEffectAuxBSend);
+            writer.Write(_parameter.MainEffectAuxCSend);
+            writer.Write(_parameter.DrcMainSend);
+            writer.Write(_parameter.DrcEffectAuxASend);
+            writer.Write(_parameter.DrcEffectAuxBSend);
+            writer.Write(_parameter.DrcEffectAuxCSend);
+            foreach (PreviewPlayerTrackParameterCafe track in _parameter.Tracks)
+            {
+                writer.Write(track.Volume);
+                writer.Write(Convert.ToUInt32(track.Mute));
+                writer.Write(Convert.ToUInt32(track.Solo));
+            }
             return header;
         }
     }
