@@ -284,7 +284,7 @@ namespace BraraTia.SoundMaker.Preview
         /// <summary>Writes the checked local variables.</summary>
         public void SetLocalVariables()
         {
-            if (Type == PreviewPlayerType.ViewerPlayer)
+            if (_manager.IsSynchronizedViewer)
             {
                 MCS.MCSSound.Instance.SetSeqVariables(LocalVariables.Edit);
                 return;
@@ -302,7 +302,7 @@ namespace BraraTia.SoundMaker.Preview
         public void SetTrackVariables(uint trackNo)
         {
             SeqVariableContainerCafe variables = TrackVariables.Items[trackNo].Edit;
-            if (Type == PreviewPlayerType.ViewerPlayer)
+            if (_manager.IsSynchronizedViewer)
             {
                 MCS.MCSSound.Instance.SetSeqVariables(variables);
                 return;

@@ -1,11 +1,14 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.Windows.Forms;
 using BraraTia.SoundMaker.Framework.Commands;
+using BraraTia.SoundMaker.Commands;
 using BraraTia.SoundMaker.Preview;
 using BraraTia.SoundMaker.Tests.Start;
 using BraraTia.SoundMaker.Windows.Forms;
+using SoundPlayerStandIn;
 using Xunit;
 
 namespace BraraTia.SoundMaker.Tests.Pages
@@ -97,6 +100,48 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 Delegate handlers = (Delegate)typeof(SeqVariableContainerCafe).GetField("ValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(current);
                 Assert.Single(handlers.GetInvocationList(), handler => handler.Target == panel);
                 return true;
+            }));
+        }
+
+        [Fact]
+        public void LocalVariablesCheckedBeforeConnectingReachThePlayerOnConnect()
+        {
+            Player viewer = new Player(new int[6], true);
+            StartTests.RunProgram(new string[0], SetConnectStep, ("ports", viewer.Ports));
+            viewer.Stop();
+            byte[] local = viewer.Variables.Values.Single(set => BitConverter.ToUInt32(set, 0) == (uint)SeqVariableType.Local && BitConverter.ToUInt16(set, 4) == 0);
+            Assert.Equal(77, BitConverter.ToInt16(local, 8 + 2 * 2));
+        }
+
+        private static void SetConnectStep()
+        {
+            int[] ports = (int[])AppDomain.CurrentDomain.GetData("ports");
+            int ticksAfterConnect = -1;
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                if (ticksAfterConnect < 0)
+                {
+                    Assert.True(app.ExecuteCommand(ViewCommands.ShowSequenceVariableWindow));
+                    SequenceVariablePanel panel = (SequenceVariablePanel)window.ToolPages["SequenceVariable"];
+                    TreeView tree = Field<TreeView>(panel, "_variablesTree");
+                    tree.SelectedNode = tree.Nodes[1];
+                    SeqVariableEdit edit = Field<SeqVariableEdit>(panel, "_variablesEdit");
+                    SeqVariableControl row = (SeqVariableControl)Field<SeqVariableSetControl>(edit, "_varSet").Controls[2];
+                    Field<NumericEdit>(row, "_varEdit").Value = 77;
+                    row.Checked = true;
+
+                    var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
+                    soundPlayer.Port0 = ports[0];
+                    soundPlayer.Port1 = ports[1];
+                    soundPlayer.Port2 = ports[2];
+                    soundPlayer.Port3 = ports[3];
+                    soundPlayer.Port4 = ports[4];
+                    soundPlayer.Port5 = ports[5];
+                    Field<ToolStripComboBox>(window, "cmb_ConnectTarget").SelectedIndex = 1;
+                    Assert.True(app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer));
+                    ticksAfterConnect = 0;
+                }
+                return PreviewManagerCafe.Instance.PreviewPlayerManager.IsSynchronizedViewer && ++ticksAfterConnect > 5;
             }));
         }
     }
