@@ -49,9 +49,9 @@ namespace BraraTia.SoundMaker.Preview.MCS.Tool.Sound
 
         public override Boolean Compress(ToolPacket nextPacket)
         {
-            // A pending packet of the same type may be replaced by a newer one, so only the latest
-            // effect state has to reach the viewer.
-            return nextPacket is SetEffectParametersPacket;
+            // A pending packet may be replaced by a newer one of the same device, which carries all
+            // its aux buses, so only the latest effect state of each device has to reach the viewer.
+            return nextPacket is SetEffectParametersPacket next && next._deviceTypeValue == _deviceTypeValue;
         }
 
         public override void Read(BraraTia.SoundMaker.Framework.Preview.Communications.ProtocolSoundReader reader, BraraTia.SoundMaker.Framework.Preview.Communications.CommPacketHeader header)
