@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using BraraTia.SoundMaker.Framework.Windows.Forms;
+using BraraTia.SoundMaker.Resources;
 
 namespace BraraTia.SoundMaker.Windows.Forms
 {
@@ -19,5 +20,20 @@ namespace BraraTia.SoundMaker.Windows.Forms
         {
         }
         #endregion
+
+        /// <summary>
+        /// Shows the realtime-edit columns under their texts.
+        /// </summary>
+        protected override string GetHeaderText(string name)
+        {
+            switch (name)
+            {
+                case "SndEdit":
+                    return MessageResource.HeaderText_SndEditEnabled;
+                case "SndEditState":
+                    return MessageResource.HeaderText_SndEdit;
+            }
+            return base.GetHeaderText(name);
+        }
     }
 }

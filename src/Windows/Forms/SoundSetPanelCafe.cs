@@ -132,6 +132,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
             {
                 ConstValueGetters = 
                 {
+                    {
+                        "SndEdit",
+                        component => BraraTia.SoundMaker.Preview.Service.SndEdit.GetSndEditState(component) != null
+                    },
                     { 
                         "SndEditState",
                         BraraTia.SoundMaker.Preview.Service.SndEdit.GetSndEditState 

@@ -34,13 +34,21 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                         .Select(column => new HeaderColumnData()
                         {
                             Name = column.Name,
-                            Text = column.Name,
+                            Text = this.GetHeaderText(column.Name),
                             Length = column.Length,
                             Visible = column.Visible,
                         })
                         .ToList();
                 }
             }
+        }
+
+        /// <summary>
+        /// Returns the header text of a column; the base applier shows the column's name.
+        /// </summary>
+        protected virtual string GetHeaderText(string name)
+        {
+            return name;
         }
 
         /// <summary>
