@@ -15,6 +15,9 @@ namespace BraraTia.SoundMaker.Preview.Service
         /// <summary>Raised when an item starts or stops being monitored.</summary>
         public static event EventHandler MonitoringTargetsChanged;
 
+        /// <summary>Raised when the state of a monitored item changes.</summary>
+        public static event EventHandler StateChanged;
+
         /// <summary>Gets the monitored items.</summary>
         public static Component[] MonitoringTargets
         {
@@ -60,6 +63,10 @@ namespace BraraTia.SoundMaker.Preview.Service
             if (targets.ContainsKey(component))
             {
                 targets[component] = state;
+                if (StateChanged != null)
+                {
+                    StateChanged(component, EventArgs.Empty);
+                }
             }
         }
     }

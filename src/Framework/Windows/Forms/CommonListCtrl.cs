@@ -91,6 +91,21 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
+        /// Shows the rows' texts again, as their components now are, keeping the rows.
+        /// </summary>
+        public void UpdateTexts()
+        {
+            foreach (ListViewItem row in this.Items)
+            {
+                string[] texts = this.GetTexts((ComponentListItem)row.Tag);
+                for (int index = 0; index < texts.Length; index++)
+                {
+                    row.SubItems[index].Text = texts[index];
+                }
+            }
+        }
+
+        /// <summary>
         /// Returns the argument of the editor of a cell; a derived list may give another one.
         /// </summary>
         protected virtual IInplaceEditorArgument ReplaceArgument(ListColumnStyle style, IInplaceEditorArgument origArgs, ComponentListItem item)

@@ -46,6 +46,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.listCtrl.DoubleClick += delegate { this.PlaySelected(); };
             this.Controls.Add(this.listCtrl);
             SndEdit.MonitoringTargetsChanged += this.OnMonitoringTargetsChanged;
+            SndEdit.StateChanged += this.OnMonitoringTargetsChanged;
             this.UpdateItems();
         }
 
@@ -82,6 +83,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             if (disposing)
             {
                 SndEdit.MonitoringTargetsChanged -= this.OnMonitoringTargetsChanged;
+                SndEdit.StateChanged -= this.OnMonitoringTargetsChanged;
             }
             base.Dispose(disposing);
         }

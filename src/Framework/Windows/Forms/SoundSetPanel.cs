@@ -10,6 +10,7 @@ using BraraTia.SoundFoundation.Commands;
 using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Framework.Commands;
+using BraraTia.SoundMaker.Preview.Service;
 using BraraTia.SoundMaker.Windows.Forms.CommandHandlers;
 
 namespace BraraTia.SoundMaker.Framework.Windows.Forms
@@ -71,6 +72,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 application.UIService.CreateListConfigurationApplier(this.headerAdapters).Apply(application.ProjectConfiguration.Lists);
             }
             this.UpdateLists();
+            SndEdit.StateChanged += this.OnSndEditStateChanged;
             this.InitializeCommandBindings();
             foreach (CommonListCtrl list in this.listKinds.Keys)
             {
@@ -137,6 +139,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// </summary>
         public virtual void OnClosed()
         {
+            SndEdit.StateChanged -= this.OnSndEditStateChanged;
         }
 
         /// <summary>
@@ -150,6 +153,17 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 pair.Key.Adapter.Items = components.Where(component => pair.Value.IsInstanceOfType(component)).ToArray();
             }
             this.UpdateTrackList();
+        }
+
+        /// <summary>
+        /// Shows the texts of the listed items again, as the items now are.
+        /// </summary>
+        public void UpdateListTexts()
+        {
+            foreach (CommonListCtrl list in this.listKinds.Keys)
+            {
+                list.UpdateTexts();
+            }
         }
 
         object IQueryCommandParameter.GetParameter(string parameterName)
@@ -461,6 +475,11 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 this.SoundSetDocument.Dirty = true;
             }
             this.UpdateLists();
+        }
+
+        private void OnSndEditStateChanged(object sender, EventArgs e)
+        {
+            this.UpdateListTexts();
         }
 
         private void UpdateTrackList()
