@@ -53,7 +53,6 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// <inheritdoc/>
         protected override void OnCellEndEdit(DataGridViewCellEventArgs e)
         {
-            base.OnCellEndEdit(e);
             DataGridViewRow row = this.Rows[e.RowIndex];
             IParameterValue parameter = this.target.Parameters.GetValue((string)row.Tag);
             object oldValue = parameter.Value;
@@ -73,6 +72,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 FormsApplication.Instance.UIService.ShowMessageBox(result.ToString());
             }
             row.Cells[1].Value = parameter.ToString();
+            base.OnCellEndEdit(e);
         }
 
         private void UpdateRows()
