@@ -43,6 +43,7 @@ namespace BraraTia.SoundMaker.Preview.Service
             this.projectService = projectService;
             this.convertService = convertService;
             convertService.EndConvert += OnEndConvert;
+            projectService.Closed += OnProjectClosed;
             SndEdit.MonitoringTargetsChanged += OnMonitoringTargetsChanged;
         }
 
@@ -64,6 +65,7 @@ namespace BraraTia.SoundMaker.Preview.Service
             if (convertService != null)
             {
                 convertService.EndConvert -= OnEndConvert;
+                projectService.Closed -= OnProjectClosed;
             }
             SndEdit.MonitoringTargetsChanged -= OnMonitoringTargetsChanged;
             projectService = null;
@@ -119,6 +121,14 @@ namespace BraraTia.SoundMaker.Preview.Service
         private void OnMonitoringTargetsChanged(object sender, EventArgs e)
         {
             invoker.BeginInvoke(ConvertAllMonitoringTargets);
+        }
+
+        private void OnProjectClosed(object sender, EventArgs e)
+        {
+            foreach (Component target in SndEdit.MonitoringTargets)
+            {
+                SndEdit.SetSndEdit(target, false);
+            }
         }
 
         private void OnEndConvert(object sender, SoundProjectConvertEventArgs e)
