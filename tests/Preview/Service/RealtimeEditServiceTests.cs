@@ -1,76 +1,97 @@
+using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
-using BraraTia.SoundFoundation.Conversion;
-using BraraTia.SoundFoundation.Conversion.BraraTiaBinary;
+using System.Reflection;
+using System.Windows.Forms;
 using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
-using BraraTia.SoundFoundation.Windows.Forms;
-using BraraTia.SoundMaker.Framework.Preview.Communications;
+using BraraTia.SoundMaker.Commands;
+using BraraTia.SoundMaker.Framework.Windows.Forms;
 using BraraTia.SoundMaker.Preview.MCS;
-using BraraTia.SoundMaker.Preview.Service;
+using BraraTia.SoundMaker.Tests.Start;
+using BraraTia.SoundMaker.Windows.Forms;
 using SoundPlayerStandIn;
 using Xunit;
 
 namespace BraraTia.SoundMaker.Tests.Preview.Service
 {
+    /// <summary>
+    /// Realtime edit in the started program (see <see cref="StartTests.RunProgram"/>).
+    /// </summary>
     public class RealtimeEditServiceTests
     {
         [Fact]
-        public void OnConnectTheMonitoredSoundIsConvertedAndSentToThePlayer()
+        public void ASoundMarkedInItsListIsConvertedAndSentOnConnectAndShowsSucceeded()
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Player player = new Player(new int[6], true);
+            StartTests.RunProgram(new string[0], SetStep, ("folder", folder), ("ports", player.Ports));
+            player.Stop();
+
+            Assert.True(File.Exists(Path.Combine(folder, "output", "STRM.bfstm")));
+            Directory.Delete(folder, true);
+        }
+
+        private static void SetStep()
+        {
+            string folder = (string)AppDomain.CurrentDomain.GetData("folder");
+            int[] ports = (int[])AppDomain.CurrentDomain.GetData("ports");
+            CommonListCtrl list = null;
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                if (list == null)
+                {
+                    app.ProjectService.Open(WriteProject(app.DocumentService, folder));
+                    list = ((SoundSetPanel)window.ActivePage.Panel).ActiveListCtrl;
+                    list.BeginEdit(list.Items[0], Column(list, "SndEdit"));
+                    DropDownListInplaceEditor editor = list.Controls.OfType<DropDownListInplaceEditor>().Single();
+                    Assert.Equal("False", editor.Text);
+                    editor.SelectedIndex = 1;
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { EventArgs.Empty });
+                    return false;
+                }
+                if (!MCSSound.Instance.IsConnected && !MCSSound.Instance.IsConnecting)
+                {
+                    Assert.Equal("True", list.Items[0].SubItems[Column(list, "SndEdit")].Text);
+                    var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
+                    soundPlayer.Port0 = ports[0];
+                    soundPlayer.Port1 = ports[1];
+                    soundPlayer.Port2 = ports[2];
+                    soundPlayer.Port3 = ports[3];
+                    soundPlayer.Port4 = ports[4];
+                    soundPlayer.Port5 = ports[5];
+                    ((ToolStripComboBox)typeof(MainWindowCafe).GetField("cmb_ConnectTarget", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window)).SelectedIndex = 1;
+                    Assert.True(app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer));
+                    return false;
+                }
+                if (list.Items[0].SubItems[Column(list, "SndEditState")].Text != "Succeeded")
+                {
+                    return false;
+                }
+                Assert.True(MCSSound.Instance.IsConnectedSre);
+                Assert.True(app.ExecuteCommand(PreviewCafeCommands.DisconnectFromPCViewer));
+                app.ProjectService.Close();
+                return true;
+            }));
+        }
+
+        private static int Column(CommonListCtrl list, string name)
+        {
+            return list.Columns.Cast<ColumnHeader>().ToList().FindIndex(column => ((HeaderColumnData)column.Tag).Name == name);
+        }
+
+        private static string WriteProject(DocumentService documents, string folder)
+        {
             Directory.CreateDirectory(folder);
-            DocumentServiceTraits traits = new DocumentServiceTraits();
-            traits.DocumentFactorys.Add(new SoundProjectDocumentFactoryCafe());
-            traits.DocumentFactorys.Add(new SoundSetDocumentFactoryCafe());
-            traits.DocumentReaders.Add(new SoundProjectDocumentReaderCafe());
-            traits.DocumentReaders.Add(new SoundSetDocumentReaderCafe(new SoundSetComponentFactoryCafe()));
-            traits.DocumentWriters.Add(new SoundProjectDocumentWriterCafe());
-            traits.DocumentWriters.Add(new SoundSetDocumentWriterCafe());
-            DocumentService documents = new DocumentService(traits);
             SoundSetDocument soundSet = new SoundSetDocument(SoundSetDocumentFactoryCafe.DocumentTypeName) { Resource = new FileResource(Path.Combine(folder, "set.fsst")) };
-            soundSet.SoundSet.Children.Add(new StreamSound() { Name = "STRM" });
+            StreamSoundPack streams = new StreamSoundPack();
+            streams.Children.Add(new StreamSoundCafe() { Name = "STRM" });
+            soundSet.SoundSet.Children.Add(streams);
             documents.SaveDocument(soundSet);
             SoundProjectDocument project = new SoundProjectDocument(SoundProjectDocumentFactoryCafe.DocumentTypeName) { Resource = new FileResource(Path.Combine(folder, "p.fspj")) };
             project.SoundSetFilePaths.Add(soundSet.Resource.Key);
             documents.SaveDocument(project);
-            SoundProjectService projectService = new SoundProjectService(documents);
-            projectService.Open(project.Resource.Key);
-            Component stream = projectService.ComponentDictionary["STRM"].Single();
-
-            SoundProjectConversionTraits conversion = new SoundProjectConversionTraits(false)
-            {
-                BinaryOutputTraits = new SoundBinaryOutputTraits() { SoundArchiveBinaryFileExtension = "bfsar", StreamSoundBinaryFileExtension = "bfstm" },
-                BinaryFileInfo = new BinaryFileInfo() { StreamSoundSignature = "FSTM", StreamSoundVersion = new BinaryVersion(0, 4, 0, 0) },
-            };
-            RealtimeEditService service = new RealtimeEditService(new FormsBasedInvoker(null));
-            service.Attach(projectService, new SoundProjectConvertService(conversion, new FormsBasedInvoker(null), null), null);
-            SndEdit.SetSndEdit(stream, true);
-
-            Player player = new Player(new int[6], true);
-            CommManager.Instance = null;
-            CommSound.Instance = new MCSSound();
-            MCSManager manager = (MCSManager)CommManager.Instance;
-            manager.TargetIsPC();
-            manager.SyncPortPC = player.Ports[0];
-            manager.FuncPortPC = player.Ports[1];
-            manager.CtrlPortPC = player.Ports[2];
-            manager.ToolPortPC = player.Ports[3];
-            manager.ViewerPortPC = player.Ports[4];
-            manager.PingPortPC = player.Ports[5];
-            Assert.True(MCSSound.Instance.Connect());
-            Assert.True(SpinWait.SpinUntil(() => MCSSound.Instance.IsConnectedSre, 5000));
-            service.Enabled = true;
-            service.ConvertAllMonitoringTargets();
-
-            Assert.Equal(SndEditState.Succeeded, SndEdit.GetSndEditState(stream));
-            Assert.True(File.Exists(Path.Combine(folder, "output", "STRM.bfstm")));
-            MCSSound.Instance.Disconnect();
-            SndEdit.SetSndEdit(stream, false);
-            service.Dispose();
-            player.Stop();
-            Directory.Delete(folder, true);
+            return project.Resource.Key;
         }
     }
 }
