@@ -8,8 +8,9 @@ using BraraTia.SoundFoundation.Projects;
 namespace BraraTia.SoundMaker.Framework.Windows.Forms
 {
     /// <summary>
-    /// Shows the parameters of the item selected in the focused panel of the main window, and
-    /// passes the keys pressed in it to the active document panel.
+    /// Shows the parameters of the item selected in the focused panel of the main window, shows
+    /// an edit in the active sound set panel's lists, and passes the keys pressed in it to the
+    /// active document panel.
     /// </summary>
     public class ParameterPanel : UserControl
     {
@@ -21,6 +22,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.SoundParameterPanel = new SoundParameterPanel() { Dock = DockStyle.Fill };
             this.SoundParameterPanel.KeyDown += delegate(object sender, KeyEventArgs e) { this.PreviewKey(e, true); };
             this.SoundParameterPanel.KeyUp += delegate(object sender, KeyEventArgs e) { this.PreviewKey(e, false); };
+            this.SoundParameterPanel.CellEndEdit += delegate { this.UpdateActiveSoundSetPanel(); };
             this.Controls.Add(this.SoundParameterPanel);
             Application.Idle += this.OnIdle;
         }
@@ -50,6 +52,16 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             if (component != null && component != this.SoundParameterPanel.Target)
             {
                 this.SoundParameterPanel.Target = component;
+            }
+        }
+
+        private void UpdateActiveSoundSetPanel()
+        {
+            MainWindow mainWindow = FormsApplication.Instance.UIService.MainWindow;
+            SoundSetPanel panel = mainWindow.ActivePage == null ? null : mainWindow.ActivePage.Panel as SoundSetPanel;
+            if (panel != null)
+            {
+                panel.UpdateListTexts();
             }
         }
 
