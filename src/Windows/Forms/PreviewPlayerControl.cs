@@ -1100,6 +1100,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         {
             if (_previewPlayer.Item == null)
             {
+                _name.Text = string.Empty;
                 return;
             }
             

@@ -93,7 +93,11 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             {
                 this.ProjectService.Opened += delegate { this.ProjectPanel.Project = this.ProjectService.Project; };
                 this.ProjectService.Closing += delegate { this.ProjectPanel.Focus(); };
-                this.ProjectService.Closed += delegate { this.ProjectPanel.Project = null; };
+                this.ProjectService.Closed += delegate
+                {
+                    this.ProjectPanel.Project = null;
+                    this.ParameterPanel.SoundParameterPanel.Target = null;
+                };
             }
         }
 

@@ -126,7 +126,11 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 .Select(c => (ToolStripItem)new ToolStripMenuItem(c.Text, c.Image, delegate { ((ICommandTarget)this).Execute(c); }) { Tag = c }).ToArray());
             if (this.ProjectService != null)
             {
-                this.ProjectService.Opened += delegate { this.OpenSoundSetPanels(); };
+                this.ProjectService.Opened += delegate
+                {
+                    this.OpenSoundSetPanels();
+                    this.OnProjectReloaded(EventArgs.Empty);
+                };
                 this.ProjectService.Closed += delegate { this.CloseDocumentPages(); };
             }
             this.AllowDrop = true;
@@ -140,7 +144,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
-        /// Raised when the open project is read again from its files.
+        /// Raised when a project has been read from its files as it opens.
         /// </summary>
         public event EventHandler ProjectReloaded;
 
