@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.Windows.Forms;
@@ -50,6 +51,14 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 Assert.Equal(25f, Assert.IsType<ChorusParameterCafe>(set.Selected).DelayTime);
                 Assert.Equal("Chorus", typeCombo.Text);
                 Assert.Equal(25m, Field<NumericEdit>(editors[3], "_delayTimeEdit").Value);
+
+                Button presetButton = Field<Button>(pane, "_fromPresetButton");
+                foreach (int message in new[] { 0x0201, 0x0202 })
+                {
+                    object[] args = { Message.Create(presetButton.Handle, message, IntPtr.Zero, (IntPtr)0x00040004) };
+                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(presetButton, args);
+                }
+                Assert.True(Field<ContextMenuStrip>(pane, "_systemPresetMenu").Visible);
             }
         }
     }

@@ -734,12 +734,14 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
             /// <summary>
             /// WM_MOUSEACTIVATE arrives before the button's Click, which lets the pane check the
-            /// menu state while the menu is still up.
+            /// menu state while the menu is still up. Mono sends it to no button: there the press
+            /// (WM_LBUTTONDOWN) stands for it, after the menu has closed.
             /// </summary>
             protected override void WndProc(ref Message m)
             {
                 int WM_MOUSEACTIVATE = 0x0021;
-                if (m.Msg == WM_MOUSEACTIVATE)
+                int WM_LBUTTONDOWN = 0x0201;
+                if (m.Msg == WM_MOUSEACTIVATE || m.Msg == WM_LBUTTONDOWN)
                 {
                     OnMouseActivating(new EventArgs());
                 }
