@@ -16,6 +16,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         private readonly TreeView treeView = new TreeView() { Dock = DockStyle.Fill, HideSelection = false };
         private readonly CommandBindingCollection commandBindings = new CommandBindingCollection();
         private SoundProject project;
+        private TreeNode pressedNode;
 
         /// <summary>
         /// Creates an empty tree.
@@ -23,9 +24,10 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         public ProjectPanel()
         {
             this.Controls.Add(this.treeView);
+            this.treeView.MouseDown += delegate(object sender, MouseEventArgs e) { this.pressedNode = this.treeView.GetNodeAt(e.Location); };
             this.treeView.ItemDrag += delegate(object sender, ItemDragEventArgs e)
             {
-                Component component = ((TreeNode)e.Item).Tag as Component;
+                Component component = this.pressedNode == null ? null : this.pressedNode.Tag as Component;
                 if (component != null)
                 {
                     this.DoDragDrop(ComponentDataObject.Create(new[] { component }), DragDropEffects.Copy | DragDropEffects.Link);
