@@ -141,6 +141,7 @@ namespace BraraTia.SoundMaker.Preview
                 if ( this.bankServiceReference != null )
                 {
                     // Closing releases the file reference held through the bank service.
+                    this.bankServiceReference.Target.Reloaded -= UpdateInstrumentMap;
                     this.bankServiceReference.Close();
                     this.bankServiceReference = null;
                 }
@@ -151,6 +152,7 @@ namespace BraraTia.SoundMaker.Preview
                 {
                     item.Parameters.ParameterValueChanged += UpdateInstrumentMap;
                     this.bankServiceReference = bankServiceReference;
+                    this.bankServiceReference.Target.Reloaded += UpdateInstrumentMap;
                 }
             }
 
@@ -196,6 +198,10 @@ namespace BraraTia.SoundMaker.Preview
             this.UpdateInstrumentMap();
         }
 
+        private void UpdateInstrumentMap( object sender, EventArgs e )
+        {
+            this.UpdateInstrumentMap();
+        }
 
         private PreviewBankManagerCafe parent;
         /// <summary>

@@ -39,7 +39,7 @@ namespace BraraTia.SoundMaker.Tests.Pages
         }
 
         [Fact]
-        public void ABankDroppedOnASlotAttachesItAndDeleteClearsIt()
+        public void ABankDroppedOnASlotAttachesItFollowsARenameAndAReloadAndDeleteClearsIt()
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
@@ -79,6 +79,18 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 DragEventArgs drop = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link);
                 typeof(PreviewBankControl).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(DragEventArgs) }, null).Invoke(slot, new object[] { slot, drop });
                 Assert.Equal("BANK", slot.Item.Name);
+
+                slot.Item.Name = "RENAMED";
+                TreeView tree = (TreeView)typeof(ProjectPanel).GetField("treeView", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window.ProjectPanel);
+                Assert.Equal("RENAMED", tree.Nodes[0].Nodes[0].Nodes[0].Nodes[0].Text);
+
+                BankDocument bank = new BankDocument(BankDocumentFactoryCafe.DocumentTypeName) { Resource = new FileResource(slot.Item.FilePath) };
+                bank.Bank.Children.Add(new Instrument());
+                app.DocumentService.SaveDocument(bank);
+                BankServiceReference reference = app.BankServices.OpenItem(slot.Item.FilePath);
+                reference.Target.Reload();
+                reference.Close();
+                Assert.NotNull(slot.PreviewBank.GetInstrument(0));
 
                 panel.SelectItem(1);
                 Assert.True(((ICommandTarget)panel).Execute(EditCommands.Delete));

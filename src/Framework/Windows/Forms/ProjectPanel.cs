@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.CommandHandlers;
 using BraraTia.SoundFoundation.Commands;
+using BraraTia.SoundFoundation.Core.Parameters;
 using BraraTia.SoundFoundation.Projects;
 
 namespace BraraTia.SoundMaker.Framework.Windows.Forms
@@ -132,9 +133,11 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.treeView.EndUpdate();
         }
 
-        private static TreeNode CreateNode(Component component)
+        private TreeNode CreateNode(Component component)
         {
             TreeNode node = new TreeNode(string.IsNullOrEmpty(component.Name) ? component.GetType().Name : component.Name) { Tag = component };
+            component.Parameters.ParameterValueChanged -= this.OnParameterValueChanged;
+            component.Parameters.ParameterValueChanged += this.OnParameterValueChanged;
             node.Nodes.AddRange(component.Children.Where(child => !(child is StreamSoundTrack)).Select(CreateNode).ToArray());
             return node;
         }
@@ -142,6 +145,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         private void OnComponentsChanged(object sender, ComponentEventArgs e)
         {
             this.UpdateTree();
+        }
+
+        private void OnParameterValueChanged(object sender, ParameterEventArgs e)
+        {
+            if (e.Key == "Name")
+            {
+                this.UpdateTree();
+            }
         }
     }
 }
