@@ -99,7 +99,7 @@ namespace BraraTia.SoundMaker.Tests.Start
                 Assert.Equal(project, app.ProjectService.ProjectFilePath);
                 foreach (string page in ToolPageNames)
                 {
-                    Assert.Same(window, window.ToolPages[page].FindForm());
+                    Assert.Same(window.ToolPages[page].DockVisible ? window : null, window.ToolPages[page].FindForm());
                 }
                 return true;
             }));

@@ -10,12 +10,13 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
     {
         /// <summary>
         /// Puts a tool page on a tab of its own, with the page's text and image, taking it from
-        /// where it was.
+        /// where it was; the tab of a page that is not <see cref="DockingPage.DockVisible"/> stays
+        /// out of the container until the page is shown.
         /// </summary>
         public void AddPage(DockingPage page)
         {
             TabPage oldTab = page.Parent as TabPage;
-            TabPage tab = new TabPage(page.Text) { Name = page.PageName };
+            TabPage tab = new TabPage(page.Text) { Name = page.PageName, Tag = this };
             if (page.Image != null)
             {
                 this.ImageList = this.ImageList ?? new ImageList();
@@ -24,7 +25,10 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             }
             page.Dock = DockStyle.Fill;
             tab.Controls.Add(page);
-            this.TabPages.Add(tab);
+            if (page.DockVisible)
+            {
+                this.TabPages.Add(tab);
+            }
             if (oldTab != null && oldTab.Parent is TabControl)
             {
                 ((TabControl)oldTab.Parent).TabPages.Remove(oldTab);
@@ -33,11 +37,11 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
-        /// Whether a tool page is on one of the tabs.
+        /// Whether a tool page is on one of the tabs, shown or not.
         /// </summary>
         public bool Contains(DockingPage page)
         {
-            return page.Parent is TabPage && page.Parent.Parent == this;
+            return page.Parent is TabPage && page.Parent.Tag == this;
         }
     }
 }

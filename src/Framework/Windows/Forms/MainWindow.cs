@@ -271,11 +271,17 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
-        /// Shows a tool page, selects its tab and gives it the focus.
+        /// Shows a tool page (putting a hidden one's tab back in its container), selects its tab
+        /// and gives it the focus.
         /// </summary>
         public void ActivateToolPage(DockingPage page)
         {
             TabPage tabPage = page.Parent as TabPage;
+            if (tabPage != null && !page.DockVisible)
+            {
+                ((TabControl)tabPage.Tag).TabPages.Add(tabPage);
+                page.DockVisible = true;
+            }
             if (tabPage != null && tabPage.Parent is TabControl)
             {
                 ((TabControl)tabPage.Parent).SelectedTab = tabPage;
