@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.CommandHandlers;
 using BraraTia.SoundFoundation.Commands;
+using BraraTia.SoundFoundation.Core.Parameters;
 using BraraTia.SoundFoundation.Projects;
 
 namespace BraraTia.SoundMaker.Framework.Windows.Forms
@@ -16,6 +17,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         private readonly TreeView treeView = new TreeView() { Dock = DockStyle.Fill, HideSelection = false };
         private readonly CommandBindingCollection commandBindings = new CommandBindingCollection();
         private SoundProject project;
+        private TreeNode pressedNode;
 
         /// <summary>
         /// Creates an empty tree.
@@ -23,9 +25,10 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         public ProjectPanel()
         {
             this.Controls.Add(this.treeView);
+            this.treeView.MouseDown += delegate(object sender, MouseEventArgs e) { this.pressedNode = this.treeView.GetNodeAt(e.Location); };
             this.treeView.ItemDrag += delegate(object sender, ItemDragEventArgs e)
             {
-                Component component = ((TreeNode)e.Item).Tag as Component;
+                Component component = this.pressedNode == null ? null : this.pressedNode.Tag as Component;
                 if (component != null)
                 {
                     this.DoDragDrop(ComponentDataObject.Create(new[] { component }), DragDropEffects.Copy | DragDropEffects.Link);
@@ -130,9 +133,11 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.treeView.EndUpdate();
         }
 
-        private static TreeNode CreateNode(Component component)
+        private TreeNode CreateNode(Component component)
         {
             TreeNode node = new TreeNode(string.IsNullOrEmpty(component.Name) ? component.GetType().Name : component.Name) { Tag = component };
+            component.Parameters.ParameterValueChanged -= this.OnParameterValueChanged;
+            component.Parameters.ParameterValueChanged += this.OnParameterValueChanged;
             node.Nodes.AddRange(component.Children.Where(child => !(child is StreamSoundTrack)).Select(CreateNode).ToArray());
             return node;
         }
@@ -140,6 +145,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         private void OnComponentsChanged(object sender, ComponentEventArgs e)
         {
             this.UpdateTree();
+        }
+
+        private void OnParameterValueChanged(object sender, ParameterEventArgs e)
+        {
+            if (e.Key == "Name")
+            {
+                this.UpdateTree();
+            }
         }
     }
 }
