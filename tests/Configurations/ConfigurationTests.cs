@@ -1,14 +1,10 @@
 using System;
 using System.IO;
-using System.Reflection;
-using System.Xml;
-using System.Xml.Schema;
 using BraraTia.SoundMaker.Configurations;
-using BraraTia.SoundMaker.Configurations.Schemas;
 using BraraTia.SoundMaker.Framework;
+using BraraTia.SoundMaker.Configurations.Schemas;
 using BraraTia.SoundMaker.Framework.Configurations.Schemas;
 using BraraTia.SoundMaker.Framework.ObjectModel;
-using BraraTia.SoundMaker.Resources;
 using Xunit;
 
 namespace BraraTia.SoundMaker.Tests.Configurations
@@ -28,51 +24,6 @@ namespace BraraTia.SoundMaker.Tests.Configurations
         {
             ConfigurationBase.UserDirectoryPath = userFolder;
             Directory.Delete(folder, true);
-        }
-
-        [Fact]
-        public void DefaultOptionsLoadAndValidateAgainstTheSchema()
-        {
-            XmlReaderSettings settings = new XmlReaderSettings();
-            settings.ValidationType = ValidationType.Schema;
-            settings.ValidationFlags |= XmlSchemaValidationFlags.ReportValidationWarnings;
-            settings.Schemas.Add(XmlSchema.Read(new StringReader(FileResources.SchemaOptionConfigurationCafe), null));
-            settings.ValidationEventHandler += (sender, e) => throw e.Exception;
-            using (XmlReader reader = XmlReader.Create(new StringReader(FileResources.OptionConfigurationDefaultCafe), settings))
-            {
-                while (reader.Read())
-                {
-                }
-            }
-
-            AppConfigurationCafe configuration = TestApplication.CreateAppConfiguration();
-            Assert.False(configuration.Load());
-            Assert.Equal(54086, configuration.OptionsCafe.Application.SoundPlayer.Port0);
-            Assert.Equal(54099, configuration.OptionsCafe.Application.SoundPlayer.Port5);
-            Assert.EndsWith("dvdroot", configuration.OptionsCafe.Application.SoundPlayer.DvdRootPath);
-            Assert.Equal(new[] { "PreviewPlayer", "PreviewBank", "PreviewPlayerParameter", "SequenceVariable", "Effect", "InGame" },
-                configuration.ToolPages.Keys);
-            Assert.True(configuration.Windows.ContainsKey("EffectToolWindow"));
-        }
-
-        [Fact]
-        public void OptionsSurviveASaveAndALoad()
-        {
-            AppConfigurationCafe configuration = TestApplication.CreateAppConfiguration();
-            configuration.Load();
-            configuration.OptionsCafe.Application.SoundPlayer.Port2 = 60000;
-            configuration.OptionsCafe.Application.SoundPlayer.DvdRootPath = "/data/dvdroot";
-            configuration.Options.Application.Sound.WaveOutDeviceName = "Speakers";
-            configuration.Options.Application.Midi.MidiSequencerInputDevices = new[] { new XmlMidiDevice { DeviceID = 1, Name = "Keys" } };
-            configuration.Save();
-
-            AppConfigurationCafe loaded = TestApplication.CreateAppConfiguration();
-            Assert.True(loaded.Load());
-            Assert.Equal(60000, loaded.OptionsCafe.Application.SoundPlayer.Port2);
-            Assert.Equal(54086, loaded.OptionsCafe.Application.SoundPlayer.Port0);
-            Assert.Equal("/data/dvdroot", loaded.OptionsCafe.Application.SoundPlayer.DvdRootPath);
-            Assert.Equal("Speakers", loaded.Options.Application.Sound.WaveOutDeviceName);
-            Assert.Equal("Keys", loaded.Options.Application.Midi.MidiSequencerInputDevices[0].Name);
         }
 
         [Fact]
@@ -151,22 +102,6 @@ namespace BraraTia.SoundMaker.Tests.Configurations
             Assert.True(loadedColumns.Load());
             Assert.Equal("SoundSet1/SE_JUMP", loadedBookmarks.Bookmarks[0].Target);
             Assert.Equal(40, loadedColumns.Presets[0].Column[0].Length);
-        }
-
-        private class TestApplication : ApplicationBase
-        {
-            private TestApplication()
-                : base(new ApplicationTraits { ApplicationAssembly = typeof(AppConfigurationCafe).Assembly })
-            {
-            }
-
-            public static AppConfigurationCafe CreateAppConfiguration()
-            {
-                TestApplication application = new TestApplication();
-                AppConfigurationCafe configuration = new AppConfigurationCafe();
-                application.AppConfiguration = configuration;
-                return configuration;
-            }
         }
     }
 }

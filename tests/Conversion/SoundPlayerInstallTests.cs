@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BraraTia.SoundMaker.Commands;
 using BraraTia.SoundMaker.Framework.Commands;
@@ -98,13 +97,7 @@ namespace BraraTia.SoundMaker.Tests.Conversion
                 {
                     case 0:
                         phase = 1;
-                        var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
-                        soundPlayer.Port0 = ports[0];
-                        soundPlayer.Port1 = ports[1];
-                        soundPlayer.Port2 = ports[2];
-                        soundPlayer.Port3 = ports[3];
-                        soundPlayer.Port4 = ports[4];
-                        soundPlayer.Port5 = ports[5];
+                        StartTests.SetOptionPorts(app, ports);
                         MCSSound.Instance.SoundArchiveSending += delegate { sent = true; };
                         Timer answer = new Timer { Interval = 100, Enabled = true };
                         answer.Tick += delegate
@@ -123,7 +116,7 @@ namespace BraraTia.SoundMaker.Tests.Conversion
                             return false;
                         }
                         phase = 2;
-                        ((ToolStripComboBox)Field(window, "cmb_ConnectTarget")).SelectedIndex = 1;
+                        StartTests.Field<ToolStripComboBox>(window, "cmb_ConnectTarget").SelectedIndex = 1;
                         Assert.True(app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer));
                         return false;
                     case 2:
@@ -135,14 +128,9 @@ namespace BraraTia.SoundMaker.Tests.Conversion
                         Assert.True(app.ExecuteCommand(ProjectCommands.Convert));
                         return false;
                     default:
-                        return sent && Field(app, "_communiatingDialog") == null;
+                        return sent && StartTests.Field<object>(app, "_communiatingDialog") == null;
                 }
             }));
-        }
-
-        private static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
     }
 }

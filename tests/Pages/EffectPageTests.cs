@@ -5,16 +5,12 @@ using BraraTia.SoundMaker.Preview;
 using BraraTia.SoundMaker.Windows.Forms;
 using MELRATRO.ProtocolSound;
 using Xunit;
+using static BraraTia.SoundMaker.Tests.Start.StartTests;
 
 namespace BraraTia.SoundMaker.Tests.Pages
 {
     public class EffectPageTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         private static void Click(ToolStrip strip, ToolStripItem item)
         {
             MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, item.Bounds.X + 4, item.Bounds.Y + 4, 0);

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundFoundation.Windows.Forms;
@@ -14,6 +13,7 @@ using BraraTia.SoundMaker.Tests.Start;
 using BraraTia.SoundMaker.Windows.Forms;
 using SoundPlayerStandIn;
 using Xunit;
+using static BraraTia.SoundMaker.Tests.Start.StartTests;
 
 namespace BraraTia.SoundMaker.Tests.Pages
 {
@@ -22,11 +22,6 @@ namespace BraraTia.SoundMaker.Tests.Pages
     /// </summary>
     public class PlayerPageTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void APlayerRowPlaysPausesAndStopsItsSoundFromItsButtons()
         {
@@ -76,13 +71,7 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 PreviewPlayerManagerCafe manager = PreviewManagerCafe.Instance.PreviewPlayerManager;
                 if (ticksAfterEdit < 0 && !MCSSound.Instance.IsConnected)
                 {
-                    var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
-                    soundPlayer.Port0 = ports[0];
-                    soundPlayer.Port1 = ports[1];
-                    soundPlayer.Port2 = ports[2];
-                    soundPlayer.Port3 = ports[3];
-                    soundPlayer.Port4 = ports[4];
-                    soundPlayer.Port5 = ports[5];
+                    StartTests.SetOptionPorts(app, ports);
                     Field<ToolStripComboBox>(window, "cmb_ConnectTarget").SelectedIndex = 1;
                     Assert.True(app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer));
                     ticksAfterEdit = -2;

@@ -7,6 +7,7 @@ using BraraTia.SoundMaker.Preview;
 using BraraTia.SoundMaker.Tests.Start;
 using BraraTia.SoundMaker.Windows.Forms;
 using Xunit;
+using static BraraTia.SoundMaker.Tests.Start.StartTests;
 
 namespace BraraTia.SoundMaker.Tests.Pages
 {
@@ -15,11 +16,6 @@ namespace BraraTia.SoundMaker.Tests.Pages
     /// </summary>
     public class SequenceVariablePageTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void EditingAVariableAndApplyWritesIt()
         {

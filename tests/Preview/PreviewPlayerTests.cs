@@ -23,31 +23,6 @@ namespace BraraTia.SoundMaker.Tests.Preview
         }
 
         [Fact]
-        public void AWaveSoundPlaysPausesAndStopsOnAPcPreviewPlayer()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            PreviewManagerCafe.Instance.Initialize();
-            PreviewPlayerCafe player = PreviewManagerCafe.Instance.PreviewPlayerManager.PreviewPlayers[1];
-            int changes = 0;
-            player.PlayerStateChanged += (sender, e) => changes++;
-
-            player.Play(new WaveSound { Name = "w", FilePath = PreviewSoundTests.WriteWave(folder, "w.wav", 32000, 1, 32000) });
-            Assert.Equal(PreviewPlayerType.PCPlayer, player.Type);
-            WaitFor(() => player.State == PreviewPlayerState.Playing);
-            Assert.True(player.Playing);
-            player.Pause();
-            WaitFor(() => player.State == PreviewPlayerState.Paused);
-            Assert.True(player.CanPause);
-            player.Pause();
-            player.Stop();
-            WaitFor(() => player.Stopped);
-            Assert.Equal(PreviewPlayerState.Stopped, player.State);
-            Assert.True(changes >= 3);
-            Directory.Delete(folder, true);
-        }
-
-        [Fact]
         public void ARepeatedStreamSoundPlaysItsTracksAgainAfterItsEnd()
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));

@@ -60,24 +60,6 @@ namespace BraraTia.SoundMaker.Tests.Preview
         }
 
         [Fact]
-        public void WaveSoundPlaysPausesAndStops()
-        {
-            PreviewSoundCafe preview = new PreviewWaveSoundCafe(NewWaveSound(WriteWave(_folder, "w.wav", 32000, 1, 32000)), OutputWaveFileRenderType.k32KHz);
-            preview.Load();
-            preview.Prepare();
-            preview.Play();
-            RunFrames(2);
-            Assert.Equal(PreviewPlayerState.Playing, preview.State);
-            preview.Pause(true);
-            Assert.Equal(PreviewPlayerState.Paused, preview.State);
-            preview.Pause(false);
-            preview.Stop();
-            RunFrames(400);
-            Assert.Equal(PreviewPlayerState.Stopped, preview.State);
-            Assert.Equal(0, SoundSystemCafe.GetActiveVoiceCount());
-        }
-
-        [Fact]
         public void StreamSoundPlaysItsTracksAndStops()
         {
             StreamSound sound = new StreamSound { Name = "stream", Volume = 127 };

@@ -74,9 +74,22 @@ namespace BraraTia.SoundMaker.Tests.Start
             timer.Start();
         }
 
-        private static T Field<T>(object owner, string name)
+        /// <summary>The value of a private instance field of <paramref name="owner"/>.</summary>
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Sets the six sound player ports of the options to those of a stand-in player.</summary>
+        internal static void SetOptionPorts(FormsApplicationCafe app, int[] ports)
+        {
+            var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
+            soundPlayer.Port0 = ports[0];
+            soundPlayer.Port1 = ports[1];
+            soundPlayer.Port2 = ports[2];
+            soundPlayer.Port3 = ports[3];
+            soundPlayer.Port4 = ports[4];
+            soundPlayer.Port5 = ports[5];
         }
 
         [Fact]
@@ -121,13 +134,7 @@ namespace BraraTia.SoundMaker.Tests.Start
             {
                 if (!asked)
                 {
-                    var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
-                    soundPlayer.Port0 = ports[0];
-                    soundPlayer.Port1 = ports[1];
-                    soundPlayer.Port2 = ports[2];
-                    soundPlayer.Port3 = ports[3];
-                    soundPlayer.Port4 = ports[4];
-                    soundPlayer.Port5 = ports[5];
+                    SetOptionPorts(app, ports);
                     Field<ToolStripComboBox>(window, "cmb_ConnectTarget").SelectedIndex = 1;
                     asked = app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer);
                     Assert.True(asked);
@@ -166,5 +173,7 @@ namespace BraraTia.SoundMaker.Tests.Start
                 return true;
             }));
         }
+
+
     }
 }

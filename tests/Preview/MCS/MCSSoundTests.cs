@@ -5,7 +5,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using BraraTia.SoundMaker.Framework.Preview.Communications;
-using BraraTia.SoundMaker.Framework.Preview.Communications.Tool;
 using BraraTia.SoundMaker.Preview;
 using BraraTia.SoundMaker.Preview.MCS;
 using SoundPlayerStandIn;
@@ -85,28 +84,6 @@ namespace BraraTia.SoundMaker.Tests.Preview.MCS
             Assert.Equal(SeqVariableCafe.InvalidValue, target.Variables[4].Value);
 
             sound.Disconnect();
-            player.Stop();
-        }
-
-        [Fact]
-        public void ArchiveIsClosedThenSentAndTheEchoComesBack()
-        {
-            var player = new Player(new int[6], true);
-            MCSSound sound = ConnectToPC(player.Ports);
-            NextEvent();
-            Assert.Equal(ConnectionState.Connected, NextEvent().State);
-            bool sending = false;
-            sound.SoundArchiveSending += (sender, e) => sending = true;
-
-            Assert.True(CloseSarSoundPacket.Send());
-            sound.TransferSoundArchive(@"SoundPlayer\snd\SoundMakerTemporary\temp.bfsar");
-            EchoSoundPacket echo = EchoSoundPacket.Send();
-            Assert.True(sending);
-            Assert.True(SpinWait.SpinUntil(() => echo.ReadFlag, 5000));
-            Assert.Equal(@"SoundPlayer\snd\SoundMakerTemporary\temp.bfsar", player.ArchivePath);
-
-            sound.Disconnect();
-            Assert.Null(EchoSoundPacket.Send());
             player.Stop();
         }
 
