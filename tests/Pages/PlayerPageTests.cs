@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using BraraTia.SoundFoundation.Commands;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundFoundation.Windows.Forms;
 using BraraTia.SoundMaker.Commands;
@@ -53,6 +54,53 @@ namespace BraraTia.SoundMaker.Tests.Pages
         }
 
         [Fact]
+        public void PauseAllAndStopAllActOnEveryPlayingPlayer()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            StartTests.RunProgram(new string[0], SetAllStep, ("wave", PreviewSoundTests.WriteWave(folder, "w.wav", 32000, 1, 320000)));
+            Directory.Delete(folder, true);
+        }
+
+        private static void SetAllStep()
+        {
+            string wave = (string)AppDomain.CurrentDomain.GetData("wave");
+            PreviewPlayerCafe[] players = null;
+            bool stopping = false;
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                if (players == null)
+                {
+                    Assert.False(app.QueryCommandStatus(PreviewCommands.PauseAll).IsEnabled());
+                    Assert.False(app.QueryCommandStatus(PreviewCommands.StopAll).IsEnabled());
+                    players = new[] { PreviewManagerCafe.Instance.PreviewPlayerManager.PreviewPlayers[0], PreviewManagerCafe.Instance.PreviewPlayerManager.PreviewPlayers[2] };
+                    foreach (PreviewPlayerCafe player in players)
+                    {
+                        player.Play(new WaveSound { Name = "wave", FilePath = wave, Volume = 127 });
+                    }
+                }
+                if (!stopping)
+                {
+                    if (Array.Exists(players, player => player.State != PreviewPlayerState.Playing))
+                    {
+                        return false;
+                    }
+                    Assert.True(app.ExecuteCommand(PreviewCommands.PauseAll));
+                    Assert.All(players, player => Assert.Equal(PreviewPlayerState.Paused, player.State));
+                    Assert.True(app.QueryCommandStatus(PreviewCommands.StopAll).IsEnabled());
+                    stopping = app.ExecuteCommand(PreviewCommands.StopAll);
+                }
+                if (Array.Exists(players, player => !player.Stopped))
+                {
+                    return false;
+                }
+                Assert.False(app.QueryCommandStatus(PreviewCommands.PauseAll).IsEnabled());
+                Assert.False(app.QueryCommandStatus(PreviewCommands.StopAll).IsEnabled());
+                return true;
+            }));
+        }
+
+        [Fact]
         public void AParameterChangeOnTheParameterPanelReachesTheViewerPlayer()
         {
             Player viewer = new Player(new int[6], true);
@@ -60,6 +108,7 @@ namespace BraraTia.SoundMaker.Tests.Pages
             viewer.Stop();
             Assert.Equal(2.5f, BitConverter.ToSingle(viewer.PlayerParameters[1], 4));
             Assert.Equal(1500, BitConverter.ToInt32(viewer.PlayerParameters[1], 16));
+            Assert.Equal("SE_JUMP", viewer.Labels[0]);
         }
 
         private static void SetParameterStep()
@@ -72,12 +121,14 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 if (ticksAfterEdit < 0 && !MCSSound.Instance.IsConnected)
                 {
                     StartTests.SetOptionPorts(app, ports);
+                    manager.PreviewPlayers[0].Item = new WaveSound { Name = "SE_JUMP" };
                     Field<ToolStripComboBox>(window, "cmb_ConnectTarget").SelectedIndex = 1;
                     Assert.True(app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer));
                     ticksAfterEdit = -2;
                 }
                 if (ticksAfterEdit == -2 && manager.IsSynchronizedViewer)
                 {
+                    Assert.Equal(PreviewPlayerType.ViewerPlayer, manager.PreviewPlayers[1].Type);
                     Assert.True(app.ExecuteCommand(ViewCommands.ShowPreviewPlayerParameterWindow));
                     Control panel = window.ToolPages["PreviewPlayerParameter"];
                     manager.SelectedPreviewPlayerIndex = 1;

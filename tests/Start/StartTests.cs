@@ -1,11 +1,14 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Commands;
+using BraraTia.SoundMaker.Framework.Commands;
 using BraraTia.SoundMaker.Framework.ObjectModel;
+using BraraTia.SoundMaker.Framework.Windows.Forms;
 using BraraTia.SoundMaker.Preview.MCS;
 using BraraTia.SoundMaker.Windows.Forms;
 using SoundPlayerStandIn;
@@ -175,5 +178,64 @@ namespace BraraTia.SoundMaker.Tests.Start
         }
 
 
+        [Fact]
+        public void AViewCommandShowsItsToolPage()
+        {
+            RunProgram(new string[0], SetViewStep);
+        }
+
+        private static void SetViewStep()
+        {
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                Control page = window.ToolPages["Effect"];
+                Assert.False(page.Visible);
+                Assert.True(app.ExecuteCommand(ViewCommands.ShowEffectWindow));
+                Assert.True(page.Visible);
+                return true;
+            }));
+        }
+
+        [Fact]
+        public void TheHelpCommandsStartTheHelpViewerOnTheHelpFiles()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string help = Path.Combine(root, "SoundMaker.chm");
+            string viewerHelp = Path.Combine(root, "documents", "Viewer", "Viewer.chm");
+            Directory.CreateDirectory(Path.GetDirectoryName(viewerHelp));
+            foreach (string file in new[] { help, viewerHelp })
+            {
+                File.WriteAllText(file, "#!/bin/sh\necho \"$0\" > \"" + file + ".shown\"\n");
+                Process.Start("chmod", "+x " + file).WaitForExit();
+            }
+            string lorvelinRoot = Environment.GetEnvironmentVariable("LORVELIN_ROOT");
+            Environment.SetEnvironmentVariable("LORVELIN_ROOT", root);
+
+            RunProgram(new string[0], SetHelpStep, ("help", help), ("viewerHelp", viewerHelp));
+            Environment.SetEnvironmentVariable("LORVELIN_ROOT", lorvelinRoot);
+
+            Assert.Equal(help, File.ReadAllText(help + ".shown").Trim());
+            Assert.Equal(viewerHelp, File.ReadAllText(viewerHelp + ".shown").Trim().Replace('\\', '/'));
+            Directory.Delete(root, true);
+        }
+
+        private static void SetHelpStep()
+        {
+            string help = (string)AppDomain.CurrentDomain.GetData("help");
+            string viewerHelp = (string)AppDomain.CurrentDomain.GetData("viewerHelp");
+            bool asked = false;
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                if (!asked)
+                {
+                    asked = true;
+                    // The help file is beside the executable, which under the test runner is the runner.
+                    typeof(FormsApplication).GetProperty("HelpFilePath").SetValue(app, help);
+                    Assert.True(app.ExecuteCommand(HelpCommands.ShowHelp));
+                    Assert.True(app.ExecuteCommand(HelpCommands.ShowViewerHelp));
+                }
+                return File.Exists(help + ".shown") && File.Exists(viewerHelp + ".shown");
+            }));
+        }
     }
 }

@@ -77,6 +77,14 @@ namespace BraraTia.SoundMaker.Tests.Windows
             Assert.Equal(1, domain.GetData("messages"));
         }
 
+        [Fact]
+        public void ConvertSmfFileWritesTheTextSequenceOfASelectedSequenceSound()
+        {
+            AppDomain domain = RunWithProject(SetSmfStep);
+
+            Assert.Equal("SONG:\n    cn4 100, 48\n    fin\n", domain.GetData("text"));
+        }
+
         private static AppDomain RunWithProject(CrossAppDomainDelegate setStep)
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -206,6 +214,36 @@ namespace BraraTia.SoundMaker.Tests.Windows
             });
         }
 
+        private static void SetSmfStep()
+        {
+            SetStep((app, window, folder) =>
+            {
+                // One track at 96 ticks a quarter note: middle C, velocity 100, held a quarter note.
+                File.WriteAllBytes(Path.Combine(folder, "SONG.mid"), new byte[]
+                {
+                    0x4D, 0x54, 0x68, 0x64, 0, 0, 0, 6, 0, 0, 0, 1, 0, 96,
+                    0x4D, 0x54, 0x72, 0x6B, 0, 0, 0, 12, 0, 0x90, 60, 100, 96, 0x80, 60, 0, 0, 0xFF, 0x2F, 0,
+                });
+                SoundSetPanel panel = (SoundSetPanel)window.ActivePage.Panel;
+                panel.Controls.OfType<TabControl>().Single().SelectedIndex = 2;
+                panel.ActiveListCtrl.Items[0].Selected = true;
+                panel.ActiveListCtrl.Focus();
+                Timer answer = new Timer() { Interval = 100 };
+                answer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        ((Button)form.AcceptButton).PerformClick();
+                    }
+                };
+                answer.Start();
+                Assert.True(app.ExecuteCommand(ToolCommands.ConvertSmfFile));
+                answer.Stop();
+                AppDomain.CurrentDomain.SetData("text", File.ReadAllText(Path.Combine(folder, "SONG.txt")));
+                return null;
+            });
+        }
+
         private static void SetSettingsStep()
         {
             SetStep((app, window, folder) =>
@@ -242,6 +280,8 @@ namespace BraraTia.SoundMaker.Tests.Windows
             WaveSoundSetPack waves = new WaveSoundSetPack();
             waves.Children.Add(waveSounds);
             soundSet.SoundSet.Children.Add(waves);
+            soundSet.SoundSet.Children.Add(new SequenceSoundPack());
+            soundSet.SoundSet.Children[3].Children.Add(new SequenceSoundCafe() { Name = "SONG", FilePath = Path.Combine(folder, "SONG.mid") });
             documents.SaveDocument(soundSet);
 
             SoundProjectDocument project = new SoundProjectDocument(SoundProjectDocumentFactoryCafe.DocumentTypeName);

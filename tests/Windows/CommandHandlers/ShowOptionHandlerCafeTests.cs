@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using BraraTia.SoundMaker.Framework.Commands;
 using BraraTia.SoundMaker.Tests.Start;
 using BraraTia.SoundMaker.Windows.Forms;
+using BraraTia.SoundRuntime;
 using Xunit;
 
 namespace BraraTia.SoundMaker.Tests.Windows.CommandHandlers
@@ -42,6 +43,37 @@ namespace BraraTia.SoundMaker.Tests.Windows.CommandHandlers
                 answer.Start();
                 domain.SetData("done", app.ExecuteCommand(ToolCommands.ShowOptions));
                 domain.SetData("port0", app.AppConfiguration.OptionsCafe.Application.SoundPlayer.Port0);
+                return true;
+            }));
+        }
+
+        [Fact]
+        public void AMidiKeyboardDeviceChosenInTheOptionsIsOpenedByTheMidiManager()
+        {
+            StartTests.RunProgram(new string[0], SetMidiStep);
+        }
+
+        private static void SetMidiStep()
+        {
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                Timer answer = new Timer() { Interval = 100 };
+                answer.Tick += delegate
+                {
+                    OptionDialogCafe dialog = Application.OpenForms.OfType<OptionDialogCafe>().FirstOrDefault();
+                    if (dialog != null)
+                    {
+                        answer.Stop();
+                        dialog.MidiKeyboardInputDevices = new OptionDialogCafe.MidiDevice() { Name = "Stand-in MIDI In 2" };
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                };
+                answer.Start();
+                Assert.True(app.ExecuteCommand(ToolCommands.ShowOptions));
+                Assert.Equal(1, app.AppConfiguration.Options.Application.Midi.MidiKeyboardInputDevice.DeviceID);
+                IntPtr keyboard = StartTests.Field<IntPtr>(app, "sequencePlayerForMidiKeyboard");
+                Assert.NotEqual(IntPtr.Zero, keyboard);
+                Assert.Equal(StartTests.Field<MidiManagerCafe>(app, "_midiManager").GetSequenceSoundPlayerHandle(1), keyboard);
                 return true;
             }));
         }
