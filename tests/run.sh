@@ -5,7 +5,8 @@ set -u
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build tests/SoundMakerCafe.Tests.csproj -nologo -v q || exit 1
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+packages=$(dotnet nuget locals global-packages -l | sed -n 's/^global-packages: *//p')
+runner=$(ls "${packages%/}/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe")
 out=$(mktemp)
 xvfb-run -a mono "$runner" tests/bin/Debug/net48/SoundMakerCafe.Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$out"
 status=${PIPESTATUS[0]}
