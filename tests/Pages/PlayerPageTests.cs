@@ -85,10 +85,11 @@ namespace BraraTia.SoundMaker.Tests.Pages
                     {
                         return false;
                     }
+                    // A command runs only while it is enabled.
                     Assert.True(app.ExecuteCommand(PreviewCommands.PauseAll));
                     Assert.All(players, player => Assert.Equal(PreviewPlayerState.Paused, player.State));
-                    Assert.True(app.QueryCommandStatus(PreviewCommands.StopAll).IsEnabled());
-                    stopping = app.ExecuteCommand(PreviewCommands.StopAll);
+                    stopping = true;
+                    Assert.True(app.ExecuteCommand(PreviewCommands.StopAll));
                 }
                 if (Array.Exists(players, player => !player.Stopped))
                 {

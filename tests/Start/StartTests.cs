@@ -177,7 +177,6 @@ namespace BraraTia.SoundMaker.Tests.Start
             }));
         }
 
-
         [Fact]
         public void AViewCommandShowsItsToolPage()
         {
