@@ -1,7 +1,7 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
+using BraraTia.SoundFoundation.Commands;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundFoundation.Windows.Forms;
 using BraraTia.SoundMaker.Commands;
@@ -14,6 +14,7 @@ using BraraTia.SoundMaker.Tests.Start;
 using BraraTia.SoundMaker.Windows.Forms;
 using SoundPlayerStandIn;
 using Xunit;
+using static BraraTia.SoundMaker.Tests.Start.StartTests;
 
 namespace BraraTia.SoundMaker.Tests.Pages
 {
@@ -22,11 +23,6 @@ namespace BraraTia.SoundMaker.Tests.Pages
     /// </summary>
     public class PlayerPageTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void APlayerRowPlaysPausesAndStopsItsSoundFromItsButtons()
         {
@@ -58,6 +54,54 @@ namespace BraraTia.SoundMaker.Tests.Pages
         }
 
         [Fact]
+        public void PauseAllAndStopAllActOnEveryPlayingPlayer()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            StartTests.RunProgram(new string[0], SetAllStep, ("wave", PreviewSoundTests.WriteWave(folder, "w.wav", 32000, 1, 320000)));
+            Directory.Delete(folder, true);
+        }
+
+        private static void SetAllStep()
+        {
+            string wave = (string)AppDomain.CurrentDomain.GetData("wave");
+            PreviewPlayerCafe[] players = null;
+            bool stopping = false;
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                if (players == null)
+                {
+                    Assert.False(app.QueryCommandStatus(PreviewCommands.PauseAll).IsEnabled());
+                    Assert.False(app.QueryCommandStatus(PreviewCommands.StopAll).IsEnabled());
+                    players = new[] { PreviewManagerCafe.Instance.PreviewPlayerManager.PreviewPlayers[0], PreviewManagerCafe.Instance.PreviewPlayerManager.PreviewPlayers[2] };
+                    foreach (PreviewPlayerCafe player in players)
+                    {
+                        player.Play(new WaveSound { Name = "wave", FilePath = wave, Volume = 127 });
+                    }
+                }
+                if (!stopping)
+                {
+                    if (Array.Exists(players, player => player.State != PreviewPlayerState.Playing))
+                    {
+                        return false;
+                    }
+                    // A command runs only while it is enabled.
+                    Assert.True(app.ExecuteCommand(PreviewCommands.PauseAll));
+                    Assert.All(players, player => Assert.Equal(PreviewPlayerState.Paused, player.State));
+                    stopping = true;
+                    Assert.True(app.ExecuteCommand(PreviewCommands.StopAll));
+                }
+                if (Array.Exists(players, player => !player.Stopped))
+                {
+                    return false;
+                }
+                Assert.False(app.QueryCommandStatus(PreviewCommands.PauseAll).IsEnabled());
+                Assert.False(app.QueryCommandStatus(PreviewCommands.StopAll).IsEnabled());
+                return true;
+            }));
+        }
+
+        [Fact]
         public void AParameterChangeOnTheParameterPanelReachesTheViewerPlayer()
         {
             Player viewer = new Player(new int[6], true);
@@ -68,6 +112,7 @@ namespace BraraTia.SoundMaker.Tests.Pages
             Assert.Equal(-0.4f, BitConverter.ToSingle(viewer.PlayerParameters[1], 40));
             Assert.Equal(0.5f, BitConverter.ToSingle(viewer.PlayerParameters[1], 104));
             Assert.Equal(0.5f, BitConverter.ToSingle(viewer.PlayerParameters[1], 148 + 5 * 12));
+            Assert.Equal("SE_JUMP", viewer.Labels[0]);
         }
 
         private static void SetParameterStep()
@@ -79,19 +124,15 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 PreviewPlayerManagerCafe manager = PreviewManagerCafe.Instance.PreviewPlayerManager;
                 if (ticksAfterEdit < 0 && !MCSSound.Instance.IsConnected)
                 {
-                    var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
-                    soundPlayer.Port0 = ports[0];
-                    soundPlayer.Port1 = ports[1];
-                    soundPlayer.Port2 = ports[2];
-                    soundPlayer.Port3 = ports[3];
-                    soundPlayer.Port4 = ports[4];
-                    soundPlayer.Port5 = ports[5];
+                    StartTests.SetOptionPorts(app, ports);
+                    manager.PreviewPlayers[0].Item = new WaveSound { Name = "SE_JUMP" };
                     Field<ToolStripComboBox>(window, "cmb_ConnectTarget").SelectedIndex = 1;
                     Assert.True(app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer));
                     ticksAfterEdit = -2;
                 }
                 if (ticksAfterEdit == -2 && manager.IsSynchronizedViewer)
                 {
+                    Assert.Equal(PreviewPlayerType.ViewerPlayer, manager.PreviewPlayers[1].Type);
                     Assert.True(app.ExecuteCommand(ViewCommands.ShowPreviewPlayerParameterWindow));
                     Control panel = window.ToolPages["PreviewPlayerParameter"];
                     manager.SelectedPreviewPlayerIndex = 1;

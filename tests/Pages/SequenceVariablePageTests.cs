@@ -10,6 +10,7 @@ using BraraTia.SoundMaker.Tests.Start;
 using BraraTia.SoundMaker.Windows.Forms;
 using SoundPlayerStandIn;
 using Xunit;
+using static BraraTia.SoundMaker.Tests.Start.StartTests;
 
 namespace BraraTia.SoundMaker.Tests.Pages
 {
@@ -18,11 +19,6 @@ namespace BraraTia.SoundMaker.Tests.Pages
     /// </summary>
     public class SequenceVariablePageTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void EditingAVariableAndApplyWritesIt()
         {
@@ -130,13 +126,7 @@ namespace BraraTia.SoundMaker.Tests.Pages
                     Field<NumericEdit>(row, "_varEdit").Value = 77;
                     row.Checked = true;
 
-                    var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
-                    soundPlayer.Port0 = ports[0];
-                    soundPlayer.Port1 = ports[1];
-                    soundPlayer.Port2 = ports[2];
-                    soundPlayer.Port3 = ports[3];
-                    soundPlayer.Port4 = ports[4];
-                    soundPlayer.Port5 = ports[5];
+                    StartTests.SetOptionPorts(app, ports);
                     Field<ToolStripComboBox>(window, "cmb_ConnectTarget").SelectedIndex = 1;
                     Assert.True(app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer));
                     ticksAfterConnect = 0;

@@ -1,11 +1,14 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.Documents;
 using BraraTia.SoundFoundation.Projects;
 using BraraTia.SoundMaker.Commands;
+using BraraTia.SoundMaker.Framework.Commands;
 using BraraTia.SoundMaker.Framework.ObjectModel;
+using BraraTia.SoundMaker.Framework.Windows.Forms;
 using BraraTia.SoundMaker.Preview.MCS;
 using BraraTia.SoundMaker.Windows.Forms;
 using SoundPlayerStandIn;
@@ -74,13 +77,26 @@ namespace BraraTia.SoundMaker.Tests.Start
             timer.Start();
         }
 
-        private static T Field<T>(object owner, string name)
+        /// <summary>The value of a private instance field of <paramref name="owner"/>.</summary>
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        /// <summary>Sets the six sound player ports of the options to those of a stand-in player.</summary>
+        internal static void SetOptionPorts(FormsApplicationCafe app, int[] ports)
+        {
+            var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
+            soundPlayer.Port0 = ports[0];
+            soundPlayer.Port1 = ports[1];
+            soundPlayer.Port2 = ports[2];
+            soundPlayer.Port3 = ports[3];
+            soundPlayer.Port4 = ports[4];
+            soundPlayer.Port5 = ports[5];
+        }
+
         [Fact]
-        public void TheProgramShowsItsSixToolPagesOpensTheProjectGivenAndCloses()
+        public void TheProgramShowsItsDockVisibleToolPagesOpensTheProjectGivenAndCloses()
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
@@ -121,13 +137,7 @@ namespace BraraTia.SoundMaker.Tests.Start
             {
                 if (!asked)
                 {
-                    var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
-                    soundPlayer.Port0 = ports[0];
-                    soundPlayer.Port1 = ports[1];
-                    soundPlayer.Port2 = ports[2];
-                    soundPlayer.Port3 = ports[3];
-                    soundPlayer.Port4 = ports[4];
-                    soundPlayer.Port5 = ports[5];
+                    SetOptionPorts(app, ports);
                     Field<ToolStripComboBox>(window, "cmb_ConnectTarget").SelectedIndex = 1;
                     asked = app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer);
                     Assert.True(asked);
@@ -164,6 +174,67 @@ namespace BraraTia.SoundMaker.Tests.Start
                 Assert.True(opened.BankDocument.Dirty);
                 File.Delete(bank.Resource.Key);
                 return true;
+            }));
+        }
+
+        [Fact]
+        public void AViewCommandShowsItsToolPage()
+        {
+            RunProgram(new string[0], SetViewStep);
+        }
+
+        private static void SetViewStep()
+        {
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                Control page = window.ToolPages["Effect"];
+                Assert.Null(page.FindForm());
+                Assert.True(app.ExecuteCommand(ViewCommands.ShowEffectWindow));
+                Assert.Same(window, page.FindForm());
+                Assert.True(page.Visible);
+                return true;
+            }));
+        }
+
+        [Fact]
+        public void TheHelpCommandsStartTheHelpViewerOnTheHelpFiles()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string help = Path.Combine(root, "SoundMaker.chm");
+            string viewerHelp = Path.Combine(root, "documents", "Viewer", "Viewer.chm");
+            Directory.CreateDirectory(Path.GetDirectoryName(viewerHelp));
+            foreach (string file in new[] { help, viewerHelp })
+            {
+                File.WriteAllText(file, "#!/bin/sh\necho \"$0\" > \"" + file + ".shown\"\n");
+                Process.Start("chmod", "+x " + file).WaitForExit();
+            }
+            string lorvelinRoot = Environment.GetEnvironmentVariable("LORVELIN_ROOT");
+            Environment.SetEnvironmentVariable("LORVELIN_ROOT", root);
+
+            RunProgram(new string[0], SetHelpStep, ("help", help), ("viewerHelp", viewerHelp));
+            Environment.SetEnvironmentVariable("LORVELIN_ROOT", lorvelinRoot);
+
+            Assert.Equal(help, File.ReadAllText(help + ".shown").Trim());
+            Assert.Equal(viewerHelp, File.ReadAllText(viewerHelp + ".shown").Trim().Replace('\\', '/'));
+            Directory.Delete(root, true);
+        }
+
+        private static void SetHelpStep()
+        {
+            string help = (string)AppDomain.CurrentDomain.GetData("help");
+            string viewerHelp = (string)AppDomain.CurrentDomain.GetData("viewerHelp");
+            bool asked = false;
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
+            {
+                if (!asked)
+                {
+                    asked = true;
+                    // The help file is beside the executable, which under the test runner is the runner.
+                    typeof(FormsApplication).GetProperty("HelpFilePath").SetValue(app, help);
+                    Assert.True(app.ExecuteCommand(HelpCommands.ShowHelp));
+                    Assert.True(app.ExecuteCommand(HelpCommands.ShowViewerHelp));
+                }
+                return File.Exists(help + ".shown") && File.Exists(viewerHelp + ".shown");
             }));
         }
     }

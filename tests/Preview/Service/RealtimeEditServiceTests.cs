@@ -53,14 +53,8 @@ namespace BraraTia.SoundMaker.Tests.Preview.Service
                 if (!MCSSound.Instance.IsConnected && !MCSSound.Instance.IsConnecting)
                 {
                     Assert.Equal("True", list.Items[0].SubItems[Column(list, "SndEdit")].Text);
-                    var soundPlayer = app.AppConfiguration.OptionsCafe.Application.SoundPlayer;
-                    soundPlayer.Port0 = ports[0];
-                    soundPlayer.Port1 = ports[1];
-                    soundPlayer.Port2 = ports[2];
-                    soundPlayer.Port3 = ports[3];
-                    soundPlayer.Port4 = ports[4];
-                    soundPlayer.Port5 = ports[5];
-                    ((ToolStripComboBox)typeof(MainWindowCafe).GetField("cmb_ConnectTarget", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window)).SelectedIndex = 1;
+                    StartTests.SetOptionPorts(app, ports);
+                    StartTests.Field<ToolStripComboBox>(window, "cmb_ConnectTarget").SelectedIndex = 1;
                     Assert.True(app.ExecuteCommand(PreviewCafeCommands.ConnectToPCViewer));
                     return false;
                 }
