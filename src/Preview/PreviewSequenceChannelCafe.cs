@@ -21,7 +21,8 @@ namespace BraraTia.SoundMaker.Preview
         private WaveInfo _waveInfo;
 
         /// <summary>
-        /// Finds the note's region in the bank file; throws when there is none.
+        /// Finds the note's region in the bank file; throws when there is none. With the wave file
+        /// missing or no channel free, the channel is null.
         /// </summary>
         public PreviewSequenceChannelCafe(string bankFilePath, ref NoteOnInfo noteOnInfo, ChannelCafe.RendererType rendererType)
         {
@@ -51,7 +52,8 @@ namespace BraraTia.SoundMaker.Preview
         }
 
         /// <summary>
-        /// Finds the note's region in an instrument of an open bank; with none, the channel is null.
+        /// Finds the note's region in an instrument of an open bank; with none, or with its wave file
+        /// missing or no channel free, the channel is null.
         /// </summary>
         public PreviewSequenceChannelCafe(string bankFilePath, Instrument instrument, ref NoteOnInfo noteOnInfo)
         {
@@ -92,14 +94,14 @@ namespace BraraTia.SoundMaker.Preview
             WaveFileManagerCafe.WaveFileInfo waveFileInfo = WaveFileManagerCafe.Instance.LoadFile(path);
             if (waveFileInfo == null)
             {
-                throw new FileNotFoundException("file not found.", path);
+                return;
             }
 
             int channelCount = waveFileInfo.WaveFile.ChannelCount;
             ChannelCafe channel = new ChannelCafe();
             if (!channel.AllocChannel(channelCount, 64, rendererType))
             {
-                throw new ApplicationException("no channel.");
+                return;
             }
 
             channel.SetUserVolume(noteOnInfo.velocity / 127f);

@@ -19,6 +19,9 @@ namespace BraraTia.SoundMaker.Tests.Preview
             KeyRegion keys = new KeyRegion { KeyMin = 60, KeyMax = 72 };
             keys.Children.Add(new VelocityRegion { FilePath = "note.wav", OriginalKey = 60 });
             instrument.Children.Add(keys);
+            KeyRegion missing = new KeyRegion { KeyMin = 73, KeyMax = 80 };
+            missing.Children.Add(new VelocityRegion { FilePath = "missing.wav", OriginalKey = 60 });
+            instrument.Children.Add(missing);
             string bankPath = Path.Combine(folder, "bank.fbnk");
 
             // As the bank editor's keyboard does: each note-on makes a channel of the selected instrument.
@@ -36,6 +39,10 @@ namespace BraraTia.SoundMaker.Tests.Preview
 
             midi.SendMidiMessage(0x80, 64, 0);
             for (int i = 0; i < 400; i++) { SoundSystemCafe.SoundFrameProcess(); }
+            Assert.Equal(0, SoundSystemCafe.GetActiveVoiceCount());
+
+            // A note whose region's wave file is missing gives no channel.
+            midi.SendMidiMessage(0x90, 74, 100);
             Assert.Equal(0, SoundSystemCafe.GetActiveVoiceCount());
             Directory.Delete(folder, true);
         }

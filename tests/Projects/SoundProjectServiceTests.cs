@@ -76,6 +76,10 @@ namespace BraraTia.SoundMaker.Tests.Projects
             Assert.Null(sequence.SoundSetBanks[1]);
             Assert.Contains("banks", File.ReadAllText(Path.Combine(_folder, "set.fsst")));
             Assert.DoesNotContain(_folder, File.ReadAllText(Path.Combine(_folder, "set.fsst")));
+
+            File.WriteAllText(Path.Combine(_folder, "junk.fspj"), "junk");
+            Assert.Throws<InvalidDataException>(() => service.Open(Path.Combine(_folder, "junk.fspj")));
+            Assert.Equal(14, service.Project.SyncPort);
         }
 
         [Fact]

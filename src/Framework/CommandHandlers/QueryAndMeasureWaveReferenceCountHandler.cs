@@ -65,6 +65,11 @@ namespace BraraTia.SoundMaker.Framework.CommandHandlers
                 ApplicationBase.Instance.UIService.ShowMessageBox(exception.Message);
                 return false;
             }
+            catch (System.IO.FileNotFoundException exception)
+            {
+                ApplicationBase.Instance.UIService.ShowMessageBox(string.Format(MessageResource.Message_TargetFileNotFound, exception.FileName));
+                return false;
+            }
 
             StringBuilder text = new StringBuilder(MessageResource.Label_WaveReferenceCount).AppendLine();
             foreach (KeyValuePair<System.Tuple<int, int, int, int>, int> count in data.Counts)

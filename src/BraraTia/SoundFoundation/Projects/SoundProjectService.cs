@@ -68,17 +68,17 @@ namespace BraraTia.SoundFoundation.Projects
         }
 
         /// <summary>
-        /// Opens the project file and its sound sets, closing the open project first. A missing
-        /// file throws FileNotFoundException.
+        /// Opens the project file and its sound sets, then closes the open project. A missing
+        /// file throws FileNotFoundException, and a file that cannot be read leaves the open
+        /// project open.
         /// </summary>
         public void Open(string filePath)
         {
-            Close();
-
             SoundProjectDocument projectDocument = (SoundProjectDocument)_documentService.OpenDocument(filePath).Document;
             List<DocumentReference> soundSets = projectDocument.SoundSetFilePaths
                 .Select(path => _documentService.OpenDocument(path))
                 .ToList();
+            Close();
             foreach (DocumentReference soundSet in soundSets)
             {
                 projectDocument.Project.Children.Add(((SoundSetDocument)soundSet.Document).SoundSet);

@@ -43,5 +43,17 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         {
             return page.Parent is TabPage && page.Parent.Tag == this;
         }
+
+        /// <summary>
+        /// Gives the page of a tab pressed the focus, so that it becomes the active tool page.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (this.SelectedTab != null && this.SelectedTab.Controls.Count > 0)
+            {
+                this.SelectedTab.Controls[0].Focus();
+            }
+        }
     }
 }

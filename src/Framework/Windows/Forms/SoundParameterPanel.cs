@@ -31,13 +31,21 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.Columns.Add(new DataGridViewTextBoxColumn() { Name = "Value" });
         }
 
-        /// <summary>Gets or sets the item shown; null shows nothing.</summary>
+        /// <summary>Gets or sets the item shown, its rows following its parameters; null shows nothing.</summary>
         public Component Target
         {
             get { return this.target; }
             set
             {
+                if (this.target != null)
+                {
+                    this.target.Parameters.ParameterValueChanged -= this.OnParameterValueChanged;
+                }
                 this.target = value;
+                if (this.target != null)
+                {
+                    this.target.Parameters.ParameterValueChanged += this.OnParameterValueChanged;
+                }
                 this.UpdateRows();
             }
         }
@@ -73,6 +81,14 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             }
             row.Cells[1].Value = parameter.ToString();
             base.OnCellEndEdit(e);
+        }
+
+        private void OnParameterValueChanged(object sender, ParameterEventArgs e)
+        {
+            foreach (DataGridViewRow row in this.Rows.Cast<DataGridViewRow>().Where(item => (string)item.Tag == e.Key))
+            {
+                row.Cells[1].Value = this.target.Parameters.GetValue(e.Key).ToString();
+            }
         }
 
         private void UpdateRows()

@@ -374,6 +374,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             this.listKinds.Add(list, kind);
             list.AllowDrop = kind != typeof(StreamSoundTrack);
             list.KeyDown += this.OnListKeyDown;
+            list.SelectedIndexChanged += delegate { FormsApplication.Instance.UIService.MainWindow.BuildCommandUI(); };
             list.DragEnter += this.OnListDragEnter;
             list.DragDrop += this.OnListDragDrop;
             return list;

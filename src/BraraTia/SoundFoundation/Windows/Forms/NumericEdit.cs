@@ -6,6 +6,7 @@ namespace BraraTia.SoundFoundation.Windows.Forms
     /// <summary>
     /// An edit box for a number in a range, with up-down buttons and, by its mode, a track bar.
     /// The value is always kept in the range; ValueChanged is raised only when the value changes.
+    /// A typed number is taken on Enter or when the edit box loses the focus.
     /// </summary>
     public class NumericEdit : UserControl
     {
@@ -27,6 +28,7 @@ namespace BraraTia.SoundFoundation.Windows.Forms
         {
             this.upDown.Dock = DockStyle.Left;
             this.upDown.ValueChanged += delegate { this.OnControlValueChanged(this.upDown.Value); };
+            this.upDown.Leave += delegate { this.OnControlValueChanged(this.upDown.Value); };
             this.trackBar.Dock = DockStyle.Fill;
             this.trackBar.AutoSize = false;
             this.trackBar.Visible = false;
