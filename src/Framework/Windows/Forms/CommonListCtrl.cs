@@ -237,7 +237,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             {
                 FormsApplication.Instance.UIService.ShowMessageBox(result.ToString());
             }
-            this.UpdateItems();
+            this.UpdateTexts();
         }
 
         private void EndEdit()

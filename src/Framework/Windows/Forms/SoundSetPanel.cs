@@ -65,6 +65,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
                 }
                 this.tabControl.TabPages.Add(page);
             }
+            this.tabControl.SelectedIndexChanged += delegate { FormsApplication.Instance.UIService.MainWindow.BuildCommandUI(); };
 
             FormsApplication application = FormsApplication.Instance;
             if (application != null && application.ProjectConfiguration != null && application.ProjectConfiguration.Lists != null)
@@ -92,12 +93,12 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         /// <summary>Gets the document the panel shows.</summary>
         public SoundSetDocument SoundSetDocument { get; private set; }
 
-        /// <summary>Gets the list of the selected tab, or the track list while it has the focus.</summary>
+        /// <summary>Gets the list of the selected tab, or the track list while it or its cell editor has the focus.</summary>
         public CommonListCtrl ActiveListCtrl
         {
             get
             {
-                if (this.trackList.Focused)
+                if (this.trackList.ContainsFocus)
                 {
                     return this.trackList;
                 }
@@ -128,10 +129,11 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         }
 
         /// <summary>
-        /// Called when the panel becomes the active document.
+        /// Called when the panel becomes the active document; shows edits made elsewhere, such as in the find results.
         /// </summary>
         public virtual void Activated()
         {
+            this.UpdateListTexts();
         }
 
         /// <summary>
