@@ -162,8 +162,8 @@ namespace BraraTia.SoundMaker.FileFormats
             public bool Open( string filePath )
             {
                 // The time stamp is taken before reading, so a write during the read shows up as a
-                // change on the next check.
-                this.lastModifiedTime = File.GetLastWriteTime( filePath );
+                // change on the next check; it is kept only once the file has been read.
+                DateTime modifiedTime = File.GetLastWriteTime( filePath );
 
                 using ( FileStream file = System.IO.File.Open( filePath, FileMode.Open, FileAccess.Read, FileShare.Read ) )
                 {
@@ -172,6 +172,7 @@ namespace BraraTia.SoundMaker.FileFormats
                     bank = serializer.Deserialize( file ) as XmlBankFile;
                 }
                 this.filePath = filePath;
+                this.lastModifiedTime = modifiedTime;
 
                 // Always returns true; read or parse failures surface as exceptions rather than
                 // false.

@@ -150,7 +150,7 @@ namespace BraraTia.SoundMaker.FileFormats
                     {
                         // 管理対象から外すことによって
                         // 次回再度呼び出されたときに再度読み込みに行く。
-                        seqFiles.Remove( seqFileInfo.FilePath );
+                        seqFiles.Remove( PathUtility.GetFullPath( seqFileInfo.FilePath ) );
                     }
                 }
             }
@@ -330,8 +330,11 @@ namespace BraraTia.SoundMaker.FileFormats
                 // the previous values.
                 this.filePath = filePath;
                 this.fileType = fileType;
-                // A new pinned handle is allocated on every successful open without freeing the
-                // one from the previous open.
+                // The handle of the previous open is freed before the new data is pinned.
+                if ( seqDataHandle.IsAllocated )
+                {
+                    seqDataHandle.Free();
+                }
                 seqDataHandle = GCHandle.Alloc( seqData, GCHandleType.Pinned );
 
                 return true;
@@ -400,7 +403,7 @@ namespace BraraTia.SoundMaker.FileFormats
 
                 try
                 {
-                    Process process = new Process();
+                    using Process process = new Process();
                     process.StartInfo.FileName = ApplicationBase.Instance.Traits.ConversionTraits.SmfConverterPath;
                     process.StartInfo.Arguments = optionString;
                     process.StartInfo.CreateNoWindow = true;
@@ -448,7 +451,7 @@ namespace BraraTia.SoundMaker.FileFormats
 
                 try
                 {
-                    Process process = new Process();
+                    using Process process = new Process();
                     process.StartInfo.FileName = ApplicationBase.Instance.Traits.ConversionTraits.SequenceSoundTextConverterPath;
                     process.StartInfo.Arguments = optionString;
                     process.StartInfo.CreateNoWindow = true;

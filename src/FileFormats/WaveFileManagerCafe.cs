@@ -189,8 +189,7 @@ namespace BraraTia.SoundMaker.FileFormats
                 {
                     try
                     {
-                        // The reopen drops the stored loop overrides, since this Open passes
-                        // nulls.
+                        // The reopen keeps the loop overrides that the entry was loaded with.
                         waveFile.Open( waveFile.FilePath );
                     }
                     catch
@@ -313,7 +312,7 @@ namespace BraraTia.SoundMaker.FileFormats
             /// </summary>
             public void Invalidate()
             {
-                waveDataPtrArray = null;
+                this.FreeWaveData();
             }
 
             /// <summary>
@@ -322,7 +321,7 @@ namespace BraraTia.SoundMaker.FileFormats
             /// <param name="filePath"></param>
             public void Open( string filePath )
             {
-                this.Open( filePath, null, null, null );
+                this.Open( filePath, this.requestedIsLoop, this.requestedLoopStartFrame, this.requestedLoopEndFrame );
             }
 
             /// <summary>
@@ -335,7 +334,10 @@ namespace BraraTia.SoundMaker.FileFormats
             public void Open( string filePath, bool? isLoop, int? loopStartFrame, int? loopEndFrame )
             {
                 // タイムスタンプを更新
-                lastModifiedTime = File.GetLastWriteTime( filePath );
+                DateTime modifiedTime = File.GetLastWriteTime( filePath );
+                this.requestedIsLoop = isLoop;
+                this.requestedLoopStartFrame = loopStartFrame;
+                this.requestedLoopEndFrame = loopEndFrame;
 
                 using ( WaveFileReader reader = WaveFileReader.CreateInstance( filePath ) )
                 {
@@ -420,6 +422,10 @@ namespace BraraTia.SoundMaker.FileFormats
                             // address out.
                             this.waveDataPtrArray[ i ] = GCHandle.Alloc( output[ i ].Data, GCHandleType.Pinned );
                         }
+
+                        // The time stamp is kept only once the file has been read, so a failed
+                        // read is tried again on the next load.
+                        lastModifiedTime = modifiedTime;
                     }
                 }
             }
@@ -466,6 +472,9 @@ namespace BraraTia.SoundMaker.FileFormats
             private long? loopStartFrame = null;
             private long? loopEndFrame = null;
             private long? originalLoopStartFrame = null;
+            private bool? requestedIsLoop = null;
+            private int? requestedLoopStartFrame = null;
+            private int? requestedLoopEndFrame = null;
 
 
             private bool isDisposed;

@@ -136,9 +136,9 @@ namespace BraraTia.SoundMaker.Preview
     {
       get
       {
-        // The type is read from player 0 only, so this throws when Initialize ran with a count of
-        // 0; every player is assumed to share one type.
-        return _previewPlayers[0].Type;
+        // The type is read from player 0 only, every player being assumed to share one type;
+        // with no player it is Unknown.
+        return _previewPlayers.Count > 0 ? _previewPlayers[0].Type : PreviewPlayerType.Unknown;
       }
     }
 
@@ -242,12 +242,21 @@ namespace BraraTia.SoundMaker.Preview
         throw new ArgumentOutOfRangeException();
       }
 
+      // The players and settings of an earlier call are disposed, the players first since they
+      // detach from the settings' watcher.
+      foreach (PreviewPlayerCafe pp in _previewPlayers)
+      {
+        pp.Dispose();
+      }
+      if (_settings != null)
+      {
+        _settings.Dispose();
+      }
+
       // Settings must exist before UpdatePlayer runs, because UpdatePlayer resets the settings'
       // watchers and SwitchPlayer switches the settings too.
       _settings = new PreviewPlayerSettingsCafe(this);
 
-      // Players cleared here are not disposed and keep their event subscriptions; only
-      // Uninitialize disposes them.
       _previewPlayers.Clear();
       for (int i = 0; i < playerCount; ++i)
       {
@@ -266,9 +275,18 @@ namespace BraraTia.SoundMaker.Preview
       {
         SelectedPreviewPlayer = _previewPlayers[0];
       }
+      else
+      {
+        _selectedPreviewPlayer = null;
+      }
 
-      // A new sound instance replaces the shared one, and the connection handlers are attached to
+      // A new sound instance replaces the shared one, and the connection handlers are moved to
       // it, so Uninitialize must run against that same instance.
+      if (BraraTia.SoundMaker.Preview.MCS.MCSSound.Instance != null)
+      {
+        BraraTia.SoundMaker.Preview.MCS.MCSSound.Instance.ViewerConnectionChanged -= OnViewerConnectionChanged;
+        BraraTia.SoundMaker.Preview.MCS.MCSSound.Instance.SndEditConnectionChanged -= OnSreConnectionChanged;
+      }
       BraraTia.SoundMaker.Framework.Preview.Communications.CommSound.Instance = new BraraTia.SoundMaker.Preview.MCS.MCSSound();
       BraraTia.SoundMaker.Preview.MCS.MCSSound.Instance.ViewerConnectionChanged += OnViewerConnectionChanged;
       BraraTia.SoundMaker.Preview.MCS.MCSSound.Instance.SndEditConnectionChanged += OnSreConnectionChanged;

@@ -161,9 +161,9 @@ namespace BraraTia.SoundMaker.Preview {
                 throw new System.IO.FileNotFoundException("file not found.", Sound.FilePath);
             }
 
-            // The reader is created here only to load and parse the sequence file early; it is not
-            // disposed, and parse errors surface as ApplicationException.
-            GetSeqFileReader();
+            // The reader is created here only to load and parse the sequence file early; parse
+            // errors surface as ApplicationException.
+            GetSeqFileReader().Dispose();
 
             /* 波形読み込み */
             try {

@@ -80,8 +80,8 @@ namespace BraraTia.SoundMaker.Preview {
             /* 音声開始 */
             Stop();
 
-            // The old channels are stopped and then discarded, not disposed, before new ones are
-            // built.
+            // The old channels are stopped and disposed before new ones are built.
+            Dispose();
             _channels.Clear();
 
             // The sound thread is locked so it cannot run channels while the collection is

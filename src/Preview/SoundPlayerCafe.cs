@@ -222,9 +222,9 @@ namespace BraraTia.SoundMaker.Preview
 
             // The script runs through nwEnv.bat with its own folder as working directory, and this
             // call does not wait for it to finish.
-            Process scriptProcess = Process.Start(new ProcessStartInfo(NwEnvBat)
+            using Process scriptProcess = Process.Start(new ProcessStartInfo(NwEnvBat)
             {
-                Arguments = scriptPath,
+                Arguments = "\"" + scriptPath + "\"",
                 WorkingDirectory = System.IO.Path.GetDirectoryName(NwEnvBat)
             });
         }
@@ -250,11 +250,11 @@ namespace BraraTia.SoundMaker.Preview
             string scriptPath = Path.Combine(batchDirPath, "CafeStop.sh");
 
             ProcessStartInfo starter = new ProcessStartInfo(NwEnvBat);
-            starter.Arguments = scriptPath;
+            starter.Arguments = "\"" + scriptPath + "\"";
             starter.WorkingDirectory = System.IO.Path.GetDirectoryName(NwEnvBat);
             // Unlike starting, stopping blocks until the batch process exits, so Stop returns only
             // after the stop script finishes.
-            Process setEnvBatProcess = Process.Start(starter);
+            using Process setEnvBatProcess = Process.Start(starter);
 
             // nwEnv.Bat の処理を待ち合わせる
             setEnvBatProcess.WaitForExit();

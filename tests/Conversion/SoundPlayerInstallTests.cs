@@ -23,6 +23,7 @@ namespace BraraTia.SoundMaker.Tests.Conversion
         private readonly string _root;
         private readonly string _install;
         private readonly string _lorvelinRoot = Environment.GetEnvironmentVariable("LORVELIN_ROOT");
+        private readonly string _cafeRoot = Environment.GetEnvironmentVariable("CAFE_ROOT");
 
         public SoundPlayerInstallTests()
         {
@@ -38,6 +39,7 @@ namespace BraraTia.SoundMaker.Tests.Conversion
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("LORVELIN_ROOT", _lorvelinRoot);
+            Environment.SetEnvironmentVariable("CAFE_ROOT", _cafeRoot);
             Directory.Delete(_folder, true);
         }
 
@@ -131,6 +133,27 @@ namespace BraraTia.SoundMaker.Tests.Conversion
                         return sent && StartTests.Field<object>(app, "_communiatingDialog") == null;
                 }
             }));
+        }
+
+        [Fact]
+        public void ShuttingDownTheSoundPlayerUnderARootWithASpaceGivesTheStopScriptAsOneArgument()
+        {
+            string root = Path.Combine(_folder, "tool root");
+            string nwEnv = Path.Combine(root, "Tool", "Scripts", "nwEnv.bat");
+            Directory.CreateDirectory(Path.GetDirectoryName(nwEnv));
+            File.WriteAllText(nwEnv, "#!/bin/sh\necho $# > '" + Path.Combine(root, "count.txt") + "'\n");
+            Process.Start("chmod", "+x \"" + nwEnv + "\"").WaitForExit();
+            Environment.SetEnvironmentVariable("LORVELIN_ROOT", root);
+            Environment.SetEnvironmentVariable("CAFE_ROOT", root);
+
+            StartTests.RunProgram(new[] { Path.Combine(_folder, "p.fspj") }, SetShutdownStep);
+
+            Assert.Equal("1", File.ReadAllText(Path.Combine(root, "count.txt")).Trim());
+        }
+
+        private static void SetShutdownStep()
+        {
+            AppDomain.CurrentDomain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) => app.ExecuteCommand(PreviewCafeCommands.ShutdownSoundPlayer)));
         }
     }
 }

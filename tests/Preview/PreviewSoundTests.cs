@@ -80,6 +80,19 @@ namespace BraraTia.SoundMaker.Tests.Preview
             Assert.Equal(PreviewPlayerState.Stopped, preview.State);
         }
 
+        [Fact]
+        public void AWaveFileMadeEmptyIsRefusedAtEachPrepare()
+        {
+            string path = WriteWave(_folder, "w.wav", 32000, 1, 1000);
+            PreviewSoundCafe preview = new PreviewWaveSoundCafe(NewWaveSound(path), OutputWaveFileRenderType.k32KHz);
+            preview.Prepare();
+            WriteWave(_folder, "w.wav", 32000, 1, 0);
+            File.SetLastWriteTime(path, DateTime.Now.AddMinutes(1));
+
+            Assert.ThrowsAny<Exception>(() => preview.Prepare());
+            Assert.ThrowsAny<Exception>(() => preview.Prepare());
+        }
+
         [Theory]
         [InlineData(OutputWaveFileRenderType.k48KHz, 48000, 2)]
         [InlineData(OutputWaveFileRenderType.k32KHz, 32000, 1)]

@@ -37,8 +37,8 @@ namespace BraraTia.SoundMaker.Preview.MCS.Viewer
             itemContainer.Read(reader);
             if (_informations == null)
             {
-                // With no target the payload is skipped using the size in the header.
-                reader.ReadBytes((Int32)header.Size);
+                // With no target the entries that follow the container are skipped.
+                reader.ReadBytes((Int32)(itemContainer.itemCount * itemContainer.itemSize));
                 return;
             }
 
