@@ -557,7 +557,11 @@ namespace BraraTia.SoundMaker.Windows.Forms
         //---------------------
         protected override void OnActiveChanged(EventArgs e)
         {
-            if (!Active) return;
+            if (!Active)
+            {
+                base.OnActiveChanged(e);
+                return;
+            }
 
             // Becoming active re-targets the current selection. Deactivation returns before this
             // and changes nothing.

@@ -186,6 +186,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
           }
           PreviewPlayerManager.Settings.SyncTargetVariables = null;
         }
+        base.OnActiveChanged(e);
         return;
       }
 
