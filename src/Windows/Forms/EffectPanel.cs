@@ -42,7 +42,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // A position of -1, -1 is passed for the floating window, and the size adds the frame
             // borders on both sides and the caption height, so the client area keeps the designed
             // panel size; for example, a 300-pixel-wide panel with 4-pixel borders floats at 308.
-            FloatingBounds = new Rectangle(-1, -1, Width + SystemInformation.FrameBorderSize.Width * 2, Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height);
+            FloatingBounds = new Rectangle(-1, -1, Width + SystemInformation.FrameBorderSize.Width * 2, Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height * 2);
 
             // Both panes share one handler, so a preset change in either device tab refreshes the
             // lists of both.

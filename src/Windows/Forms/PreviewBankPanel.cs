@@ -141,7 +141,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // Adds the frame borders and caption to the client size so that a floating window
             // shows the full panel. The -1 location is passed through to the docking framework as
             // it stands.
-            FloatingBounds = new Rectangle(-1, -1, Width + SystemInformation.FrameBorderSize.Width * 2, Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height);
+            FloatingBounds = new Rectangle(-1, -1, Width + SystemInformation.FrameBorderSize.Width * 2, Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height * 2);
             this.Initialize();
         }
 

@@ -47,7 +47,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // around the current client size.
             FloatingBounds = new Rectangle(-1, -1,
                 Width + SystemInformation.FrameBorderSize.Width * 2,
-                Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height); ;
+                Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height * 2); ;
 
             Initialize();
             // Viewer Connection Changedイベントを登録しています.

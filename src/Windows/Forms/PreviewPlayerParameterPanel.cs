@@ -272,14 +272,14 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
             // フローティングウィンドウの初期設定
             DockVisible = false;
-            // Width adds the frame border on both sides. Height adds the caption and one border
-            // height. A 200 x 300 panel with a 4 px border and a 23 px caption floats at 208 x
-            // 327.
+            // Width adds the frame border on both sides. Height adds the caption and the border
+            // above and below. A 200 x 300 panel with a 4 px border and a 23 px caption floats at
+            // 208 x 331.
             FloatingBounds = new Rectangle(
                 -1,
                 -1,
                 Width + SystemInformation.FrameBorderSize.Width * 2,
-                Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height
+                Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height * 2
               );
 
             // プリセットアイテムをコンボボックスに登録

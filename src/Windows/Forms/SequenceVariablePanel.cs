@@ -45,12 +45,12 @@ namespace BraraTia.SoundMaker.Windows.Forms
       Image = BitmapEx.MakeNewTransparent(Framework.Resources.ImageResource.BitmapIconSeqVariableWindow, UIServiceBase.TransparentColor);
 
       // The panel starts hidden. When floating, its width adds a frame border on each side and its
-      // height adds the caption and one border, e.g. a width of 300 with 4-pixel borders gives
-      // 308.
+      // height adds the caption and a border above and below, e.g. a width of 300 with 4-pixel
+      // borders gives 308.
       DockVisible = false;
       FloatingBounds = new Rectangle(-1, -1,
           Width + SystemInformation.FrameBorderSize.Width * 2,
-          Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height);
+          Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height * 2);
     }
 
     #region プロパティ
