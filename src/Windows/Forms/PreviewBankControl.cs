@@ -155,8 +155,8 @@ namespace BraraTia.SoundMaker.Windows.Forms
             previewBank = bank;
             // The index is written once here and is never refreshed from the bank afterwards.
             indexLabel.Text = bank.Index.ToString();
-            // The control subscribes to the bank and to project-wide services. Handlers stay
-            // attached for as long as those sources keep them.
+            // The control subscribes to the bank and to project-wide services; Dispose removes
+            // the handlers.
             bank.ItemChanged += OnPreviewBankItemChanged;
             ProjectService.Closed += OnProjectClosed;
             FormsApplicationCafe.Instance.AppActivated += OnAppActivated;
@@ -579,6 +579,15 @@ namespace BraraTia.SoundMaker.Windows.Forms
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                previewBank.ItemChanged -= OnPreviewBankItemChanged;
+                ProjectService.Closed -= OnProjectClosed;
+                FormsApplicationCafe.Instance.AppActivated -= OnAppActivated;
+                FormsApplicationCafe.Instance.AppDeactivated -= OnAppDeactivated;
+                FormsApplicationCafe.Instance.UIService.MainWindow.ProjectReloaded -= OnProjectReloaded;
+                if (targetItem != null) targetItem.Parameters.ParameterValueChanged -= OnItemParameterChanged;
             }
             base.Dispose(disposing);
         }

@@ -566,6 +566,12 @@ namespace BraraTia.SoundMaker.Windows.Forms
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                PreviewPlayerManager.PreviewPlayerSelectChanged -= OnPreviewPlayerSelectChanged;
+                FormsApplication.Instance.ProjectService.ComponentsAdded -= OnComponentsChanged;
+                FormsApplication.Instance.ProjectService.ComponentsRemoved -= OnComponentsChanged;
+            }
             base.Dispose(disposing);
         }
 
