@@ -44,6 +44,18 @@ namespace BraraTia.SoundMaker.Tests.Windows.CommandHandlers
             Directory.Delete(folder, true);
         }
 
+        [Fact]
+        public void ASoundThatCannotBeRenderedIsReportedAndTheWaveOutputStartsAgain()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            AppDomain domain = StartTests.RunProgram(new string[0], SetStep, ("folder", folder), ("output", Path.Combine(folder, "out")), ("missing", "B_in.wav"));
+
+            Assert.Equal(false, domain.GetData("done"));
+            Assert.Equal(1, domain.GetData("messages"));
+            Assert.Equal(true, domain.GetData("waveOutput"));
+            Directory.Delete(folder, true);
+        }
+
         private static void SetStep()
         {
             AppDomain domain = AppDomain.CurrentDomain;
@@ -53,6 +65,10 @@ namespace BraraTia.SoundMaker.Tests.Windows.CommandHandlers
             domain.SetData("step", (Func<FormsApplicationCafe, MainWindowCafe, bool>)((app, window) =>
             {
                 app.ProjectService.Open(WriteProject(app.DocumentService, folder));
+                if (domain.GetData("missing") != null)
+                {
+                    File.Delete(Path.Combine(folder, (string)domain.GetData("missing")));
+                }
                 app.ProjectConfiguration.PreviewCafe.OutputWaveFile.OpenDestinationFolder = false;
                 app.ProjectConfiguration.Uris["PreviewOutputWaveFile"] = new XmlUri() { Name = "PreviewOutputWaveFile", Value = output };
                 SoundSetPanel panel = (SoundSetPanel)window.ActivePage.Panel;
@@ -83,6 +99,7 @@ namespace BraraTia.SoundMaker.Tests.Windows.CommandHandlers
                 closer.Stop();
                 domain.SetData("remembered", app.ProjectConfiguration.Uris["PreviewOutputWaveFile"].Value);
                 domain.SetData("messages", messages);
+                domain.SetData("waveOutput", StartTests.Field<bool>(app, "_isWaveOutStartuped"));
                 app.ProjectService.Close();
                 return true;
             }));

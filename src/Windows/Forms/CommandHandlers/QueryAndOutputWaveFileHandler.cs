@@ -250,16 +250,21 @@ namespace BraraTia.SoundMaker.Windows.Forms.CommandHandlers
             // WAVE出力前にWave出力先を停止
             FormsApplicationCafe.Instance.ShutdownWaveOutput();
 
-            // 選択されたサウンド毎にWAVE出力
-            int index = 0;
-            foreach (Sound sound in sounds)
+            try
             {
-                this.OutputWaveFile(sound, filePaths[index], maxDuration, isMonaural, samplingRate);
-                index++;
+                // 選択されたサウンド毎にWAVE出力
+                int index = 0;
+                foreach (Sound sound in sounds)
+                {
+                    this.OutputWaveFile(sound, filePaths[index], maxDuration, isMonaural, samplingRate);
+                    index++;
+                }
             }
-
-            // WAVE出力後にWave出力先を開始
-            FormsApplicationCafe.Instance.StartupWaveOutput();
+            finally
+            {
+                // WAVE出力後にWave出力先を開始
+                FormsApplicationCafe.Instance.StartupWaveOutput();
+            }
         }
 
         private void OutputWaveFile(Sound sound, string filePath, int maxDuration, bool isMonaural, OutputWaveFileRenderType samplingRate)
