@@ -57,5 +57,39 @@ namespace BraraTia.SoundMaker.Tests.Pages
                 Assert.True(Field<ContextMenuStrip>(pane, "_systemPresetMenu").Visible);
             }
         }
+
+        [Fact]
+        public void ASetWhoseMaximumIsBelowTheShownDelayKeepsItsOwnDelay()
+        {
+            EffectParameterSetCafe[] sets = new EffectParameterSetCafe[4];
+            for (int i = 0; i < sets.Length; i++)
+            {
+                sets[i] = new EffectParameterSetCafe(new EffectIDCafe(ToolSoundAuxBusType.A, (uint)i));
+            }
+            DelayParameterCafe delay = (DelayParameterCafe)sets[0].Select(ToolSoundEffectType.Delay);
+            delay.DelayTime = 400f;
+            delay = (DelayParameterCafe)sets[1].Select(ToolSoundEffectType.Delay);
+            delay.MaxDelayTime = 300f;
+            delay.DelayTime = 200f;
+            ReverbHiParameterCafe reverb = (ReverbHiParameterCafe)sets[2].Select(ToolSoundEffectType.ReverbHi);
+            reverb.PreDelayTimeMax = 0.5f;
+            reverb.PreDelayTime = 0.4f;
+            reverb = (ReverbHiParameterCafe)sets[3].Select(ToolSoundEffectType.ReverbHi);
+            reverb.PreDelayTimeMax = 0.25f;
+            reverb.PreDelayTime = 0.1f;
+            using (Form form = new Form())
+            using (EffectParameterPane pane = new EffectParameterPane())
+            {
+                form.Controls.Add(pane);
+                form.Show();
+                foreach (EffectParameterSetCafe set in sets)
+                {
+                    pane.Parameters = set;
+                }
+            }
+
+            Assert.Equal(200f, ((DelayParameterCafe)sets[1].Selected).DelayTime);
+            Assert.Equal(0.1f, ((ReverbHiParameterCafe)sets[3].Selected).PreDelayTime);
+        }
     }
 }

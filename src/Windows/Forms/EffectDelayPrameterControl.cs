@@ -58,8 +58,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
         public override void OnParameterChanged(object sender, EventArgs e)
         {
             // The parameter's max delay bounds the delay edit. An out-of-range delay is pulled
-            // down before the new maximum is set, so setting Maximum never meets a Value above it.
+            // down before the new maximum is set, so setting Maximum never meets a Value above it;
+            // the pull writes into the parameter, so its own delay is read first.
             Decimal delayTimeMaximum = Convert.ToDecimal(this.Parameter.MaxDelayTime);
+            Decimal delayTime = Convert.ToDecimal(this.Parameter.DelayTime);
 
             if (this._delayTimeEdit.Value > delayTimeMaximum)
             {
@@ -70,7 +72,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // range, whether that range grew or shrank.
             this._maxDelayTimeEdit.Value = delayTimeMaximum;
             this._delayTimeEdit.Maximum = delayTimeMaximum;
-            this._delayTimeEdit.Value = Convert.ToDecimal(this.Parameter.DelayTime);
+            this._delayTimeEdit.Value = delayTime;
             this._feedbackEdit.Value = Convert.ToDecimal(this.Parameter.Feedback);
             this._outGainEdit.Value = Convert.ToDecimal(this.Parameter.OutGain);
             this._lpfEdit.Value = Convert.ToDecimal(this.Parameter.LPF);

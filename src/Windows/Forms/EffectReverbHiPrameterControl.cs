@@ -142,6 +142,8 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // Convert.ToDecimal on a float keeps at most 7 significant digits, so the limit
             // compared here can differ slightly from the stored float.
             var preDelayTimeMax = Convert.ToDecimal(Parameter.PreDelayTimeMax);
+            // The clamp below writes into the parameter, so its own pre-delay is read first.
+            var preDelayTime = Convert.ToDecimal(Parameter.PreDelayTime);
             // Clamps the pre-delay value before lowering its Maximum at 138, so the edit never
             // holds a value above its own limit.
             if (_preDelayTimeEdit.Value > preDelayTimeMax)
@@ -154,7 +156,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             _preDelayTimeEdit.Maximum = preDelayTimeMax;
             // Must follow line 138, so the stored pre-delay is checked against the new maximum
             // rather than the old one.
-            _preDelayTimeEdit.Value = Convert.ToDecimal(Parameter.PreDelayTime);
+            _preDelayTimeEdit.Value = preDelayTime;
             // Casting the enum back to an index relies on the combo items being added in enum
             // order in the constructor.
             _fusedModeCombo.SelectedIndex = (int)Parameter.FusedMode;
