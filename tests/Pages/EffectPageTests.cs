@@ -61,7 +61,7 @@ namespace BraraTia.SoundMaker.Tests.Pages
         [Fact]
         public void ASetWhoseMaximumIsBelowTheShownDelayKeepsItsOwnDelay()
         {
-            EffectParameterSetCafe[] sets = new EffectParameterSetCafe[4];
+            EffectParameterSetCafe[] sets = new EffectParameterSetCafe[6];
             for (int i = 0; i < sets.Length; i++)
             {
                 sets[i] = new EffectParameterSetCafe(new EffectIDCafe(ToolSoundAuxBusType.A, (uint)i));
@@ -77,6 +77,12 @@ namespace BraraTia.SoundMaker.Tests.Pages
             reverb = (ReverbHiParameterCafe)sets[3].Select(ToolSoundEffectType.ReverbHi);
             reverb.PreDelayTimeMax = 0.25f;
             reverb.PreDelayTime = 0.1f;
+            ReverbStdParameterCafe reverbStd = (ReverbStdParameterCafe)sets[4].Select(ToolSoundEffectType.ReverbStd);
+            reverbStd.PreDelayTimeMax = 0.5f;
+            reverbStd.PreDelayTime = 0.4f;
+            reverbStd = (ReverbStdParameterCafe)sets[5].Select(ToolSoundEffectType.ReverbStd);
+            reverbStd.PreDelayTimeMax = 0.25f;
+            reverbStd.PreDelayTime = 0.1f;
             using (Form form = new Form())
             using (EffectParameterPane pane = new EffectParameterPane())
             {
@@ -90,6 +96,7 @@ namespace BraraTia.SoundMaker.Tests.Pages
 
             Assert.Equal(200f, ((DelayParameterCafe)sets[1].Selected).DelayTime);
             Assert.Equal(0.1f, ((ReverbHiParameterCafe)sets[3].Selected).PreDelayTime);
+            Assert.Equal(0.1f, ((ReverbStdParameterCafe)sets[5].Selected).PreDelayTime);
         }
     }
 }

@@ -132,6 +132,8 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // The float limit is converted to decimal once and used for the clamp, the limit edit
             // and the pre-delay maximum, so all three get the same number.
             var preDelayTimeMax = Convert.ToDecimal(Parameter.PreDelayTimeMax);
+            // The clamp below writes into the parameter, so its own pre-delay is read first.
+            var preDelayTime = Convert.ToDecimal(Parameter.PreDelayTime);
 
             // The stored limit can drop below the shown pre-delay, so the value is clamped down
             // first; lowering Maximum below the current Value would otherwise leave the edit out
@@ -147,7 +149,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
             // Set after Maximum is updated so a pre-delay up to the new limit is accepted; setting
             // it before would be checked against the old limit.
-            _preDelayTimeEdit.Value = Convert.ToDecimal(Parameter.PreDelayTime);
+            _preDelayTimeEdit.Value = preDelayTime;
             // Relies on the same index-to-mode ordering as the selection handler; a mode with no
             // matching item index would select the wrong entry or fall outside the list.
             _fusedModeCombo.SelectedIndex = (int)Parameter.FusedMode;
