@@ -203,13 +203,15 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // values, each of which may raise change events. After unlocking, the single call
             // below sends the whole loaded set once.
             this._communicationLocked = true;
+            try
             {
                 new EffectDataApplierCafe(this._parameterSets).Apply(
                     this.PresetConfiguration.Effects[e.ItemName]);
             }
-            // No try/finally guards this reset. If Apply throws, the flag stays true and every
-            // later Synchronize returns early without sending anything.
-            this._communicationLocked = false;
+            finally
+            {
+                this._communicationLocked = false;
+            }
 
             this.Synchronize();
         }
