@@ -76,14 +76,13 @@ namespace BraraTia.SoundMaker.Windows.Forms
         }
 
         /// <summary>
-        /// Uses equality, so if items exceed ItemMax (for example after InitializeItems) the list
-        /// does not count as full.
+        /// Also full when items exceed ItemMax, for example after InitializeItems.
         /// </summary>
         private bool IsItemFull
         {
             get
             {
-                return _itemComboBox.Items.Count == _itemMax;
+                return _itemComboBox.Items.Count >= _itemMax;
             }
         }
 
