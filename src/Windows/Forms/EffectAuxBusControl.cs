@@ -101,14 +101,24 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 {
                     var button = _effectItems[_selectedItem.Index].Button;
                     button.Checked = false;
+                    Font oldFont = button.Font;
                     button.Font = new Font(Font, FontStyle.Regular);
+                    if (oldFont != Font)
+                    {
+                        oldFont.Dispose();
+                    }
                 }
 
                 if (uint.MaxValue != value)
                 {
                     var button = _effectItems[value].Button;
                     button.Checked = true;
+                    Font oldFont = button.Font;
                     button.Font = new Font(Font, FontStyle.Bold);
+                    if (oldFont != Font)
+                    {
+                        oldFont.Dispose();
+                    }
                 }
 
                 // uint.MaxValue means no selection; any other value must be a key added by
