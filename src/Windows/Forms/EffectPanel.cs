@@ -162,8 +162,6 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
             // イベント・ハンドラを追加します。
             EffectManager.EffectParameterChanged += OnEffectParameterChanged;
-            // These two project handlers are never removed in OnHandleDestroyed, unlike the two
-            // preview handlers.
             FormsApplicationCafe.Instance.ProjectService.Opened += new EventHandler(OnProjectOpened);
             FormsApplicationCafe.Instance.ProjectService.Closing += new EventHandler(OnProjectClosing);
             PreviewPlayerManager.ViewerSynchronousChanged += OnViewerSynchronousChanged;
@@ -197,10 +195,12 @@ namespace BraraTia.SoundMaker.Windows.Forms
         /// <param name="e">イベント引数。</param>
         protected override void OnHandleDestroyed(EventArgs e)
         {
-            // Handlers on the long-lived preview singletons are removed so they do not keep this
-            // destroyed panel alive or call into it.
+            // Handlers on the long-lived preview and project services are removed so they do not
+            // keep this destroyed panel alive or call into it.
             EffectManager.EffectParameterChanged -= OnEffectParameterChanged;
             PreviewPlayerManager.ViewerSynchronousChanged -= OnViewerSynchronousChanged;
+            FormsApplicationCafe.Instance.ProjectService.Opened -= OnProjectOpened;
+            FormsApplicationCafe.Instance.ProjectService.Closing -= OnProjectClosing;
             base.OnHandleDestroyed(e);
         }
 
