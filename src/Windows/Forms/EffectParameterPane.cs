@@ -249,6 +249,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
             {
                 components.Dispose();
             }
+            if (disposing && _parameters != null)
+            {
+                _parameters.EffectParameterChanged -= OnEffectParameterChanged;
+            }
             base.Dispose(disposing);
         }
 
