@@ -98,6 +98,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
                     ControlPaint.DrawCheckBox( gs, chkRect, buttonState );
                     gs.DrawString( e.Item.Text, lv.Font, brush, labelRect );
+                    brush.Dispose();
                 }
                 // ビジュアルスタイルが利用できるとき.
                 else
