@@ -419,14 +419,16 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
         private void OnSoundPlayerDvdRootReferClicked( object sender, EventArgs e )
         {
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
-            // Seeds the browser with the current text, so an edited path is opened first.
-            dialog.SelectedPath = SoundPlayerDvdRoot;
-
-            if( dialog.ShowDialog( this ) == DialogResult.OK )
+            using( FolderBrowserDialog dialog = new FolderBrowserDialog() )
             {
-                // Assigning the text raises TextChanged, which revalidates the folder.
-                SoundPlayerDvdRoot = dialog.SelectedPath;
+                // Seeds the browser with the current text, so an edited path is opened first.
+                dialog.SelectedPath = SoundPlayerDvdRoot;
+
+                if( dialog.ShowDialog( this ) == DialogResult.OK )
+                {
+                    // Assigning the text raises TextChanged, which revalidates the folder.
+                    SoundPlayerDvdRoot = dialog.SelectedPath;
+                }
             }
         }
 
