@@ -1387,8 +1387,9 @@ namespace BraraTia.SoundMaker.Windows.Forms
                             , ProjectService.ProjectDocument);
                 }
             }
-            catch
+            catch (Exception exception)
             {
+                UIService.ShowMessageBox(exception.Message);
             }
         }
 
