@@ -24,11 +24,11 @@ namespace BraraTia.SoundMaker.Configurations.Schemas {
         private float outGainField;
         
         public XmlMultiChannelChorus() {
-            this.delayTimeField = ((float)(10F));
-            this.depthField = ((float)(0.5F));
-            this.rateField = ((float)(1F));
-            this.feedbackField = ((float)(0F));
-            this.outGainField = ((float)(1F));
+            this.delayTimeField = 10F;
+            this.depthField = 0.5F;
+            this.rateField = 1F;
+            this.feedbackField = 0F;
+            this.outGainField = 1F;
         }
         
         public float DelayTime {

@@ -34,13 +34,13 @@ namespace BraraTia.SoundMaker.Configurations.Schemas {
         public XmlMultiChannelReverb() {
             this.earlyModeField = XmlMultiChannelReverbEarlyMode.SmallRoom;
             this.lateModeField = XmlMultiChannelReverbLateMode.Room;
-            this.preDelayTimeField = ((float)(0.02F));
-            this.decayTimeField = ((float)(3F));
-            this.hfDecayRatioField = ((float)(0.4F));
-            this.colorationField = ((float)(0.6F));
-            this.earlyGainField = ((float)(0F));
-            this.lateGainField = ((float)(1F));
-            this.reverbGainField = ((float)(1F));
+            this.preDelayTimeField = 0.02F;
+            this.decayTimeField = 3F;
+            this.hfDecayRatioField = 0.4F;
+            this.colorationField = 0.6F;
+            this.earlyGainField = 0F;
+            this.lateGainField = 1F;
+            this.reverbGainField = 1F;
         }
         
         public XmlMultiChannelReverbEarlyMode EarlyMode {
