@@ -290,8 +290,7 @@ namespace BraraTia.SoundMaker.FileFormats
             /// </summary>
             public long OriginalLoopStartFrame
             {
-                // Boxing lets the null coalesce fall back to LoopStartFrame.
-                get { return (long) ( this.originalLoopStartFrame ?? (object) this.LoopStartFrame ); }
+                get { return this.originalLoopStartFrame ?? this.LoopStartFrame; }
             }
             #endregion Property
 
