@@ -491,13 +491,11 @@ namespace BraraTia.SoundMaker.FileFormats
             /// <param name="filePath"></param>
             private void LoadBinaryFile( string filePath, out byte[] data )
             {
-                SequenceSoundBinaryReader binaryReader = this.sequenceSoundBinaryReader;
-
                 using ( FileStream file = File.Open( filePath, FileMode.Open, FileAccess.Read, FileShare.Read ) )
                 {
                     // Parses the labels from a big-endian stream into the reader exposed by
                     // LabelInfoList.
-                    binaryReader.Parse( BigEndianBinaryReader.Create( file ) );
+                    this.sequenceSoundBinaryReader.Parse( BigEndianBinaryReader.Create( file ) );
                 }
 
                 // The file is read a second time to keep the raw bytes for native access.
