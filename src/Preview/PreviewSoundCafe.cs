@@ -157,17 +157,15 @@ namespace BraraTia.SoundMaker.Preview
 
             try
             {
-                uint channelFrameSizeBy65K;
+                uint sampleRate;
                 switch (RendererType)
                 {
                     case RendererType.Mono32KHz:
-                        // These values are used as the output sample rate in frames per second,
-                        // not as a size.
-                        channelFrameSizeBy65K = 32000;
+                        sampleRate = 32000;
                         break;
 
                     case RendererType.Stereo48KHz:
-                        channelFrameSizeBy65K = 48000;
+                        sampleRate = 48000;
                         break;
 
                     default:
@@ -186,7 +184,7 @@ namespace BraraTia.SoundMaker.Preview
                     ushort sampleSize = (ushort)(2 * channelCount);
                     // Bytes per second equal rate times block size; 48000 stereo gives 48000 * 4 =
                     // 192000.
-                    uint bytesPerSec = channelFrameSizeBy65K * sampleSize;
+                    uint bytesPerSec = sampleRate * sampleSize;
                     writer.Write("RIFF".ToCharArray());
                     // The RIFF size is unknown until all samples are written and is filled in at
                     // offset 4 after the loop.
@@ -198,7 +196,7 @@ namespace BraraTia.SoundMaker.Preview
                     writer.Write((uint)16); // fmtのサイズ
                     writer.Write((ushort)1); // WaveFileFormat PCM
                     writer.Write((ushort)channelCount); // チャンネル数
-                    writer.Write((uint)channelFrameSizeBy65K);
+                    writer.Write((uint)sampleRate);
                     writer.Write(bytesPerSec);
                     writer.Write((ushort)sampleSize);
                     writer.Write((ushort)16);
@@ -212,7 +210,7 @@ namespace BraraTia.SoundMaker.Preview
                     int writeCount = maxDuration * 1000;
 
                     // sampleBuffer
-                    short[] sampleBuffer = new short[Global.CHANNEL_COUNT * Global.MSEC_PER_FRAME * channelFrameSizeBy65K / 1000];
+                    short[] sampleBuffer = new short[Global.CHANNEL_COUNT * Global.MSEC_PER_FRAME * sampleRate / 1000];
 
                     // 初回の空Frameは捨てる
                     if (RendererType == RendererType.Mono32KHz)
@@ -222,7 +220,7 @@ namespace BraraTia.SoundMaker.Preview
                         for (int dummyIndex = 0; dummyIndex < 2; dummyIndex++)
                         {
                             Cafe.SoundFrameProcess();
-                            Global.AXSynthesize(sampleBuffer, (int)channelFrameSizeBy65K);
+                            Global.AXSynthesize(sampleBuffer, (int)sampleRate);
                         }
                     }
 
@@ -247,7 +245,7 @@ namespace BraraTia.SoundMaker.Preview
 
                         // フレームの更新
                         Cafe.SoundFrameProcess();
-                        Global.AXSynthesize(sampleBuffer, (int)channelFrameSizeBy65K);
+                        Global.AXSynthesize(sampleBuffer, (int)sampleRate);
 
                         // PCMの書き込みを行う
                         if (monaural)
