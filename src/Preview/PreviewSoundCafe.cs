@@ -196,9 +196,9 @@ namespace BraraTia.SoundMaker.Preview
                     writer.Write((uint)16); // fmtのサイズ
                     writer.Write((ushort)1); // WaveFileFormat PCM
                     writer.Write((ushort)channelCount); // チャンネル数
-                    writer.Write((uint)sampleRate);
+                    writer.Write(sampleRate);
                     writer.Write(bytesPerSec);
-                    writer.Write((ushort)sampleSize);
+                    writer.Write(sampleSize);
                     writer.Write((ushort)16);
 
                     // dataChunk

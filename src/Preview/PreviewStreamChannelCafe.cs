@@ -194,7 +194,7 @@ namespace BraraTia.SoundMaker.Preview
             {
                 // channelIndexStart places this track's channels within the stream's channel
                 // layout.
-                waveInfo = waveFileInfo.ToWaveInfo((int)channelIndexStart, streamTrack.ChannelCount);
+                waveInfo = waveFileInfo.ToWaveInfo(channelIndexStart, streamTrack.ChannelCount);
             }
 
             // The fields are set only after every step has succeeded, so a failed construction

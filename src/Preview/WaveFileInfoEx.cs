@@ -51,7 +51,7 @@ namespace BraraTia.SoundMaker.Preview
             {
                 // Channel indices are offset by channelIndexStart, so start 1 with count 1 takes
                 // the second channel of the file.
-                waveInfo.channelParam[i].dataAddr = (IntPtr)value.GetWaveDataAddr(channelIndexStart + i);
+                waveInfo.channelParam[i].dataAddr = value.GetWaveDataAddr(channelIndexStart + i);
             }
 
             return waveInfo;

@@ -33,7 +33,7 @@ namespace BraraTia.SoundMaker.Preview.MCS.Viewer
             {
                 // With no target the payload is skipped using the header size and the wait is
                 // still released.
-                reader.ReadBytes((Int32)header.Size);
+                reader.ReadBytes(header.Size);
                 _received = true;
                 return;
             }
