@@ -317,7 +317,7 @@ namespace BraraTia.SoundMaker.Preview {
         /*
          * プレビュー用パラメータの設定
          */
-        public override void SetParameter(string parameterNamme) {
+        public override void SetParameter(string parameterName) {
             // The parameter name is ignored; any change reapplies only the volume.
             float vol = (Sound.Volume / 127.0f);
             _seqPlayer.SetVolume(vol);

@@ -187,7 +187,7 @@ namespace BraraTia.SoundMaker.Preview {
         /// <summary>
         /// The volume is recomputed for each channel, so a muted channel is unmuted too.
         /// </summary>
-        public override void SetParameter(string parameterNamme) {
+        public override void SetParameter(string parameterName) {
             foreach (PreviewStreamChannelCafe channel in _channels) {
                 float vol = (Sound.Volume / 127.0f) * (channel.StreamSoundTrack.Volume / 127.0f);
                 channel.Channel.SetUserVolume(vol);
