@@ -75,14 +75,14 @@ namespace BraraTia.SoundMaker.Preview
             Channel.Start(WaveInfo, this.PlaybackLength);
         }
 
-        public void Pause(Boolean flag)
+        public void Pause(Boolean pause)
         {
             if (Channel == null)
             {
                 return;
             }
 
-            Channel.Pause(flag);
+            Channel.Pause(pause);
         }
 
         public void Stop()

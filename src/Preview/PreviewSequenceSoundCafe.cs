@@ -302,8 +302,8 @@ namespace BraraTia.SoundMaker.Preview {
         /**
          * 音声を一時停止または解除する。
          */
-        public override void Pause(bool flag) {
-            _seqPlayer.Pause(flag);
+        public override void Pause(bool pause) {
+            _seqPlayer.Pause(pause);
         }
 
         //--------------------

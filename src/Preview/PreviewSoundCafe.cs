@@ -47,7 +47,7 @@ namespace BraraTia.SoundMaker.Preview
         /// <summary>
         /// PreviewSound内容の再生を一時停止する
         /// </summary>
-        public abstract void Pause(bool flag);
+        public abstract void Pause(bool pause);
 
         /// <summary>
         /// 再生中のPreviewSound内容の停止を行う

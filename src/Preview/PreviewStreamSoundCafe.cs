@@ -144,9 +144,9 @@ namespace BraraTia.SoundMaker.Preview {
         /**
          * 音声を一時停止または解除する。
          */
-        public override void Pause(bool flag) {
+        public override void Pause(bool pause) {
             foreach (PreviewChannelCafe chPlayer in _channels) {
-                chPlayer.Pause(flag);
+                chPlayer.Pause(pause);
             }
         }
 

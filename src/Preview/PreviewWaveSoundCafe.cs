@@ -49,9 +49,9 @@ namespace BraraTia.SoundMaker.Preview
             if (_channel != null) { _channel.Start(); }
         }
 
-        public override void Pause(bool flag)
+        public override void Pause(bool pause)
         {
-            if (_channel != null) { _channel.Pause(flag); }
+            if (_channel != null) { _channel.Pause(pause); }
         }
 
         public override void Stop()
