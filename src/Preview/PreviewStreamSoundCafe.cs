@@ -89,16 +89,16 @@ namespace BraraTia.SoundMaker.Preview {
             BraraTia.SoundRuntime.SoundSystemCafe.LockSoundThread();
             try {
                 // The first enabled track is passed to every channel as a shared reference track.
-                BraraTia.SoundFoundation.Projects.StreamSoundTrack trackContainUPTrackID = this.Sound.Children.FirstOrDefault(item => item.IsEnabled) as BraraTia.SoundFoundation.Projects.StreamSoundTrack;
+                BraraTia.SoundFoundation.Projects.StreamSoundTrack baseTrack = this.Sound.Children.FirstOrDefault(item => item.IsEnabled) as BraraTia.SoundFoundation.Projects.StreamSoundTrack;
 
                 // When a single track is set, only that track is previewed, using channel index 0.
                 if (_track != null) {
                     _channels.Add(new PreviewStreamChannelCafe(
-                            _track, trackContainUPTrackID, 0, Sound.Volume, Sound.Pitch, Sound.PanMode, Sound.PanCurve, RendererType));
+                            _track, baseTrack, 0, Sound.Volume, Sound.Pitch, Sound.PanMode, Sound.PanCurve, RendererType));
 
                 } else {
                     /* 通常プレビュー */
-                    bool convertedAac = (null != trackContainUPTrackID && BraraTia.SoundMaker.Framework.AppConfiguration.EnabledAAC && BraraTia.SoundMaker.Framework.FileFormats.AACUtil.IsAACFile(trackContainUPTrackID.FilePath));
+                    bool convertedAac = (null != baseTrack && BraraTia.SoundMaker.Framework.AppConfiguration.EnabledAAC && BraraTia.SoundMaker.Framework.FileFormats.AACUtil.IsAACFile(baseTrack.FilePath));
                     int channelIndex = 0;
                     foreach (var track in this.Sound.Children
                         .Where(item => item.IsEnabled)
@@ -107,7 +107,7 @@ namespace BraraTia.SoundMaker.Preview {
                         // tracks may also start muted.
                         if (track.Parameters.ContainsKey("PreviewPlayTrack@Temporary")) {
                             PreviewStreamChannelCafe chPlayer = new PreviewStreamChannelCafe(
-                                track, trackContainUPTrackID, channelIndex, Sound.Volume, Sound.Pitch, Sound.PanMode, Sound.PanCurve, RendererType);
+                                track, baseTrack, channelIndex, Sound.Volume, Sound.Pitch, Sound.PanMode, Sound.PanCurve, RendererType);
                             _channels.Add(chPlayer);
 
                             // With AAC sources the channel index advances by the track's channel
