@@ -93,8 +93,8 @@ namespace BraraTia.SoundMaker.Preview.Configurations
         /// </summary>
         public void Apply(SoundConfig.XmlEffectData xmlData)
         {
-            ProtocolSound.ToolSoundEffectType tempEffectType;
-            EffectParameterSetCafe tempEffectParameterSet;
+            ProtocolSound.ToolSoundEffectType effectType;
+            EffectParameterSetCafe parameterSet;
 
             if (xmlData == null) { throw new ArgumentNullException("xmlData"); }
             if (xmlData.Effects == null) { return; }
@@ -106,17 +106,17 @@ namespace BraraTia.SoundMaker.Preview.Configurations
 
                 // Matching uses the exact runtime type, so a subclass of a listed XML type is
                 // skipped.
-                tempEffectType = _dataTypes[currentEffect.GetType()];
+                effectType = _dataTypes[currentEffect.GetType()];
 
-                if (!_dataConverters.ContainsKey(tempEffectType)) { continue; }
+                if (!_dataConverters.ContainsKey(effectType)) { continue; }
 
                 // エフェクトパラメータの設定を設定する
-                tempEffectParameterSet = _parameterSets[EffectIDConverterCafe.Convert(currentEffect)];
+                parameterSet = _parameterSets[EffectIDConverterCafe.Convert(currentEffect)];
                 // Select must run before Selected is read, so the converter writes into the
                 // parameter of the XML's effect type.
-                tempEffectParameterSet.Select(tempEffectType);
+                parameterSet.Select(effectType);
 
-                _dataConverters[tempEffectType].Apply(currentEffect, tempEffectParameterSet.Selected);
+                _dataConverters[effectType].Apply(currentEffect, parameterSet.Selected);
             }
         }
 
@@ -129,19 +129,19 @@ namespace BraraTia.SoundMaker.Preview.Configurations
             if (xmlData == null) { throw new ArgumentNullException("xmlData"); }
 
             List<SoundConfig.XmlEffect> dataList = new List<SoundConfig.XmlEffect>();
-            SoundConfig.XmlEffect tempData;
+            SoundConfig.XmlEffect xmlEffect;
 
             foreach (EffectParameterSetCafe currentData in _parameterSets)
             {
                 // The XML type must have a public parameterless constructor for Activator to
                 // create it.
-                tempData = Activator.CreateInstance(
+                xmlEffect = Activator.CreateInstance(
                     _xmlDataTypes[currentData.Selected.EffectType]) as SoundConfig.XmlEffect;
 
                 _dataConverters[currentData.Selected.EffectType].Extract(
-                    currentData.Selected, tempData);
+                    currentData.Selected, xmlEffect);
 
-                dataList.Add(tempData);
+                dataList.Add(xmlEffect);
             }
 
             // Requires xmlData.Effects to be non-null, unlike Apply, which tolerates a null
