@@ -13,7 +13,7 @@ namespace BraraTia.SoundMaker.Preview
         private float _feedback = 0.4f;
         private float _outGain = 1f;
         private float _channelSpread = 0.4f;
-        private float _lPF = 1f;
+        private float _lpf = 1f;
 
         /// <summary>
         /// Creates the parameters of a slot with their default values.
@@ -73,8 +73,8 @@ namespace BraraTia.SoundMaker.Preview
         /// </summary>
         public float LPF
         {
-            get { return _lPF; }
-            set { if (EffectParameterValue.Set(ref _lPF, value)) { DispatchParameterChangedEvent(); } }
+            get { return _lpf; }
+            set { if (EffectParameterValue.Set(ref _lpf, value)) { DispatchParameterChangedEvent(); } }
         }
 
         public override void Write(ProtocolSoundWriter writer)
@@ -84,7 +84,7 @@ namespace BraraTia.SoundMaker.Preview
             writer.Write(_feedback);
             writer.Write(_outGain);
             writer.Write(_channelSpread);
-            writer.Write(_lPF);
+            writer.Write(_lpf);
             EffectParameterValue.WritePadding(writer, 5);
         }
     }
