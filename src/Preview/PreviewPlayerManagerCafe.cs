@@ -450,9 +450,8 @@ namespace BraraTia.SoundMaker.Preview
       }
       foreach (SeqVariableCafe variable in variables.Variables)
       {
-        // Only checked variables are sent, and the value 32768 is skipped; a value that can reach
-        // 32768 does not fit in a short, so that value is excluded before the cast.
-        if (variable.Checked && 32768 != variable.Value)
+        // Only checked variables that hold a value are sent.
+        if (variable.Checked && SeqVariableCafe.InvalidValue != variable.Value)
         {
           PreviewSequenceSoundCafe.SetGlobalVariable((int)variable.No, (short)variable.Value);
         }
