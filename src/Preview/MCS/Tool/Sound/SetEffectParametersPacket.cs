@@ -34,7 +34,7 @@ namespace BraraTia.SoundMaker.Preview.MCS.Tool.Sound
 
         private UInt16 EffectParametersSize
         {
-            get { return (UInt16)(56 * _parameterSets.Count); }
+            get { return (UInt16)(EffectParameterValue.RecordSize * _parameterSets.Count); }
         }
 
         public static void Send(EffectParameterCollectionCafe parameterSets, UInt32 deviceTypeValue)
@@ -71,7 +71,7 @@ namespace BraraTia.SoundMaker.Preview.MCS.Tool.Sound
             {
                 offsetForData = 12,
                 itemCount = (UInt32)_parameterSets.Count,
-                itemSize = 56
+                itemSize = EffectParameterValue.RecordSize
             };
             itemContainer.Write(writer);
 
