@@ -22,7 +22,7 @@ namespace BraraTia.SoundMaker.Preview
             Remote2Volume = 1.0F;
             Remote3Volume = 1.0F;
             Remote4Volume = 1.0F;
-            Tracks = new PreviewPlayerTrackParameterCafe[16];
+            Tracks = new PreviewPlayerTrackParameterCafe[PreviewPlayerManagerCafe.TrackCount];
             for (int index = 0; index < Tracks.Length; index++)
             {
                 Tracks[index] = new PreviewPlayerTrackParameterCafe();

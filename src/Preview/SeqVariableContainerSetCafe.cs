@@ -49,7 +49,7 @@ namespace BraraTia.SoundMaker.Preview
         /// </summary>
         public TrackVariableContainerSetsCafe(uint previewPlayerIndex)
         {
-            Items = new SeqVariableContainerSetCafe[16];
+            Items = new SeqVariableContainerSetCafe[PreviewPlayerManagerCafe.TrackCount];
             for (uint trackNo = 0; trackNo < Items.Length; trackNo++)
             {
                 Items[trackNo] = new SeqVariableContainerSetCafe(
