@@ -10,8 +10,7 @@ namespace BraraTia.SoundMaker.Preview
     {
         public static int ToRuntimeBiquadFilterType(this BiquadType value)
         {
-            BiquadType type = value;
-            switch (type)
+            switch (value)
             {
                 // Any enum value not listed here throws, so a new filter type needs its own case.
                 default:

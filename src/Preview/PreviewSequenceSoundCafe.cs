@@ -319,8 +319,7 @@ namespace BraraTia.SoundMaker.Preview {
          */
         public override void SetParameter(string parameterName) {
             // The parameter name is ignored; any change reapplies only the volume.
-            float vol = (Sound.Volume / 127.0f);
-            _seqPlayer.SetVolume(vol);
+            _seqPlayer.SetVolume(Sound.Volume / 127.0f);
         }
 
         //----------------------

@@ -168,9 +168,7 @@ namespace BraraTia.SoundMaker.Preview
             {
                 // The channel count comes from the track, and the priority is always 32 for
                 // streams.
-                bool result = channel.AllocChannel(streamTrack.ChannelCount, 32, rendererType);
-
-                if (!result)
+                if (!channel.AllocChannel(streamTrack.ChannelCount, 32, rendererType))
                 {
                     throw new Exception();
                 }

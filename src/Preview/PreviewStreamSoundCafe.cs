@@ -166,8 +166,7 @@ namespace BraraTia.SoundMaker.Preview {
                             BraraTia.SoundFoundation.Projects.StreamSound parent = streamSoundTrack.Parent as BraraTia.SoundFoundation.Projects.StreamSound;
                             // Unmuting restores the sound volume times the track volume, both on a
                             // 0 to 127 scale; for example 127 and 64 give about 0.504.
-                            float vol = (parent.Volume / 127.0f) * (streamSoundTrack.Volume / 127.0f);
-                            channel.Channel.SetUserVolume(vol);
+                            channel.Channel.SetUserVolume((parent.Volume / 127.0f) * (streamSoundTrack.Volume / 127.0f));
                         }
                     }
                 }
@@ -189,8 +188,7 @@ namespace BraraTia.SoundMaker.Preview {
         /// </summary>
         public override void SetParameter(string parameterName) {
             foreach (PreviewStreamChannelCafe channel in _channels) {
-                float vol = (Sound.Volume / 127.0f) * (channel.StreamSoundTrack.Volume / 127.0f);
-                channel.Channel.SetUserVolume(vol);
+                channel.Channel.SetUserVolume((Sound.Volume / 127.0f) * (channel.StreamSoundTrack.Volume / 127.0f));
             }
         }
 

@@ -69,8 +69,7 @@ namespace BraraTia.SoundMaker.Preview
             {
                 // The channel count comes from the file itself, while the priority comes from the
                 // sound.
-                bool result = channel.AllocChannel(waveFileInfo.WaveFile.ChannelCount, sound.ChannelPriority, rendererType);
-                if (!result)
+                if (!channel.AllocChannel(waveFileInfo.WaveFile.ChannelCount, sound.ChannelPriority, rendererType))
                 {
                     throw new Exception();
                 }

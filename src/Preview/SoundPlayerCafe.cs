@@ -29,9 +29,7 @@ namespace BraraTia.SoundMaker.Preview
         /// <returns>変換した後のパス</returns>
         public static string SlashToBackSlash(string path)
         {
-            string conversionPath = path.Replace("/", "\\");
-
-            return conversionPath;
+            return path.Replace("/", "\\");
         }
 
         /// <summary>
