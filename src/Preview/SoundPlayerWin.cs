@@ -124,14 +124,14 @@ namespace BraraTia.SoundMaker.Preview
         return;
       }
 
-      string consoleExePath = SoundPlayerDirectoryPath;
-      string binPath = Path.Combine(consoleExePath, "WinRun.bat");
+      string playerDirectoryPath = SoundPlayerDirectoryPath;
+      string binPath = Path.Combine(playerDirectoryPath, "WinRun.bat");
       // The six ports go to WinRun.bat as arguments separated by spaces, each with a leading
       // space, in order port0 to port5.
       string args = " " + port0.ToString() + " " + port1.ToString() + " " + port2.ToString() + " " + port3.ToString() + " " + port4.ToString() + " " + port5.ToString();
       ProcessStartInfo startInfo = new ProcessStartInfo(binPath);
       startInfo.Arguments = args;
-      startInfo.WorkingDirectory = consoleExePath;
+      startInfo.WorkingDirectory = playerDirectoryPath;
       Process.Start(startInfo);
     }
     #endregion
