@@ -302,8 +302,8 @@ namespace BraraTia.SoundMaker.Preview {
         /**
          * 音声を一時停止または解除する。
          */
-        public override void Pause(bool flag) {
-            _seqPlayer.Pause(flag);
+        public override void Pause(bool pause) {
+            _seqPlayer.Pause(pause);
         }
 
         //--------------------
@@ -317,10 +317,9 @@ namespace BraraTia.SoundMaker.Preview {
         /*
          * プレビュー用パラメータの設定
          */
-        public override void SetParameter(string parameterNamme) {
+        public override void SetParameter(string parameterName) {
             // The parameter name is ignored; any change reapplies only the volume.
-            float vol = (Sound.Volume / 127.0f);
-            _seqPlayer.SetVolume(vol);
+            _seqPlayer.SetVolume(Sound.Volume / 127.0f);
         }
 
         //----------------------

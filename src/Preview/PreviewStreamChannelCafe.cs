@@ -168,9 +168,7 @@ namespace BraraTia.SoundMaker.Preview
             {
                 // The channel count comes from the track, and the priority is always 32 for
                 // streams.
-                bool result = channel.AllocChannel(streamTrack.ChannelCount, 32, rendererType);
-
-                if (!result)
+                if (!channel.AllocChannel(streamTrack.ChannelCount, 32, rendererType))
                 {
                     throw new Exception();
                 }
@@ -194,7 +192,7 @@ namespace BraraTia.SoundMaker.Preview
             {
                 // channelIndexStart places this track's channels within the stream's channel
                 // layout.
-                waveInfo = waveFileInfo.ToWaveInfo((int)channelIndexStart, streamTrack.ChannelCount);
+                waveInfo = waveFileInfo.ToWaveInfo(channelIndexStart, streamTrack.ChannelCount);
             }
 
             // The fields are set only after every step has succeeded, so a failed construction

@@ -89,16 +89,16 @@ namespace BraraTia.SoundMaker.Preview {
             BraraTia.SoundRuntime.SoundSystemCafe.LockSoundThread();
             try {
                 // The first enabled track is passed to every channel as a shared reference track.
-                BraraTia.SoundFoundation.Projects.StreamSoundTrack trackContainUPTrackID = this.Sound.Children.FirstOrDefault(item => item.IsEnabled) as BraraTia.SoundFoundation.Projects.StreamSoundTrack;
+                BraraTia.SoundFoundation.Projects.StreamSoundTrack baseTrack = this.Sound.Children.FirstOrDefault(item => item.IsEnabled) as BraraTia.SoundFoundation.Projects.StreamSoundTrack;
 
                 // When a single track is set, only that track is previewed, using channel index 0.
                 if (_track != null) {
                     _channels.Add(new PreviewStreamChannelCafe(
-                            _track, trackContainUPTrackID, 0, Sound.Volume, Sound.Pitch, Sound.PanMode, Sound.PanCurve, RendererType));
+                            _track, baseTrack, 0, Sound.Volume, Sound.Pitch, Sound.PanMode, Sound.PanCurve, RendererType));
 
                 } else {
                     /* 通常プレビュー */
-                    bool convertedAac = (null != trackContainUPTrackID && BraraTia.SoundMaker.Framework.AppConfiguration.EnabledAAC && BraraTia.SoundMaker.Framework.FileFormats.AACUtil.IsAACFile(trackContainUPTrackID.FilePath));
+                    bool convertedAac = (null != baseTrack && BraraTia.SoundMaker.Framework.AppConfiguration.EnabledAAC && BraraTia.SoundMaker.Framework.FileFormats.AACUtil.IsAACFile(baseTrack.FilePath));
                     int channelIndex = 0;
                     foreach (var track in this.Sound.Children
                         .Where(item => item.IsEnabled)
@@ -107,7 +107,7 @@ namespace BraraTia.SoundMaker.Preview {
                         // tracks may also start muted.
                         if (track.Parameters.ContainsKey("PreviewPlayTrack@Temporary")) {
                             PreviewStreamChannelCafe chPlayer = new PreviewStreamChannelCafe(
-                                track, trackContainUPTrackID, channelIndex, Sound.Volume, Sound.Pitch, Sound.PanMode, Sound.PanCurve, RendererType);
+                                track, baseTrack, channelIndex, Sound.Volume, Sound.Pitch, Sound.PanMode, Sound.PanCurve, RendererType);
                             _channels.Add(chPlayer);
 
                             // With AAC sources the channel index advances by the track's channel
@@ -144,9 +144,9 @@ namespace BraraTia.SoundMaker.Preview {
         /**
          * 音声を一時停止または解除する。
          */
-        public override void Pause(bool flag) {
+        public override void Pause(bool pause) {
             foreach (PreviewChannelCafe chPlayer in _channels) {
-                chPlayer.Pause(flag);
+                chPlayer.Pause(pause);
             }
         }
 
@@ -166,8 +166,7 @@ namespace BraraTia.SoundMaker.Preview {
                             BraraTia.SoundFoundation.Projects.StreamSound parent = streamSoundTrack.Parent as BraraTia.SoundFoundation.Projects.StreamSound;
                             // Unmuting restores the sound volume times the track volume, both on a
                             // 0 to 127 scale; for example 127 and 64 give about 0.504.
-                            float vol = (parent.Volume / 127.0f) * (streamSoundTrack.Volume / 127.0f);
-                            channel.Channel.SetUserVolume(vol);
+                            channel.Channel.SetUserVolume((parent.Volume / 127.0f) * (streamSoundTrack.Volume / 127.0f));
                         }
                     }
                 }
@@ -187,10 +186,9 @@ namespace BraraTia.SoundMaker.Preview {
         /// <summary>
         /// The volume is recomputed for each channel, so a muted channel is unmuted too.
         /// </summary>
-        public override void SetParameter(string parameterNamme) {
+        public override void SetParameter(string parameterName) {
             foreach (PreviewStreamChannelCafe channel in _channels) {
-                float vol = (Sound.Volume / 127.0f) * (channel.StreamSoundTrack.Volume / 127.0f);
-                channel.Channel.SetUserVolume(vol);
+                channel.Channel.SetUserVolume((Sound.Volume / 127.0f) * (channel.StreamSoundTrack.Volume / 127.0f));
             }
         }
 
