@@ -22,7 +22,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         public const string PageName = "Effect";
 
         private System.ComponentModel.IContainer components = null;
-        private TabControl tabColtrol_Device;
+        private TabControl tabControl_Device;
         private TabPage tabPage_TV;
         private TabPage tabPage_DRC0;
         private EffectControlPane effectControlPane_TV;
@@ -54,16 +54,16 @@ namespace BraraTia.SoundMaker.Windows.Forms
         /// Falls back to the TV pane when no tab or an unknown tab is selected, so callers always
         /// get a pane.
         /// </summary>
-        private EffectControlPane CurrnetEffectControlPane
+        private EffectControlPane CurrentEffectControlPane
         {
             get
             {
-                if (tabColtrol_Device.SelectedTab == tabPage_TV)
+                if (tabControl_Device.SelectedTab == tabPage_TV)
                 {
                     return effectControlPane_TV;
                 }
 
-                if (tabColtrol_Device.SelectedTab == tabPage_DRC0)
+                if (tabControl_Device.SelectedTab == tabPage_DRC0)
                 {
                     return effectControlPane_DRC0;
                 }
@@ -135,7 +135,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // OnVisibleChanged handler catches up when it is shown again.
             if (Visible)
             {
-                CurrnetEffectControlPane.Synchronize();
+                CurrentEffectControlPane.Synchronize();
             }
         }
 
@@ -148,7 +148,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         {
             if (Visible)
             {
-                CurrnetEffectControlPane.Synchronize();
+                CurrentEffectControlPane.Synchronize();
             }
         }
 
@@ -216,7 +216,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 表示時にはパラメータを同期します。
             if (Visible)
             {
-                CurrnetEffectControlPane.Synchronize();
+                CurrentEffectControlPane.Synchronize();
             }
         }
 
@@ -230,9 +230,9 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 表示時にはパラメータを同期します。
             if (Visible)
             {
-                // Switching tabs changes the pane returned by CurrnetEffectControlPane, so the
+                // Switching tabs changes the pane returned by CurrentEffectControlPane, so the
                 // newly shown device is synchronized.
-                CurrnetEffectControlPane.Synchronize();
+                CurrentEffectControlPane.Synchronize();
             }
         }
 
@@ -263,24 +263,24 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EffectPanel));
-            this.tabColtrol_Device = new TabControl();
+            this.tabControl_Device = new TabControl();
             this.tabPage_TV = new TabPage();
             this.effectControlPane_TV = new EffectControlPane();
             this.tabPage_DRC0 = new TabPage();
             this.effectControlPane_DRC0 = new EffectControlPane();
-            this.tabColtrol_Device.SuspendLayout();
+            this.tabControl_Device.SuspendLayout();
             this.tabPage_TV.SuspendLayout();
             this.tabPage_DRC0.SuspendLayout();
             this.SuspendLayout();
             //
-            // tabColtrol_Device
+            // tabControl_Device
             //
-            resources.ApplyResources(this.tabColtrol_Device, "tabColtrol_Device");
-            this.tabColtrol_Device.Controls.Add(this.tabPage_TV);
-            this.tabColtrol_Device.Controls.Add(this.tabPage_DRC0);
-            this.tabColtrol_Device.Name = "tabColtrol_Device";
-            this.tabColtrol_Device.SelectedIndex = 0;
-            this.tabColtrol_Device.Selected += new TabControlEventHandler(this.OnSelected);
+            resources.ApplyResources(this.tabControl_Device, "tabControl_Device");
+            this.tabControl_Device.Controls.Add(this.tabPage_TV);
+            this.tabControl_Device.Controls.Add(this.tabPage_DRC0);
+            this.tabControl_Device.Name = "tabControl_Device";
+            this.tabControl_Device.SelectedIndex = 0;
+            this.tabControl_Device.Selected += new TabControlEventHandler(this.OnSelected);
             //
             // tabPage_TV
             //
@@ -318,9 +318,9 @@ namespace BraraTia.SoundMaker.Windows.Forms
             //
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.Controls.Add(this.tabColtrol_Device);
+            this.Controls.Add(this.tabControl_Device);
             this.Name = "EffectPanel";
-            this.tabColtrol_Device.ResumeLayout(false);
+            this.tabControl_Device.ResumeLayout(false);
             this.tabPage_TV.ResumeLayout(false);
             this.tabPage_DRC0.ResumeLayout(false);
             this.ResumeLayout(false);
