@@ -28,21 +28,21 @@ namespace BraraTia.SoundMaker.Windows.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            System.Windows.Forms.Label _earlyModeLabel;
+            System.Windows.Forms.Label _noParametersLabel;
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EffectNoEffectPrameterControl));
-            _earlyModeLabel = new Label();
+            _noParametersLabel = new Label();
             this.SuspendLayout();
             // 
-            // _earlyModeLabel
+            // _noParametersLabel
             // 
-            resources.ApplyResources(_earlyModeLabel, "_earlyModeLabel");
-            _earlyModeLabel.Name = "_earlyModeLabel";
+            resources.ApplyResources(_noParametersLabel, "_noParametersLabel");
+            _noParametersLabel.Name = "_noParametersLabel";
             // 
             // EffectNoEffectPrameterControl
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(_earlyModeLabel);
+            this.Controls.Add(_noParametersLabel);
             this.Name = "EffectNoEffectPrameterControl";
             this.ResumeLayout(false);
 
