@@ -186,16 +186,16 @@ namespace BraraTia.SoundMaker.Windows.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            System.Windows.Forms.Label EarlyMode;
-            System.Windows.Forms.Label PreDelayTimeMax;
-            System.Windows.Forms.Label PreDelayTime;
-            System.Windows.Forms.Label FusedMode;
-            System.Windows.Forms.Label FusedTime;
-            System.Windows.Forms.Label Coloration;
-            System.Windows.Forms.Label Damping;
-            System.Windows.Forms.Label EarlyGain;
-            System.Windows.Forms.Label FusedGain;
-            System.Windows.Forms.Label OutGain;
+            System.Windows.Forms.Label _earlyModeLabel;
+            System.Windows.Forms.Label _preDelayTimeMaxLabel;
+            System.Windows.Forms.Label _preDelayTimeLabel;
+            System.Windows.Forms.Label _fusedModeLabel;
+            System.Windows.Forms.Label _fusedTimeLabel;
+            System.Windows.Forms.Label _colorationLabel;
+            System.Windows.Forms.Label _dampingLabel;
+            System.Windows.Forms.Label _earlyGainLabel;
+            System.Windows.Forms.Label _fusedGainLabel;
+            System.Windows.Forms.Label _outGainLabel;
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EffectReverbStdPrameterControl));
             this._fusedModeCombo = new System.Windows.Forms.ComboBox();
             this._earlyModeEdit = new BraraTia.SoundFoundation.Windows.Forms.NumericEdit();
@@ -207,67 +207,67 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this._earlyGainEdit = new BraraTia.SoundFoundation.Windows.Forms.NumericEdit();
             this._fusedGainEdit = new BraraTia.SoundFoundation.Windows.Forms.NumericEdit();
             this._outGainEdit = new BraraTia.SoundFoundation.Windows.Forms.NumericEdit();
-            EarlyMode = new System.Windows.Forms.Label();
-            PreDelayTimeMax = new System.Windows.Forms.Label();
-            PreDelayTime = new System.Windows.Forms.Label();
-            FusedMode = new System.Windows.Forms.Label();
-            FusedTime = new System.Windows.Forms.Label();
-            Coloration = new System.Windows.Forms.Label();
-            Damping = new System.Windows.Forms.Label();
-            EarlyGain = new System.Windows.Forms.Label();
-            FusedGain = new System.Windows.Forms.Label();
-            OutGain = new System.Windows.Forms.Label();
+            _earlyModeLabel = new System.Windows.Forms.Label();
+            _preDelayTimeMaxLabel = new System.Windows.Forms.Label();
+            _preDelayTimeLabel = new System.Windows.Forms.Label();
+            _fusedModeLabel = new System.Windows.Forms.Label();
+            _fusedTimeLabel = new System.Windows.Forms.Label();
+            _colorationLabel = new System.Windows.Forms.Label();
+            _dampingLabel = new System.Windows.Forms.Label();
+            _earlyGainLabel = new System.Windows.Forms.Label();
+            _fusedGainLabel = new System.Windows.Forms.Label();
+            _outGainLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
-            // EarlyMode
+            // _earlyModeLabel
             // 
-            resources.ApplyResources(EarlyMode, "_earlyModeLabel");
-            EarlyMode.Name = "_earlyModeLabel";
+            resources.ApplyResources(_earlyModeLabel, "_earlyModeLabel");
+            _earlyModeLabel.Name = "_earlyModeLabel";
             // 
-            // PreDelayTimeMax
+            // _preDelayTimeMaxLabel
             // 
-            resources.ApplyResources(PreDelayTimeMax, "_preDelayTimeMaxLabel");
-            PreDelayTimeMax.Name = "_preDelayTimeMaxLabel";
+            resources.ApplyResources(_preDelayTimeMaxLabel, "_preDelayTimeMaxLabel");
+            _preDelayTimeMaxLabel.Name = "_preDelayTimeMaxLabel";
             // 
-            // PreDelayTime
+            // _preDelayTimeLabel
             // 
-            resources.ApplyResources(PreDelayTime, "_preDelayTimeLabel");
-            PreDelayTime.Name = "_preDelayTimeLabel";
+            resources.ApplyResources(_preDelayTimeLabel, "_preDelayTimeLabel");
+            _preDelayTimeLabel.Name = "_preDelayTimeLabel";
             // 
-            // FusedMode
+            // _fusedModeLabel
             // 
-            resources.ApplyResources(FusedMode, "_fusedModeLabel");
-            FusedMode.Name = "_fusedModeLabel";
+            resources.ApplyResources(_fusedModeLabel, "_fusedModeLabel");
+            _fusedModeLabel.Name = "_fusedModeLabel";
             // 
-            // FusedTime
+            // _fusedTimeLabel
             // 
-            resources.ApplyResources(FusedTime, "_fusedTimeLabel");
-            FusedTime.Name = "_fusedTimeLabel";
+            resources.ApplyResources(_fusedTimeLabel, "_fusedTimeLabel");
+            _fusedTimeLabel.Name = "_fusedTimeLabel";
             // 
-            // Coloration
+            // _colorationLabel
             // 
-            resources.ApplyResources(Coloration, "_colorationLabel");
-            Coloration.Name = "_colorationLabel";
+            resources.ApplyResources(_colorationLabel, "_colorationLabel");
+            _colorationLabel.Name = "_colorationLabel";
             // 
-            // Damping
+            // _dampingLabel
             // 
-            resources.ApplyResources(Damping, "_dampingLabel");
-            Damping.Name = "_dampingLabel";
+            resources.ApplyResources(_dampingLabel, "_dampingLabel");
+            _dampingLabel.Name = "_dampingLabel";
             // 
-            // EarlyGain
+            // _earlyGainLabel
             // 
-            resources.ApplyResources(EarlyGain, "_earlyGainLabel");
-            EarlyGain.Name = "_earlyGainLabel";
+            resources.ApplyResources(_earlyGainLabel, "_earlyGainLabel");
+            _earlyGainLabel.Name = "_earlyGainLabel";
             // 
-            // FusedGain
+            // _fusedGainLabel
             // 
-            resources.ApplyResources(FusedGain, "_fusedGainLabel");
-            FusedGain.Name = "_fusedGainLabel";
+            resources.ApplyResources(_fusedGainLabel, "_fusedGainLabel");
+            _fusedGainLabel.Name = "_fusedGainLabel";
             // 
-            // OutGain
+            // _outGainLabel
             // 
-            resources.ApplyResources(OutGain, "_outGainLabel");
-            OutGain.Name = "_outGainLabel";
+            resources.ApplyResources(_outGainLabel, "_outGainLabel");
+            _outGainLabel.Name = "_outGainLabel";
             // 
             // _fusedModeCombo
             // 
@@ -694,16 +694,16 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(OutGain);
-            this.Controls.Add(FusedGain);
-            this.Controls.Add(EarlyGain);
-            this.Controls.Add(Damping);
-            this.Controls.Add(Coloration);
-            this.Controls.Add(FusedTime);
-            this.Controls.Add(FusedMode);
-            this.Controls.Add(PreDelayTime);
-            this.Controls.Add(PreDelayTimeMax);
-            this.Controls.Add(EarlyMode);
+            this.Controls.Add(_outGainLabel);
+            this.Controls.Add(_fusedGainLabel);
+            this.Controls.Add(_earlyGainLabel);
+            this.Controls.Add(_dampingLabel);
+            this.Controls.Add(_colorationLabel);
+            this.Controls.Add(_fusedTimeLabel);
+            this.Controls.Add(_fusedModeLabel);
+            this.Controls.Add(_preDelayTimeLabel);
+            this.Controls.Add(_preDelayTimeMaxLabel);
+            this.Controls.Add(_earlyModeLabel);
             this.Controls.Add(this._earlyModeEdit);
             this.Controls.Add(this._preDelayTimeMaxEdit);
             this.Controls.Add(this._preDelayTimeEdit);
