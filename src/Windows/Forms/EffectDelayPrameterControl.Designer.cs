@@ -29,7 +29,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private void InitializeComponent()
         {
             System.Windows.Forms.Label _maxDelayTimeLabel;
-            System.Windows.Forms.Label _DelayTimeLabel;
+            System.Windows.Forms.Label _delayTimeLabel;
             System.Windows.Forms.Label _feedbackLabel;
             System.Windows.Forms.Label _outGainLabel;
             System.Windows.Forms.Label _lpfLabel;
@@ -40,7 +40,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this._lpfEdit = new SoundFoundation.Windows.Forms.NumericEdit();
             this._outGainEdit = new SoundFoundation.Windows.Forms.NumericEdit();
             _maxDelayTimeLabel = new Label();
-            _DelayTimeLabel = new Label();
+            _delayTimeLabel = new Label();
             _feedbackLabel = new Label();
             _outGainLabel = new Label();
             _lpfLabel = new Label();
@@ -51,10 +51,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources(_maxDelayTimeLabel, "_maxDelayTimeLabel");
             _maxDelayTimeLabel.Name = "_maxDelayTimeLabel";
             // 
-            // _DelayTimeLabel
+            // _delayTimeLabel
             // 
-            resources.ApplyResources(_DelayTimeLabel, "_DelayTimeLabel");
-            _DelayTimeLabel.Name = "_DelayTimeLabel";
+            resources.ApplyResources(_delayTimeLabel, "_delayTimeLabel");
+            _delayTimeLabel.Name = "_delayTimeLabel";
             // 
             // _feedbackLabel
             // 
@@ -308,7 +308,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.Controls.Add(_lpfLabel);
             this.Controls.Add(_outGainLabel);
             this.Controls.Add(_feedbackLabel);
-            this.Controls.Add(_DelayTimeLabel);
+            this.Controls.Add(_delayTimeLabel);
             this.Controls.Add(_maxDelayTimeLabel);
             this.Controls.Add(this._maxDelayTimeEdit);
             this.Controls.Add(this._delayTimeEdit);
