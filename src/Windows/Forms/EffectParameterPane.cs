@@ -58,7 +58,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private EffectParameterSetCafe _parameters;
 
         private IContainer components;
-        private Label label2;
+        private Label _effectTypeLabel;
         private Panel _parameterPanel;
         private ComboBox _effectTypeCombo;
         private MenuPresetButton _fromPresetButton;
@@ -263,7 +263,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             ComponentResourceManager resources = new ComponentResourceManager(typeof(EffectParameterPane));
             _fromPresetButton = new MenuPresetButton();
             _effectTypeCombo = new ComboBox();
-            label2 = new Label();
+            _effectTypeLabel = new Label();
             _parameterPanel = new Panel();
             _reverbStdMenu = new ContextMenuStrip(components);
             _chorusMenu = new ContextMenuStrip(components);
@@ -328,7 +328,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             parameterGroup.Controls.Add(_fromPresetButton);
             parameterGroup.Controls.Add(line);
             parameterGroup.Controls.Add(_effectTypeCombo);
-            parameterGroup.Controls.Add(label2);
+            parameterGroup.Controls.Add(_effectTypeLabel);
             parameterGroup.Controls.Add(_parameterPanel);
             parameterGroup.Name = "_parameterGroup";
             parameterGroup.TabStop = false;
@@ -362,10 +362,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
             _effectTypeCombo.Name = "_effectTypeCombo";
             _effectTypeCombo.SelectedIndexChanged += OnEffectTypeChanged;
             //
-            // label2
+            // _effectTypeLabel
             //
-            resources.ApplyResources(label2, "label2");
-            label2.Name = "label2";
+            resources.ApplyResources(_effectTypeLabel, "_effectTypeLabel");
+            _effectTypeLabel.Name = "_effectTypeLabel";
             //
             // _parameterPanel
             //
