@@ -272,7 +272,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             parameterGroup = new GroupBox();
             ImageList imageList = new ImageList(components);
             Label line = new Label();
-            ToolStripMenuItem toolStripMenuItem3 = new ToolStripMenuItem();
+            ToolStripMenuItem reverbStdMenuItem = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem17 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem18 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem19 = new ToolStripMenuItem();
@@ -285,7 +285,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             ToolStripMenuItem toolStripMenuItem26 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem27 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem28 = new ToolStripMenuItem();
-            ToolStripMenuItem toolStripMenuItem4 = new ToolStripMenuItem();
+            ToolStripMenuItem chorusMenuItem = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem29 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem30 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem31 = new ToolStripMenuItem();
@@ -295,12 +295,12 @@ namespace BraraTia.SoundMaker.Windows.Forms
             ToolStripMenuItem toolStripMenuItem35 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem36 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem37 = new ToolStripMenuItem();
-            ToolStripMenuItem toolStripMenuItem5 = new ToolStripMenuItem();
+            ToolStripMenuItem delayMenuItem = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem38 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem39 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem40 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem41 = new ToolStripMenuItem();
-            ToolStripMenuItem toolStripMenuItem16 = new ToolStripMenuItem();
+            ToolStripMenuItem reverbHiMenuItem = new ToolStripMenuItem();
             ContextMenuStrip reverbHiMenu = new ContextMenuStrip(components);
             ToolStripMenuItem toolStripMenuItem1 = new ToolStripMenuItem();
             ToolStripMenuItem toolStripMenuItem2 = new ToolStripMenuItem();
@@ -372,11 +372,11 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources(_parameterPanel, "_parameterPanel");
             _parameterPanel.Name = "_parameterPanel";
             //
-            // toolStripMenuItem3
+            // reverbStdMenuItem
             //
-            toolStripMenuItem3.DropDown = _reverbStdMenu;
-            toolStripMenuItem3.Name = "toolStripMenuItem3";
-            resources.ApplyResources(toolStripMenuItem3, "toolStripMenuItem3");
+            reverbStdMenuItem.DropDown = _reverbStdMenu;
+            reverbStdMenuItem.Name = "reverbStdMenuItem";
+            resources.ApplyResources(reverbStdMenuItem, "reverbStdMenuItem");
             _reverbStdMenu.ItemClicked += OnSystemPresetMenuItemClicked;
             //
             // _reverbStdMenu
@@ -395,7 +395,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 toolStripMenuItem27,
                 toolStripMenuItem28});
             _reverbStdMenu.Name = "_reverbStdMenu";
-            _reverbStdMenu.OwnerItem = toolStripMenuItem3;
+            _reverbStdMenu.OwnerItem = reverbStdMenuItem;
             _reverbStdMenu.ShowImageMargin = false;
             resources.ApplyResources(_reverbStdMenu, "_reverbStdMenu");
             //
@@ -471,11 +471,11 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources(toolStripMenuItem28, "toolStripMenuItem28");
             toolStripMenuItem28.Tag = "ReverbStd_Cathedral";
             //
-            // toolStripMenuItem4
+            // chorusMenuItem
             //
-            toolStripMenuItem4.DropDown = _chorusMenu;
-            toolStripMenuItem4.Name = "toolStripMenuItem4";
-            resources.ApplyResources(toolStripMenuItem4, "toolStripMenuItem4");
+            chorusMenuItem.DropDown = _chorusMenu;
+            chorusMenuItem.Name = "chorusMenuItem";
+            resources.ApplyResources(chorusMenuItem, "chorusMenuItem");
             _chorusMenu.ItemClicked += OnSystemPresetMenuItemClicked;
             //
             // _chorusMenu
@@ -491,7 +491,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 toolStripMenuItem36,
                 toolStripMenuItem37});
             _chorusMenu.Name = "_chorusMenu";
-            _chorusMenu.OwnerItem = toolStripMenuItem4;
+            _chorusMenu.OwnerItem = chorusMenuItem;
             _chorusMenu.ShowImageMargin = false;
             resources.ApplyResources(_chorusMenu, "_chorusMenu");
             //
@@ -549,11 +549,11 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources(toolStripMenuItem37, "toolStripMenuItem37");
             toolStripMenuItem37.Tag = "Chorus_Wobble2";
             //
-            // toolStripMenuItem5
+            // delayMenuItem
             //
-            toolStripMenuItem5.DropDown = _delayMenu;
-            toolStripMenuItem5.Name = "toolStripMenuItem5";
-            resources.ApplyResources(toolStripMenuItem5, "toolStripMenuItem5");
+            delayMenuItem.DropDown = _delayMenu;
+            delayMenuItem.Name = "delayMenuItem";
+            resources.ApplyResources(delayMenuItem, "delayMenuItem");
             _delayMenu.ItemClicked += OnSystemPresetMenuItemClicked;
             //
             // _delayMenu
@@ -564,7 +564,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 toolStripMenuItem40,
                 toolStripMenuItem41});
             _delayMenu.Name = "_delayMenu";
-            _delayMenu.OwnerItem = toolStripMenuItem5;
+            _delayMenu.OwnerItem = delayMenuItem;
             _delayMenu.ShowImageMargin = false;
             resources.ApplyResources(_delayMenu, "_delayMenu");
             //
@@ -592,11 +592,11 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources(toolStripMenuItem41, "toolStripMenuItem41");
             toolStripMenuItem41.Tag = "Delay_Flange2";
             //
-            // toolStripMenuItem16
+            // reverbHiMenuItem
             //
-            toolStripMenuItem16.DropDown = reverbHiMenu;
-            toolStripMenuItem16.Name = "toolStripMenuItem16";
-            resources.ApplyResources(toolStripMenuItem16, "toolStripMenuItem16");
+            reverbHiMenuItem.DropDown = reverbHiMenu;
+            reverbHiMenuItem.Name = "reverbHiMenuItem";
+            resources.ApplyResources(reverbHiMenuItem, "reverbHiMenuItem");
             reverbHiMenu.ItemClicked += OnSystemPresetMenuItemClicked;
             //
             // _reverbHiMenu
@@ -615,7 +615,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 toolStripMenuItem14,
                 toolStripMenuItem15});
             reverbHiMenu.Name = "_reverbHiMenu";
-            reverbHiMenu.OwnerItem = toolStripMenuItem16;
+            reverbHiMenu.OwnerItem = reverbHiMenuItem;
             reverbHiMenu.ShowImageMargin = false;
             resources.ApplyResources(reverbHiMenu, "_reverbHiMenu");
             //
@@ -694,10 +694,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // _systemPresetMenu
             //
             _systemPresetMenu.Items.AddRange(new ToolStripItem[] {
-                toolStripMenuItem16,
-                toolStripMenuItem3,
-                toolStripMenuItem4,
-                toolStripMenuItem5});
+                reverbHiMenuItem,
+                reverbStdMenuItem,
+                chorusMenuItem,
+                delayMenuItem});
             _systemPresetMenu.Name = "_systemPresetMenu";
             _systemPresetMenu.ShowImageMargin = false;
             resources.ApplyResources(_systemPresetMenu, "_systemPresetMenu");
