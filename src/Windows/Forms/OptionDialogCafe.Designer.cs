@@ -29,14 +29,14 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager( typeof( OptionDialogCafe ) );
-            System.Windows.Forms.Label label1 = new System.Windows.Forms.Label();
+            System.Windows.Forms.Label label_OutputDevice = new System.Windows.Forms.Label();
             this.tabPage_Audio = new System.Windows.Forms.TabPage();
             this.audioOutputDeviceComboBox = new System.Windows.Forms.ComboBox();
-            System.Windows.Forms.GroupBox groupBox3 = new System.Windows.Forms.GroupBox();
+            System.Windows.Forms.GroupBox groupBox_MidiInput = new System.Windows.Forms.GroupBox();
             this.label_sequenceInput = new System.Windows.Forms.Label();
             this.midiSequencerInputDeviceListView = new System.Windows.Forms.ListView();
-            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
-            System.Windows.Forms.Label label3 = new System.Windows.Forms.Label();
+            this.columnHeader_Device = new System.Windows.Forms.ColumnHeader();
+            System.Windows.Forms.Label label_keyboardInput = new System.Windows.Forms.Label();
             this.midiKeyboardInputDeviceComboBox = new System.Windows.Forms.ComboBox();
             this.tabPage_MIDI = new System.Windows.Forms.TabPage();
             this.tabPage_SoundPlayer = new System.Windows.Forms.TabPage();
@@ -56,10 +56,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.label_Port0 = new System.Windows.Forms.Label();
             this.soundPlayerDvdRootReferButton = new System.Windows.Forms.Button();
             this.soundPlayerDvdRootTextBox = new System.Windows.Forms.TextBox();
-            System.Windows.Forms.Label label2 = new System.Windows.Forms.Label();
+            System.Windows.Forms.Label label_SoundPlayerDvdRoot = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.optionTabCtrl.SuspendLayout();
-            groupBox3.SuspendLayout();
+            groupBox_MidiInput.SuspendLayout();
             this.tabPage_Audio.SuspendLayout();
             this.tabPage_MIDI.SuspendLayout();
             this.tabPage_SoundPlayer.SuspendLayout();
@@ -82,20 +82,20 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.optionTabCtrl.Controls.SetChildIndex( this.tabPage_MIDI, 0 );
             this.optionTabCtrl.Controls.SetChildIndex( this.tabPage_Audio, 0 );
             // 
-            // label1
+            // label_OutputDevice
             // 
-            resources.ApplyResources( label1, "label1" );
-            label1.Name = "label1";
+            resources.ApplyResources( label_OutputDevice, "label_OutputDevice" );
+            label_OutputDevice.Name = "label_OutputDevice";
             // 
-            // groupBox3
+            // groupBox_MidiInput
             // 
-            resources.ApplyResources( groupBox3, "groupBox3" );
-            groupBox3.Controls.Add( this.label_sequenceInput );
-            groupBox3.Controls.Add( this.midiSequencerInputDeviceListView );
-            groupBox3.Controls.Add( label3 );
-            groupBox3.Controls.Add( this.midiKeyboardInputDeviceComboBox );
-            groupBox3.Name = "groupBox3";
-            groupBox3.TabStop = false;
+            resources.ApplyResources( groupBox_MidiInput, "groupBox_MidiInput" );
+            groupBox_MidiInput.Controls.Add( this.label_sequenceInput );
+            groupBox_MidiInput.Controls.Add( this.midiSequencerInputDeviceListView );
+            groupBox_MidiInput.Controls.Add( label_keyboardInput );
+            groupBox_MidiInput.Controls.Add( this.midiKeyboardInputDeviceComboBox );
+            groupBox_MidiInput.Name = "groupBox_MidiInput";
+            groupBox_MidiInput.TabStop = false;
             // 
             // label_sequenceInput
             // 
@@ -106,7 +106,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 
             this.midiSequencerInputDeviceListView.CheckBoxes = true;
             this.midiSequencerInputDeviceListView.Columns.AddRange( new System.Windows.Forms.ColumnHeader[] {
-            this.columnHeader1} );
+            this.columnHeader_Device} );
             this.midiSequencerInputDeviceListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.None;
             resources.ApplyResources( this.midiSequencerInputDeviceListView, "midiSequencerInputDeviceListView" );
             this.midiSequencerInputDeviceListView.MultiSelect = false;
@@ -115,14 +115,14 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.midiSequencerInputDeviceListView.UseCompatibleStateImageBehavior = false;
             this.midiSequencerInputDeviceListView.View = System.Windows.Forms.View.Details;
             // 
-            // columnHeader1
+            // columnHeader_Device
             // 
-            resources.ApplyResources( this.columnHeader1, "columnHeader1" );
+            resources.ApplyResources( this.columnHeader_Device, "columnHeader_Device" );
             // 
-            // label3
+            // label_keyboardInput
             // 
-            resources.ApplyResources( label3, "label3" );
-            label3.Name = "label3";
+            resources.ApplyResources( label_keyboardInput, "label_keyboardInput" );
+            label_keyboardInput.Name = "label_keyboardInput";
             // 
             // midiKeyboardInputDeviceComboBox
             // 
@@ -132,15 +132,15 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.midiKeyboardInputDeviceComboBox.Name = "midiKeyboardInputDeviceComboBox";
             this.midiKeyboardInputDeviceComboBox.SelectedIndexChanged += new System.EventHandler( this.OnMidiKeyboardInput_SelectedIndexChanged );
             // 
-            // label2
+            // label_SoundPlayerDvdRoot
             // 
-            resources.ApplyResources( label2, "label2" );
-            label2.Name = "label2";
+            resources.ApplyResources( label_SoundPlayerDvdRoot, "label_SoundPlayerDvdRoot" );
+            label_SoundPlayerDvdRoot.Name = "label_SoundPlayerDvdRoot";
             // 
             // tabPage_Audio
             // 
             this.tabPage_Audio.Controls.Add( this.audioOutputDeviceComboBox );
-            this.tabPage_Audio.Controls.Add( label1 );
+            this.tabPage_Audio.Controls.Add( label_OutputDevice );
             resources.ApplyResources( this.tabPage_Audio, "tabPage_Audio" );
             this.tabPage_Audio.Name = "tabPage_Audio";
             this.tabPage_Audio.UseVisualStyleBackColor = true;
@@ -154,7 +154,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 
             // tabPage_MIDI
             // 
-            this.tabPage_MIDI.Controls.Add( groupBox3 );
+            this.tabPage_MIDI.Controls.Add( groupBox_MidiInput );
             resources.ApplyResources( this.tabPage_MIDI, "tabPage_MIDI" );
             this.tabPage_MIDI.Name = "tabPage_MIDI";
             this.tabPage_MIDI.UseVisualStyleBackColor = true;
@@ -164,7 +164,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.tabPage_SoundPlayer.Controls.Add( this.groupBox_SoundPlayerPort );
             this.tabPage_SoundPlayer.Controls.Add( this.soundPlayerDvdRootReferButton );
             this.tabPage_SoundPlayer.Controls.Add( this.soundPlayerDvdRootTextBox );
-            this.tabPage_SoundPlayer.Controls.Add( label2 );
+            this.tabPage_SoundPlayer.Controls.Add( label_SoundPlayerDvdRoot );
             resources.ApplyResources( this.tabPage_SoundPlayer, "tabPage_SoundPlayer" );
             this.tabPage_SoundPlayer.Name = "tabPage_SoundPlayer";
             this.tabPage_SoundPlayer.UseVisualStyleBackColor = true;
@@ -307,8 +307,8 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.Controls.SetChildIndex( this.optionTabCtrl, 0 );
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.optionTabCtrl.ResumeLayout( false );
-            groupBox3.ResumeLayout( false );
-            groupBox3.PerformLayout();
+            groupBox_MidiInput.ResumeLayout( false );
+            groupBox_MidiInput.PerformLayout();
             this.tabPage_Audio.ResumeLayout( false );
             this.tabPage_Audio.PerformLayout();
             this.tabPage_MIDI.ResumeLayout( false );
@@ -336,7 +336,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private System.Windows.Forms.Button soundPlayerDvdRootReferButton;
         protected System.Windows.Forms.TextBox soundPlayerDvdRootTextBox;
         private System.Windows.Forms.ListView midiSequencerInputDeviceListView;
-        private System.Windows.Forms.ColumnHeader columnHeader1;
+        private System.Windows.Forms.ColumnHeader columnHeader_Device;
         private System.Windows.Forms.GroupBox groupBox_SoundPlayerPort;
         private System.Windows.Forms.Label label_Port5;
         private System.Windows.Forms.Label label_Port4;
