@@ -63,12 +63,12 @@ namespace BraraTia.SoundMaker.Windows.Forms
             {
                 ListView lv = sender as ListView;
                 Graphics gs = e.Graphics;
-                Rectangle itemRtect = lv.GetItemRect( e.ItemIndex, ItemBoundsPortion.Entire );
+                Rectangle itemRect = lv.GetItemRect( e.ItemIndex, ItemBoundsPortion.Entire );
                 Rectangle labelRect = lv.GetItemRect( e.ItemIndex, ItemBoundsPortion.Label );
                 // The check box area is the part of the row left of the label. For example, a row
                 // at X=0 with its label at X=18 gives an 18-pixel-wide box, and Inflate(-1,-1)
                 // then makes it 16 pixels wide starting at X=1.
-                Rectangle chkRect   = new Rectangle( itemRtect.X, itemRtect.Y, labelRect.X - itemRtect.X, itemRtect.Height );
+                Rectangle chkRect   = new Rectangle( itemRect.X, itemRect.Y, labelRect.X - itemRect.X, itemRect.Height );
                 MidiDevice keyboardDevice = midiKeyboardInputDeviceComboBox.SelectedItem as MidiDevice;
                 
                 chkRect.Inflate( -1, -1 ); // 縮小. 位置がずれてしまい、見栄えが悪くなるための背策.
@@ -103,7 +103,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 // ビジュアルスタイルが利用できるとき.
                 else
                 {
-                    VisualStyleRenderer rndr = null;
+                    VisualStyleRenderer renderer = null;
                     VisualStyleElement element = null;
                     bool textDisabled = false;
 
@@ -120,9 +120,9 @@ namespace BraraTia.SoundMaker.Windows.Forms
                                                    VisualStyleElement.Button.CheckBox.UncheckedNormal;
                     }
 
-                    rndr = new VisualStyleRenderer( element );
-                    rndr.DrawBackground( gs, chkRect );
-                    rndr.DrawText( gs, labelRect, e.Item.Text, textDisabled, TextFormatFlags.Default );
+                    renderer = new VisualStyleRenderer( element );
+                    renderer.DrawBackground( gs, chkRect );
+                    renderer.DrawText( gs, labelRect, e.Item.Text, textDisabled, TextFormatFlags.Default );
                 }
             };
 
@@ -178,10 +178,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
                 foreach( var item in midiKeyboardInputDeviceComboBox.Items )
                 {
-                    MidiDevice obj = item as MidiDevice;
+                    MidiDevice device = item as MidiDevice;
 
-                    if( obj != null &&
-                        obj.Name == value.Name )
+                    if( device != null &&
+                        device.Name == value.Name )
                     {
                         midiKeyboardInputDeviceComboBox.SelectedIndex = index;
                         break;
