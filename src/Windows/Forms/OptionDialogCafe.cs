@@ -135,7 +135,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
                 // 鍵盤入力デバイスに選択されていれば、 
                 // チェック状態を変更させない.
-                if( lvItem.Tag == MidiKeyboardInputDevices ) 
+                if( lvItem.Tag == MidiKeyboardInputDevice ) 
                 {
                     // Reference comparison is intended here: the combo box and the list view hold
                     // the very same MidiDevice instances built in InitializeMidiInputDeviceList,
@@ -164,7 +164,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         }
 
 
-        public MidiDevice MidiKeyboardInputDevices
+        public MidiDevice MidiKeyboardInputDevice
         {
             // Returns null while the "None" entry (a string) is selected.
             get { return ( midiKeyboardInputDeviceComboBox.SelectedItem as MidiDevice ); }

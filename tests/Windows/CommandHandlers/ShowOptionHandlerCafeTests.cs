@@ -64,7 +64,7 @@ namespace BraraTia.SoundMaker.Tests.Windows.CommandHandlers
                     if (dialog != null)
                     {
                         answer.Stop();
-                        dialog.MidiKeyboardInputDevices = new OptionDialogCafe.MidiDevice() { Name = "Stand-in MIDI In 2" };
+                        dialog.MidiKeyboardInputDevice = new OptionDialogCafe.MidiDevice() { Name = "Stand-in MIDI In 2" };
                         dialog.DialogResult = DialogResult.OK;
                     }
                 };

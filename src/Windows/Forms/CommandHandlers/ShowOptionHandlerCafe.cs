@@ -66,7 +66,7 @@ namespace BraraTia.SoundMaker.Windows.Forms.CommandHandlers
             {
                 // Left unset when no keyboard device is configured, so the dialog keeps its own
                 // default for "no device".
-                dialogCafe.MidiKeyboardInputDevices =
+                dialogCafe.MidiKeyboardInputDevice =
                     new OptionDialogCafe.MidiDevice()
                     {
                         DeviceID = Options.Application.Midi.MidiKeyboardInputDevice.DeviceID,
@@ -105,7 +105,7 @@ namespace BraraTia.SoundMaker.Windows.Forms.CommandHandlers
                 dialogCafe.AudioOutputDeviceName;
 
             // MIDI デバイスの名前を設定
-            if ( dialogCafe.MidiKeyboardInputDevices == null )
+            if ( dialogCafe.MidiKeyboardInputDevice == null )
             {
                 // A null dialog selection clears the stored keyboard device rather than keeping
                 // the old one.
@@ -123,8 +123,8 @@ namespace BraraTia.SoundMaker.Windows.Forms.CommandHandlers
                 Options.Application.Midi.MidiKeyboardInputDevice = 
                     new BraraTia.SoundMaker.Framework.Configurations.Schemas.XmlMidiDevice()
                     {
-                        DeviceID = dialogCafe.MidiKeyboardInputDevices.DeviceID,
-                        Name = dialogCafe.MidiKeyboardInputDevices.Name,
+                        DeviceID = dialogCafe.MidiKeyboardInputDevice.DeviceID,
+                        Name = dialogCafe.MidiKeyboardInputDevice.Name,
                     };
                 // Ensure rejects a null list here, so the dialog must supply a sequencer list
                 // whenever a keyboard device is chosen.
