@@ -80,7 +80,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                     Brush brush = null;
 
                     // 鍵盤入力に選択されているデバイスは、 無効表示にする.
-                    if( e.Item.Tag == ( object ) keyboardDevice )
+                    if( e.Item.Tag == keyboardDevice )
                     {
                         buttonState = ButtonState.Inactive;
                         brush = new SolidBrush( SystemColors.GrayText );
@@ -108,7 +108,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                     bool textDisabled = false;
 
                     // 鍵盤入力に選択されているデバイスは、 無効表示にする.
-                    if( e.Item.Tag == ( object ) keyboardDevice )
+                    if( e.Item.Tag == keyboardDevice )
                     {
                         element = e.Item.Checked ? VisualStyleElement.Button.CheckBox.CheckedDisabled :
                                                    VisualStyleElement.Button.CheckBox.UncheckedDisabled;
