@@ -182,7 +182,6 @@ namespace BraraTia.SoundMaker.Windows.Forms.CommandHandlers
       }
 
       return (parameters.GetParameter("TargetComponents") as IEnumerable<Component>)
-          .Cast<Component>()
           .Where(component => component is Sound)
           .Select(component => component as Sound)
           .ToArray();

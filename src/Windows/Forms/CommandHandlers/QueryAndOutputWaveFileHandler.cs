@@ -206,7 +206,7 @@ namespace BraraTia.SoundMaker.Windows.Forms.CommandHandlers
 
             // Non-Sound components are filtered out, so a selection without any Sound gives an
             // empty array rather than null.
-            return (parameters.GetParameter("TargetComponents") as IEnumerable<Component>).Cast<Component>().Where((component) => { return component is Sound; }).Select((component) => { return component as Sound; }).ToArray();
+            return (parameters.GetParameter("TargetComponents") as IEnumerable<Component>).Where((component) => { return component is Sound; }).Select((component) => { return component as Sound; }).ToArray();
         }
 
         private string GetInitDestinationFolderPath(SoundProjectService projectService)
