@@ -191,7 +191,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 
             this.numericEdit_OutGain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.numericEdit_OutGain.DecimalPlaces = ((byte)(2));
+            this.numericEdit_OutGain.DecimalPlaces = 2;
             this.numericEdit_OutGain.EditMode = BraraTia.SoundFoundation.Windows.Forms.NumericEditMode.TrackbarAndEdit;
             this.numericEdit_OutGain.Increment = new decimal(new int[] {
             1,
@@ -241,7 +241,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 
             this.numericEdit_Feedback.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.numericEdit_Feedback.DecimalPlaces = ((byte)(2));
+            this.numericEdit_Feedback.DecimalPlaces = 2;
             this.numericEdit_Feedback.EditMode = BraraTia.SoundFoundation.Windows.Forms.NumericEditMode.TrackbarAndEdit;
             this.numericEdit_Feedback.Increment = new decimal(new int[] {
             1,
@@ -291,7 +291,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 
             this.numericEdit_LPF.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.numericEdit_LPF.DecimalPlaces = ((byte)(2));
+            this.numericEdit_LPF.DecimalPlaces = 2;
             this.numericEdit_LPF.EditMode = BraraTia.SoundFoundation.Windows.Forms.NumericEditMode.TrackbarAndEdit;
             this.numericEdit_LPF.Increment = new decimal(new int[] {
             1,
@@ -341,7 +341,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 
             this.numericEdit_ChannelSpread.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.numericEdit_ChannelSpread.DecimalPlaces = ((byte)(2));
+            this.numericEdit_ChannelSpread.DecimalPlaces = 2;
             this.numericEdit_ChannelSpread.EditMode = BraraTia.SoundFoundation.Windows.Forms.NumericEditMode.TrackbarAndEdit;
             this.numericEdit_ChannelSpread.Increment = new decimal(new int[] {
             1,
@@ -391,7 +391,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 
             this.numericEdit_Delay.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.numericEdit_Delay.DecimalPlaces = ((byte)(2));
+            this.numericEdit_Delay.DecimalPlaces = 2;
             this.numericEdit_Delay.EditMode = BraraTia.SoundFoundation.Windows.Forms.NumericEditMode.TrackbarAndEdit;
             this.numericEdit_Delay.Increment = new decimal(new int[] {
             1,
