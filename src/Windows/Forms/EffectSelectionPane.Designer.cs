@@ -26,7 +26,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources(this._auxC, "_auxC");
             this._auxC.MinimumSize = new System.Drawing.Size(400, 0);
             this._auxC.Name = "_auxC";
-            this._auxC.SelectedEffectIndex = 4294967295u;
+            this._auxC.SelectedEffectIndex = uint.MaxValue;
             this._auxC.EffectSelectChanged += new System.EventHandler(this.OnEffectSelectChanged);
         
             this._auxB.BusType = MELRATRO.ProtocolSound.ToolSoundAuxBusType.AuxB;
@@ -34,14 +34,14 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources(this._auxB, "_auxB");
             this._auxB.MinimumSize = new System.Drawing.Size(400, 0);
             this._auxB.Name = "_auxB";
-            this._auxB.SelectedEffectIndex = 4294967295u;
+            this._auxB.SelectedEffectIndex = uint.MaxValue;
             this._auxB.EffectSelectChanged += new System.EventHandler(this.OnEffectSelectChanged);
         
             this._auxA.Label = "Aux A";
             resources.ApplyResources(this._auxA, "_auxA");
             this._auxA.MinimumSize = new System.Drawing.Size(400, 0);
             this._auxA.Name = "_auxA";
-            this._auxA.SelectedEffectIndex = 4294967295u;
+            this._auxA.SelectedEffectIndex = uint.MaxValue;
             this._auxA.EffectSelectChanged += new System.EventHandler(this.OnEffectSelectChanged);
             // EffectSelectionPane
             // 
