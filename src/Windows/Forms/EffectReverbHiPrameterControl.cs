@@ -85,7 +85,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
         /// <summary>
         /// SelectionChangeCommitted fires only on user selection, not when SelectedIndex is set in
-        /// code, so refreshing at line 140 does not write back.
+        /// code, so refreshing in OnParameterChanged does not write back.
         /// </summary>
         private void OnFusedModeSelectionChangeCommitted(object sender, EventArgs e)
         {
@@ -144,7 +144,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             var preDelayTimeMax = Convert.ToDecimal(Parameter.PreDelayTimeMax);
             // The clamp below writes into the parameter, so its own pre-delay is read first.
             var preDelayTime = Convert.ToDecimal(Parameter.PreDelayTime);
-            // Clamps the pre-delay value before lowering its Maximum at 138, so the edit never
+            // Clamps the pre-delay value before lowering its Maximum below, so the edit never
             // holds a value above its own limit.
             if (_preDelayTimeEdit.Value > preDelayTimeMax)
             {
@@ -154,7 +154,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             _earlyModeEdit.Value = Parameter.EarlyMode;
             _preDelayTimeMaxEdit.Value = preDelayTimeMax;
             _preDelayTimeEdit.Maximum = preDelayTimeMax;
-            // Must follow line 138, so the stored pre-delay is checked against the new maximum
+            // Set after Maximum, so the stored pre-delay is checked against the new maximum
             // rather than the old one.
             _preDelayTimeEdit.Value = preDelayTime;
             // Casting the enum back to an index relies on the combo items being added in enum
