@@ -205,7 +205,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             SelectItem(item);
         }
 
-        private bool _systemPresetMenuVisibled;
+        private bool _systemPresetMenuWasVisible;
 
         /// <summary>
         /// Clicking the button while the preset menu is open first closes the menu; the click would
@@ -214,18 +214,18 @@ namespace BraraTia.SoundMaker.Windows.Forms
         /// </summary>
         private void OnSystemPresetButtonClicked(object sender, EventArgs e)
         {
-            if (_systemPresetMenuVisibled) { return; }
+            if (_systemPresetMenuWasVisible) { return; }
 
             Button presetButton = sender as Button;
             _systemPresetMenu.Show(presetButton, new Point(0, presetButton.Height));
-            _systemPresetMenuVisibled = true;
+            _systemPresetMenuWasVisible = true;
         }
 
         private void OnSystemPresetButtonMouseActivating(object sender, EventArgs e)
         {
             // Runs on WM_MOUSEACTIVATE, before Click, so this records whether the menu was still
             // open when the button was pressed.
-            _systemPresetMenuVisibled = _systemPresetMenu.Visible;
+            _systemPresetMenuWasVisible = _systemPresetMenu.Visible;
         }
 
         /// <summary>
