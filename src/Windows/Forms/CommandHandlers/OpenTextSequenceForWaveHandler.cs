@@ -120,16 +120,16 @@ namespace BraraTia.SoundMaker.Windows.Forms.CommandHandlers
         // 行番号検索
         if (File.Exists(filePath))
         {
-          using (System.IO.StreamReader fs = new System.IO.StreamReader(filePath))
+          using (System.IO.StreamReader reader = new System.IO.StreamReader(filePath))
           {
             // The label is put into the pattern without escaping, and a line can hold other
             // name-colon labels before it; for example, "a: LABEL:" matches "LABEL".
             Regex readRegex = new Regex("^(\\s*[a-zA-Z_][a-zA-Z0-9_]*\\s*:)*\\s*" + label + "\\s*:");
 
             // ファイルの末尾まで繰り返す
-            while (!fs.EndOfStream)
+            while (!reader.EndOfStream)
             {
-              string line = fs.ReadLine();
+              string line = reader.ReadLine();
               if (readRegex.IsMatch(line))
               {
                 return lineNum;
