@@ -626,7 +626,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         /// picker keeps its current selection. A changed selection fires the mode handlers, which
         /// write the same value back and send it.
         /// </summary>
-        private void OnProjectOpened(object sernder, EventArgs e)
+        private void OnProjectOpened(object sender, EventArgs e)
         {
             var system = ProjectConfiguration.PreviewCafe.System;
             var outputMode = system.OutputMode;
