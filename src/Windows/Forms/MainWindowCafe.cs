@@ -62,26 +62,26 @@ namespace BraraTia.SoundMaker.Windows.Forms
             new MenuTextData()
             {
                 Name = "Preview.ConnectToViewer",
-                Text0 = MessageResource.Command_Preview_ConnectToApp_Text,
-                Text1 = MessageResource.Command_Preview_ConnectToSoundPlayer_Text
+                AppText = MessageResource.Command_Preview_ConnectToApp_Text,
+                SoundPlayerText = MessageResource.Command_Preview_ConnectToSoundPlayer_Text
             },
             new MenuTextData()
             {
                 Name = "Preview.DisconnectFromViewer",
-                Text0 = MessageResource.Command_Preview_DisconnectFromApp_Text,
-                Text1 = MessageResource.Command_Preview_DisconnectFromSoundPlayer_Text
+                AppText = MessageResource.Command_Preview_DisconnectFromApp_Text,
+                SoundPlayerText = MessageResource.Command_Preview_DisconnectFromSoundPlayer_Text
             },
             new MenuTextData()
             {
                 Name = "Preview.ConnectToPCViewer",
-                Text0 = MessageResource.Command_Preview_ConnectToAppPC_Text,
-                Text1 = MessageResource.Command_Preview_ConnectToSoundPlayerPC_Text
+                AppText = MessageResource.Command_Preview_ConnectToAppPC_Text,
+                SoundPlayerText = MessageResource.Command_Preview_ConnectToSoundPlayerPC_Text
             },
             new MenuTextData()
             {
                 Name = "Preview.DisconnectFromPCViewer",
-                Text0 = MessageResource.Command_Preview_DisconnectFromAppPC_Text,
-                Text1 = MessageResource.Command_Preview_DisconnectFromSoundPlayerPC_Text
+                AppText = MessageResource.Command_Preview_DisconnectFromAppPC_Text,
+                SoundPlayerText = MessageResource.Command_Preview_DisconnectFromSoundPlayerPC_Text
             },
         };
         #endregion
@@ -536,9 +536,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
                 if (item != null)
                 {
-                    // Text0 is the label for the app target and Text1 the label for the sound
-                    // player target.
-                    item.Text = connectTarget == ConnectTarget.App ? data.Text0 : data.Text1;
+                    item.Text = connectTarget == ConnectTarget.App ? data.AppText : data.SoundPlayerText;
                 }
             }
         }
@@ -771,14 +769,13 @@ namespace BraraTia.SoundMaker.Windows.Forms
         #endregion enums
 
         /// <summary>
-        /// A command name with the menu text for the app target (Text0) and for the sound player
-        /// target (Text1).
+        /// A command name with the menu text for the app target and for the sound player target.
         /// </summary>
         private class MenuTextData
         {
             public string Name { get; set; }
-            public string Text0 { get; set; }
-            public string Text1 { get; set; }
+            public string AppText { get; set; }
+            public string SoundPlayerText { get; set; }
         }
 
         #region OutputModeItem
