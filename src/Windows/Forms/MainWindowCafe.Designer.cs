@@ -19,15 +19,15 @@ namespace BraraTia.SoundMaker.Windows.Forms
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainWindowCafe));
             this._previewStatusTool = new System.Windows.Forms.ToolStrip();
-            this.toolStripLabel2 = new System.Windows.Forms.ToolStripLabel();
+            this.lbl_MainOutputMode = new System.Windows.Forms.ToolStripLabel();
             this.cmb_MainOutputMode = new System.Windows.Forms.ToolStripComboBox();
-            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.lbl_DrcOutputMode = new System.Windows.Forms.ToolStripLabel();
             this.cmb_DrcOutputMode = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this._soundLamp = new System.Windows.Forms.ToolStripLabel();
             this._midiLamp = new System.Windows.Forms.ToolStripLabel();
             this.labelWarning = new System.Windows.Forms.Label();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pictureBoxWarning = new System.Windows.Forms.PictureBox();
             this.ConnectTool = new System.Windows.Forms.ToolStrip();
             this.cmb_ConnectTarget = new System.Windows.Forms.ToolStripComboBox();
             this.tsb_RunViewer = new System.Windows.Forms.ToolStripButton();
@@ -39,7 +39,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.TopToolStripPanel.SuspendLayout();
             this._previewStatusTool.SuspendLayout();
             this.ConnectTool.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxWarning)).BeginInit();
             this.SuspendLayout();
             // 
             // TopToolStripPanel
@@ -65,9 +65,9 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // 
             resources.ApplyResources(this._previewStatusTool, "_previewStatusTool");
             this._previewStatusTool.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripLabel2,
+            this.lbl_MainOutputMode,
             this.cmb_MainOutputMode,
-            this.toolStripLabel1,
+            this.lbl_DrcOutputMode,
             this.cmb_DrcOutputMode,
             this.toolStripSeparator1,
             this._soundLamp,
@@ -75,10 +75,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this._previewStatusTool.Name = "_previewStatusTool";
             this._previewStatusTool.Tag = "PreviewStatusTool";
             // 
-            // toolStripLabel2
+            // lbl_MainOutputMode
             // 
-            this.toolStripLabel2.Name = "toolStripLabel2";
-            resources.ApplyResources(this.toolStripLabel2, "toolStripLabel2");
+            this.lbl_MainOutputMode.Name = "lbl_MainOutputMode";
+            resources.ApplyResources(this.lbl_MainOutputMode, "lbl_MainOutputMode");
             // 
             // cmb_MainOutputMode
             // 
@@ -87,10 +87,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.cmb_MainOutputMode.Name = "cmb_MainOutputMode";
             this.cmb_MainOutputMode.SelectedIndexChanged += new System.EventHandler(this.OnMainOutputModeChanged);
             // 
-            // toolStripLabel1
+            // lbl_DrcOutputMode
             // 
-            this.toolStripLabel1.Name = "toolStripLabel1";
-            resources.ApplyResources(this.toolStripLabel1, "toolStripLabel1");
+            this.lbl_DrcOutputMode.Name = "lbl_DrcOutputMode";
+            resources.ApplyResources(this.lbl_DrcOutputMode, "lbl_DrcOutputMode");
             // 
             // cmb_DrcOutputMode
             // 
@@ -120,12 +120,12 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources(this.labelWarning, "labelWarning");
             this.labelWarning.Name = "labelWarning";
             // 
-            // pictureBox1
+            // pictureBoxWarning
             // 
-            this.pictureBox1.InitialImage = null;
-            resources.ApplyResources(this.pictureBox1, "pictureBox1");
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.TabStop = false;
+            this.pictureBoxWarning.InitialImage = null;
+            resources.ApplyResources(this.pictureBoxWarning, "pictureBoxWarning");
+            this.pictureBoxWarning.Name = "pictureBoxWarning";
+            this.pictureBoxWarning.TabStop = false;
             // 
             // ConnectTool
             // 
@@ -201,7 +201,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this._previewStatusTool.PerformLayout();
             this.ConnectTool.ResumeLayout(false);
             this.ConnectTool.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBoxWarning)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -223,9 +223,9 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private System.Windows.Forms.ToolStripLabel _soundLamp;
         private System.Windows.Forms.ToolStripLabel _midiLamp;
         private System.Windows.Forms.Label labelWarning;
-        private System.Windows.Forms.PictureBox pictureBox1;
-        private System.Windows.Forms.ToolStripLabel toolStripLabel2;
-        private System.Windows.Forms.ToolStripLabel toolStripLabel1;
+        private System.Windows.Forms.PictureBox pictureBoxWarning;
+        private System.Windows.Forms.ToolStripLabel lbl_MainOutputMode;
+        private System.Windows.Forms.ToolStripLabel lbl_DrcOutputMode;
         private System.Windows.Forms.ToolStripComboBox cmb_DrcOutputMode;
         private System.Windows.Forms.ToolStrip ConnectTool;
         private System.Windows.Forms.ToolStripComboBox cmb_ConnectTarget;

@@ -171,7 +171,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
             var image = ImageResource.BitmapIconWarning;
             image.MakeTransparent();
-            pictureBox1.Image = image;
+            pictureBoxWarning.Image = image;
         }
 
         #endregion
