@@ -26,7 +26,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
     private IContainer components = null;
     private ToolStrip _toolStripSeqVariable;
-    private ToolStripLabel toolStripLabel1;
+    private ToolStripLabel _toolLabelAutoWrite;
     private ToolStripDropDownButton _toolButtonAutoWrite;
     private ToolStripSeparator toolStripSeparator1;
     private ToolStripDropDownButton _toolButtonSync;
@@ -484,7 +484,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
       ComponentResourceManager resources = new ComponentResourceManager(typeof(SequenceVariablePanel));
       this._variablesTree = new TreeView();
       this._toolStripSeqVariable = new ToolStrip();
-      this.toolStripLabel1 = new ToolStripLabel();
+      this._toolLabelAutoWrite = new ToolStripLabel();
       this._toolButtonAutoWrite = new ToolStripDropDownButton();
       this.toolStripSeparator1 = new ToolStripSeparator();
       this._toolButtonSync = new ToolStripDropDownButton();
@@ -507,7 +507,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
       resources.ApplyResources(this._toolStripSeqVariable, "_toolStripSeqVariable");
       this._toolStripSeqVariable.GripStyle = ToolStripGripStyle.Hidden;
       this._toolStripSeqVariable.Items.AddRange(new ToolStripItem[] {
-        this.toolStripLabel1,
+        this._toolLabelAutoWrite,
         this._toolButtonAutoWrite,
         this.toolStripSeparator1,
         _toolLabelSync,
@@ -515,8 +515,8 @@ namespace BraraTia.SoundMaker.Windows.Forms
       this._toolStripSeqVariable.Name = "_toolStripSeqVariable";
       this._toolStripSeqVariable.Stretch = true;
 
-      this.toolStripLabel1.Name = "toolStripLabel1";
-      resources.ApplyResources(this.toolStripLabel1, "toolStripLabel1");
+      this._toolLabelAutoWrite.Name = "_toolLabelAutoWrite";
+      resources.ApplyResources(this._toolLabelAutoWrite, "_toolLabelAutoWrite");
 
       this._toolButtonAutoWrite.DisplayStyle = ToolStripItemDisplayStyle.Text;
       resources.ApplyResources(this._toolButtonAutoWrite, "_toolButtonAutoWrite");
