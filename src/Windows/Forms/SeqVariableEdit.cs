@@ -390,7 +390,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private System.Windows.Forms.Button _clearCheckButton;
         private System.Windows.Forms.Button _reverseCheckButton;
         private System.Windows.Forms.Button _applyButton;
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private System.Windows.Forms.FlowLayoutPanel _checkButtonPanel;
 
         /// <summary>
         /// 使用中のリソースをすべてクリーンアップします。
@@ -408,18 +408,18 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private void InitializeComponent()
         {
             System.Windows.Forms.Label _line;
-            System.Windows.Forms.Label _label2;
+            System.Windows.Forms.Label _labelCurrentVariables;
             System.Windows.Forms.Label _labelEditVariables;
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SeqVariableEdit));
             this._varSet = new SeqVariableSetControl();
             this._clearCheckButton = new System.Windows.Forms.Button();
             this._reverseCheckButton = new System.Windows.Forms.Button();
             this._applyButton = new System.Windows.Forms.Button();
-            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this._checkButtonPanel = new System.Windows.Forms.FlowLayoutPanel();
             _line = new System.Windows.Forms.Label();
-            _label2 = new System.Windows.Forms.Label();
+            _labelCurrentVariables = new System.Windows.Forms.Label();
             _labelEditVariables = new System.Windows.Forms.Label();
-            this.flowLayoutPanel1.SuspendLayout();
+            this._checkButtonPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // _line
@@ -428,11 +428,11 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources(_line, "_line");
             _line.Name = "_line";
             // 
-            // _label2
+            // _labelCurrentVariables
             // 
-            _label2.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            resources.ApplyResources(_label2, "_label2");
-            _label2.Name = "_label2";
+            _labelCurrentVariables.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            resources.ApplyResources(_labelCurrentVariables, "_labelCurrentVariables");
+            _labelCurrentVariables.Name = "_labelCurrentVariables";
             // 
             // _labelEditVariables
             // 
@@ -468,26 +468,26 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this._applyButton.UseVisualStyleBackColor = true;
             this._applyButton.Click += new System.EventHandler(this.OnApplyButtonClicked);
             // 
-            // flowLayoutPanel1
+            // _checkButtonPanel
             // 
-            resources.ApplyResources(this.flowLayoutPanel1, "flowLayoutPanel1");
-            this.flowLayoutPanel1.Controls.Add(this._reverseCheckButton);
-            this.flowLayoutPanel1.Controls.Add(this._clearCheckButton);
-            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            resources.ApplyResources(this._checkButtonPanel, "_checkButtonPanel");
+            this._checkButtonPanel.Controls.Add(this._reverseCheckButton);
+            this._checkButtonPanel.Controls.Add(this._clearCheckButton);
+            this._checkButtonPanel.Name = "_checkButtonPanel";
             // 
             // SeqVariableEdit
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.flowLayoutPanel1);
+            this.Controls.Add(this._checkButtonPanel);
             this.Controls.Add(this._varSet);
             this.Controls.Add(_line);
-            this.Controls.Add(_label2);
+            this.Controls.Add(_labelCurrentVariables);
             this.Controls.Add(_labelEditVariables);
             this.Controls.Add(this._applyButton);
             this.Name = "SeqVariableEdit";
-            this.flowLayoutPanel1.ResumeLayout(false);
-            this.flowLayoutPanel1.PerformLayout();
+            this._checkButtonPanel.ResumeLayout(false);
+            this._checkButtonPanel.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
