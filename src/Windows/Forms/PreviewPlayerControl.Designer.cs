@@ -25,10 +25,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this._state = new System.Windows.Forms.Label();
             this._repeat = new System.Windows.Forms.CheckBox();
             this.lbl_SoloPlay = new System.Windows.Forms.Label();
-            this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this._iconPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.lbl_Mute = new System.Windows.Forms.Label();
             this._itemHeader.SuspendLayout();
-            this.flowLayoutPanel1.SuspendLayout();
+            this._iconPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // _play
@@ -101,12 +101,12 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources(this.lbl_SoloPlay, "lbl_SoloPlay");
             this.lbl_SoloPlay.Name = "lbl_SoloPlay";
             // 
-            // flowLayoutPanel1
+            // _iconPanel
             // 
-            this.flowLayoutPanel1.Controls.Add(this.lbl_Mute);
-            this.flowLayoutPanel1.Controls.Add(this.lbl_SoloPlay);
-            resources.ApplyResources(this.flowLayoutPanel1, "flowLayoutPanel1");
-            this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this._iconPanel.Controls.Add(this.lbl_Mute);
+            this._iconPanel.Controls.Add(this.lbl_SoloPlay);
+            resources.ApplyResources(this._iconPanel, "_iconPanel");
+            this._iconPanel.Name = "_iconPanel";
             // 
             // lbl_Mute
             // 
@@ -125,14 +125,14 @@ namespace BraraTia.SoundMaker.Windows.Forms
             this.Controls.Add(this._pause);
             this.Controls.Add(this._itemHeader);
             this.Controls.Add(this._play);
-            this.Controls.Add(this.flowLayoutPanel1);
+            this.Controls.Add(this._iconPanel);
             this.Name = "PreviewPlayerControl";
             this.DragDrop += new System.Windows.Forms.DragEventHandler(this.OnDragDrop);
             this.DragEnter += new System.Windows.Forms.DragEventHandler(this.OnDragEnter);
             this.DragOver += new System.Windows.Forms.DragEventHandler(this.OnDragOver);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPaint);
             this._itemHeader.ResumeLayout(false);
-            this.flowLayoutPanel1.ResumeLayout(false);
+            this._iconPanel.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
@@ -145,7 +145,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private System.Windows.Forms.Label _state;
         private System.Windows.Forms.CheckBox _repeat;
         private System.Windows.Forms.Label lbl_SoloPlay;
-        private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private System.Windows.Forms.FlowLayoutPanel _iconPanel;
         private System.Windows.Forms.Label lbl_Mute;
     }
 }
