@@ -21,7 +21,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CommunicatingDialogCafe));
             this.Cancel = new System.Windows.Forms.Button();
             this.MessageLabel = new System.Windows.Forms.Label();
-            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.ReplyTimer = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
             // Cancel
@@ -36,9 +36,9 @@ namespace BraraTia.SoundMaker.Windows.Forms
             resources.ApplyResources(this.MessageLabel, "MessageLabel");
             this.MessageLabel.Name = "MessageLabel";
             // 
-            // timer1
+            // ReplyTimer
             // 
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.ReplyTimer.Tick += new System.EventHandler(this.ReplyTimer_Tick);
             // 
             // CommunicatingDialogCafe
             // 
@@ -61,6 +61,6 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
         private System.Windows.Forms.Button Cancel;
         private System.Windows.Forms.Label MessageLabel;
-        private System.Windows.Forms.Timer timer1;
+        private System.Windows.Forms.Timer ReplyTimer;
     }
 }

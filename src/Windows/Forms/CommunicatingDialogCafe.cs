@@ -34,7 +34,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             packet = EchoSoundPacket.Send();
             if (packet != null)
             {
-                timer1.Start();
+                ReplyTimer.Start();
             }
             else
             {
@@ -46,7 +46,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         /// Closes once the packet is marked as read. Until then, the dialog stays open unless
         /// Cancel is pressed.
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void ReplyTimer_Tick(object sender, EventArgs e)
         {
             if (packet.ReadFlag)
             {
