@@ -385,12 +385,12 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private SoundSetBank GetValidItem(string itemName, SoundSetBank currentItem)
         {
             if (ProjectService.ComponentDictionary.Contains(itemName) == false) return null;
-            Component[] compoennts = ProjectService.ComponentDictionary[itemName];
-            foreach (Component component in compoennts)
+            Component[] componentList = ProjectService.ComponentDictionary[itemName];
+            foreach (Component component in componentList)
             {
                 if (component == currentItem) return currentItem;
             }
-            foreach (Component component in compoennts)
+            foreach (Component component in componentList)
             {
                 if (component is SoundSetBank) return component as SoundSetBank;
             }
@@ -421,15 +421,15 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private string GetTargetItemName(XmlDocument xmlDocument)
         {
             if (xmlDocument == null) return null;
-            XmlElement compomentNode = xmlDocument.DocumentElement.SelectSingleNode("Items/Bank[1]") as XmlElement;
-            if (compomentNode != null)
+            XmlElement componentNode = xmlDocument.DocumentElement.SelectSingleNode("Items/Bank[1]") as XmlElement;
+            if (componentNode != null)
             {
-                return GetTargetItemName(compomentNode);
+                return GetTargetItemName(componentNode);
             }
-            compomentNode = xmlDocument.DocumentElement.SelectSingleNode("Items/SequenceSound[1]") as XmlElement;
-            if (compomentNode != null)
+            componentNode = xmlDocument.DocumentElement.SelectSingleNode("Items/SequenceSound[1]") as XmlElement;
+            if (componentNode != null)
             {
-                return GetTargetItemName(compomentNode);
+                return GetTargetItemName(componentNode);
             }
             return null;
         }
