@@ -1432,10 +1432,10 @@ namespace BraraTia.SoundMaker.Windows.Forms
             try
             {
                 string outputFolder = ConvertService.OutputDirectoryPath;
-                string bcsarFile = Path.ChangeExtension(ConvertService.BinarySoundArchiveFilePath, BinarySoundArchiveExtension);
+                string soundArchiveFile = Path.ChangeExtension(ConvertService.BinarySoundArchiveFilePath, BinarySoundArchiveExtension);
 
                 string copyFile = Path.Combine(InstallBinaryFilesDirectoryPath, "temp" + BinarySoundArchiveExtension);
-                string dansaCopyFile = Path.Combine(InstallBinaryFilesDirectoryPath, Path.GetFileName(bcsarFile));
+                string copiedArchiveFile = Path.Combine(InstallBinaryFilesDirectoryPath, Path.GetFileName(soundArchiveFile));
 
                 // A plain file occupying the install folder's path would make CreateDirectory
                 // fail, so it is deleted first.
@@ -1450,9 +1450,9 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 // After the output folder is synchronized, the archive is renamed to "temp.bfsar"
                 // in the install folder, and that name is what gets sent to the player. If the
                 // archive is missing, the path still points at temp.bfsar.
-                if (File.Exists(dansaCopyFile))
+                if (File.Exists(copiedArchiveFile))
                 {
-                    File.Move(dansaCopyFile, copyFile);
+                    File.Move(copiedArchiveFile, copyFile);
                 }
 
                 // すでに移動しているので、移動後の物をパスとして保持。
