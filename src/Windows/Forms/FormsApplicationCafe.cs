@@ -114,7 +114,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             SplashWindow.ShowWindow();
 
             PreviewManagerCafe.Instance.Initialize();
-            ((ComponentConfiguration)ComponentConfigurationCafe.Instance).Initialize();
+            ComponentConfigurationCafe.Instance.Initialize();
 
             // Each entry is removed before it is added because Dictionary.Add throws on a key that
             // already exists. This replaces the base types with their Cafe types.

@@ -548,7 +548,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             xmlDocument.XmlResolver = null;
             xmlDocument.Load(new MemoryStream(buffer));
             string findItemName = GetTargetItemName(xmlDocument);
-            Component component = GetValidItem(findItemName, null);
+            SoundSetBank component = GetValidItem(findItemName, null);
             // If no SoundSetBank has the dragged name, the name is passed to a PreviewBankPanel
             // parent to handle. Under any other parent the drop does nothing.
             if (component == null)
@@ -559,7 +559,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 }
                 return;
             }
-            Attach(component as SoundSetBank);
+            Attach(component);
         }
 
         private void OnChildlenEnter(object sender, EventArgs e)

@@ -41,7 +41,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         {
             InitializeComponent();
             this.Text = MessageResource.ToolWindowName_PreviewPlayer;
-            this.Image = (Image)BitmapEx.MakeNewTransparent(ImageResource.BitmapIconPreviewPlayerWindow,
+            this.Image = BitmapEx.MakeNewTransparent(ImageResource.BitmapIconPreviewPlayerWindow,
                 UIServiceBase.TransparentColor);
             // -1, -1 is used as the position. The size adds room for the window frame and caption
             // around the current client size.
@@ -218,10 +218,8 @@ namespace BraraTia.SoundMaker.Windows.Forms
         {
             foreach (PreviewPlayerControl control in _previewPlayers)
             {
-                // The object casts force a reference comparison, so any equality operator defined
-                // on the item types is skipped. Only the exact same instance matches, and null is
-                // returned when there is none.
-                if ((object)control.PreviewPlayer.Item == (object)sound)
+                // Only the exact same instance matches, and null is returned when there is none.
+                if (control.PreviewPlayer.Item == sound)
                     return control.PreviewPlayer;
             }
             return null;

@@ -177,7 +177,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 // Rows take the current width and are anchored left and right so they stretch with
                 // the panel.
                 control.Size = new System.Drawing.Size(this.Width, control.Height);
-                control.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right));
+                control.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
                 control.TabIndex = (int)i;
 
                 // Set before the handlers are attached, so this initial value raises no events to
