@@ -65,8 +65,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
         protected override CommonListAdapter CreateListAdapter()
         {
-            CommonListAdapter adapter = base.CreateListAdapter();
-            return adapter;
+            return base.CreateListAdapter();
         }
 
         protected override void ProgramChange(BankDocument bankDocument, Instrument instrument)

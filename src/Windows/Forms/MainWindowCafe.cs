@@ -662,8 +662,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             }
 
             var tabPage = this.TabMenuTargetCtrl.TabPages[this.TabMenuTargetIndex] as CommonTabPage;
-            var panel = tabPage.Panel;
-            return panel as BankPanel;
+            return tabPage.Panel as BankPanel;
         }
 
         #region Measure Wave Reference Count

@@ -92,8 +92,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         /// </summary>
         public static void MuteChannel(Component component, bool value)
         {
-            PreviewPlayerCafe previewPlayer = SelectedPreviewPlayer;
-            previewPlayer.MuteChannel(component, value);
+            SelectedPreviewPlayer.MuteChannel(component, value);
         }
 
         public static void SetParameter(string parameterName, Sound sound)
@@ -105,8 +104,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
             // Unlike Play, the player is looked up for the given sound rather than taken from the
             // current selection.
-            PreviewPlayerCafe previewPlayer = PreviewPlayerPanel.GetPreviewPlayer(sound);
-            previewPlayer.SetParameter(parameterName, sound);
+            PreviewPlayerPanel.GetPreviewPlayer(sound).SetParameter(parameterName, sound);
         }
 
         private static MainWindow MainWindow

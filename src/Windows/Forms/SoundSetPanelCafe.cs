@@ -115,8 +115,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
         protected override CommonListCtrl CreateListCtrl()
         {
-            CommonListCtrl listCtrl = new ListCtrlCafe();
-            return listCtrl;
+            return new ListCtrlCafe();
         }
 
         protected override CommonListAdapter CreateListAdapter()
