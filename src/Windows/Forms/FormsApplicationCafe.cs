@@ -1246,7 +1246,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                     // The composition string is cut back to the byte count the IME reported,
                     // through the system default code page. A command is treated as blocked only
                     // when text is left after that cut.
-                    byte[] bytes = Encoding.Default.GetBytes(str.ToString());
+                    byte[] bytes = Encoding.Default.GetBytes(str);
                     byte[] arr = new byte[size];
                     Array.Copy(bytes, 0, arr, 0, size);
                     str = Encoding.Default.GetString(arr);

@@ -47,7 +47,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // around the current client size.
             FloatingBounds = new Rectangle(-1, -1,
                 Width + SystemInformation.FrameBorderSize.Width * 2,
-                Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height * 2); ;
+                Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height * 2);
 
             Initialize();
             // Viewer Connection Changedイベントを登録しています.
@@ -501,7 +501,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
                 case Keys.Tab:
                     // Tabキーを押したときにフォーカスをパネル外へ脱出させる
-                    ProcessDialogKey(Keys.Tab | Keys.Tab);
+                    ProcessDialogKey(Keys.Tab);
                     return true;
 
                 case Keys.F9:

@@ -56,7 +56,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 // call comes through targetComponents. Commands that read TargetComponents
                 // directly still get an empty array here.
                 if (components.Length == 0 && SoundSetDocument.IsReadOnly && this.readonlyPreviewPlayFlag &&
-                    this.ActiveListCtrl != null && this.ActiveListCtrl != null)
+                    this.ActiveListCtrl != null)
                 {
                     components = this.ActiveListCtrl.GetComponentsBySelectedItem();
                 }
