@@ -16,11 +16,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         #region フィールド
 
         private uint _index = 0;
-        /// <summary>
-        /// 32768 marks an undefined variable; the setter shows it as "-" rather than a number, and
-        /// it is the value the control starts with.
-        /// </summary>
-        private int _currentValue = 32768;
+        private int _currentValue = Preview.SeqVariableCafe.InvalidValue;
 
         #endregion //フィールド
 
@@ -128,9 +124,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             }
             set
             {
-                // 32768 lies one past the editor's maximum, so it can serve as the "no value"
-                // marker; the raw value is still stored and returned by the getter.
-                if (value != 32768)
+                if (value != Preview.SeqVariableCafe.InvalidValue)
                 {
                     this._varValue.Text = value.ToString();
                 }

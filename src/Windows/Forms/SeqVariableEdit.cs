@@ -239,7 +239,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 SeqVariableControl control = this._varSet.VariableControls[(int)variable.No];
 
                 control.Checked = variable.Checked;
-                if (32768 == variable.Value)
+                if (SeqVariableCafe.InvalidValue == variable.Value)
                 {
                     // シーケンス変数に未定義値(0x8000)が格納されていた場合
                     // NumericUpDownコントロールの最小値に値を設定すると、
@@ -272,7 +272,6 @@ namespace BraraTia.SoundMaker.Windows.Forms
             foreach (SeqVariableCafe variable in this._editor.VariablesSet.Current.Variables)
             {
                 SeqVariableControl control = this._varSet.VariableControls[(int)variable.No];
-                // 32768 here is shown as "-" by the row.
                 control.CurrentValue = variable.Value;
             }
         }
@@ -347,8 +346,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         {
             foreach (SeqVariableControl control in this._varSet.VariableControls)
             {
-                // 32768 makes every row show "-".
-                control.CurrentValue = 32768;
+                control.CurrentValue = SeqVariableCafe.InvalidValue;
             }
         }
 
