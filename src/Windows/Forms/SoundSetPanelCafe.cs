@@ -33,8 +33,8 @@ namespace BraraTia.SoundMaker.Windows.Forms
     {
         private const string EnableTextSequenceToWaveFileName = "EnableTextSequenceToWaveFile";
         /// <summary>
-        /// Set only for the duration of the targetComponents getter. It lets TargetComponents fall
-        /// back to the list selection in read-only documents.
+        /// Set only for the duration of the PreviewTargetComponents getter. It lets
+        /// TargetComponents fall back to the list selection in read-only documents.
         /// </summary>
         private bool readonlyPreviewPlayFlag = false;
 
@@ -53,7 +53,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 Component[] components = base.TargetComponents;
 
                 // Falls back only when the base returns nothing, the document is read-only and the
-                // call comes through targetComponents. Commands that read TargetComponents
+                // call comes through PreviewTargetComponents. Commands that read TargetComponents
                 // directly still get an empty array here.
                 if (components.Length == 0 && SoundSetDocument.IsReadOnly && this.readonlyPreviewPlayFlag &&
                     this.ActiveListCtrl != null)
@@ -272,7 +272,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
         /// Use this instead of TargetComponents when previewing, so sounds in read-only documents
         /// can still be played. The flag is reset before returning.
         /// </summary>
-        private Component[] targetComponents
+        private Component[] PreviewTargetComponents
         {
             get
             {
@@ -296,12 +296,12 @@ namespace BraraTia.SoundMaker.Windows.Forms
             }
             // Play needs exactly one target. ExecutePlay relies on this check and on a selected
             // player being present.
-            if (targetComponents.Length != 1)
+            if (PreviewTargetComponents.Length != 1)
             {
                 return CommandStatus.Disabled;
             }
 
-            if (!(targetComponents[0] is Sound || targetComponents[0] is StreamSoundTrack))
+            if (!(PreviewTargetComponents[0] is Sound || PreviewTargetComponents[0] is StreamSoundTrack))
             {
                 return CommandStatus.Disabled;
             }
@@ -319,7 +319,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             }
             else
             {
-                Play(targetComponents[0]);
+                Play(PreviewTargetComponents[0]);
             }
             return true;
         }
@@ -332,7 +332,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             }
             else
             {
-                Play(targetComponents[0]);
+                Play(PreviewTargetComponents[0]);
             }
             return true;
         }
