@@ -563,8 +563,8 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 return;
             }
 
-            // Becoming active re-targets the current selection. Deactivation returns before this
-            // and changes nothing.
+            // Becoming active re-targets the current selection. Deactivation only calls the base
+            // above.
             if (PreviewPlayerManager != null && PreviewPlayerManager.SelectedPreviewPlayer != null)
             {
                 SetTargetPreviewPlayer(PreviewPlayerManager.SelectedPreviewPlayer);
@@ -651,8 +651,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             // cleared.
             if (_viewerNotConnectedError == null) return;
 
-            // The warning is attached to the panel itself, not to one control. The same rule as
-            // SynchronizeAll applies.
+            // The warning is attached to the panel itself, not to one control.
             if (!PreviewPlayerManager.IsSynchronizedViewer)
             {
                 _viewerNotConnectedError.SetIconAlignment(this, ErrorIconAlignment.TopLeft);
