@@ -1247,9 +1247,9 @@ namespace BraraTia.SoundMaker.Windows.Forms
                     // through the system default code page. A command is treated as blocked only
                     // when text is left after that cut.
                     byte[] bytes = Encoding.Default.GetBytes(str);
-                    byte[] arr = new byte[size];
-                    Array.Copy(bytes, 0, arr, 0, size);
-                    str = Encoding.Default.GetString(arr);
+                    byte[] cutBytes = new byte[size];
+                    Array.Copy(bytes, 0, cutBytes, 0, size);
+                    str = Encoding.Default.GetString(cutBytes);
                     if (0 < str.Length)
                     {
                         ret = true;
