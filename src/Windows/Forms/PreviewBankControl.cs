@@ -385,12 +385,12 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private SoundSetBank GetValidItem(string itemName, SoundSetBank currentItem)
         {
             if (ProjectService.ComponentDictionary.Contains(itemName) == false) return null;
-            Component[] compoennts = ProjectService.ComponentDictionary[itemName];
-            foreach (Component component in compoennts)
+            Component[] componentList = ProjectService.ComponentDictionary[itemName];
+            foreach (Component component in componentList)
             {
                 if (component == currentItem) return currentItem;
             }
-            foreach (Component component in compoennts)
+            foreach (Component component in componentList)
             {
                 if (component is SoundSetBank) return component as SoundSetBank;
             }
@@ -421,15 +421,15 @@ namespace BraraTia.SoundMaker.Windows.Forms
         private string GetTargetItemName(XmlDocument xmlDocument)
         {
             if (xmlDocument == null) return null;
-            XmlElement compomentNode = xmlDocument.DocumentElement.SelectSingleNode("Items/Bank[1]") as XmlElement;
-            if (compomentNode != null)
+            XmlElement componentNode = xmlDocument.DocumentElement.SelectSingleNode("Items/Bank[1]") as XmlElement;
+            if (componentNode != null)
             {
-                return GetTargetItemName(compomentNode);
+                return GetTargetItemName(componentNode);
             }
-            compomentNode = xmlDocument.DocumentElement.SelectSingleNode("Items/SequenceSound[1]") as XmlElement;
-            if (compomentNode != null)
+            componentNode = xmlDocument.DocumentElement.SelectSingleNode("Items/SequenceSound[1]") as XmlElement;
+            if (componentNode != null)
             {
-                return GetTargetItemName(compomentNode);
+                return GetTargetItemName(componentNode);
             }
             return null;
         }
@@ -548,7 +548,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
             xmlDocument.XmlResolver = null;
             xmlDocument.Load(new MemoryStream(buffer));
             string findItemName = GetTargetItemName(xmlDocument);
-            Component component = GetValidItem(findItemName, null);
+            SoundSetBank component = GetValidItem(findItemName, null);
             // If no SoundSetBank has the dragged name, the name is passed to a PreviewBankPanel
             // parent to handle. Under any other parent the drop does nothing.
             if (component == null)
@@ -559,7 +559,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
                 }
                 return;
             }
-            Attach(component as SoundSetBank);
+            Attach(component);
         }
 
         private void OnChildlenEnter(object sender, EventArgs e)

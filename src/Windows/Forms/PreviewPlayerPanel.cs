@@ -41,13 +41,13 @@ namespace BraraTia.SoundMaker.Windows.Forms
         {
             InitializeComponent();
             this.Text = MessageResource.ToolWindowName_PreviewPlayer;
-            this.Image = (Image)BitmapEx.MakeNewTransparent(ImageResource.BitmapIconPreviewPlayerWindow,
+            this.Image = BitmapEx.MakeNewTransparent(ImageResource.BitmapIconPreviewPlayerWindow,
                 UIServiceBase.TransparentColor);
             // -1, -1 is used as the position. The size adds room for the window frame and caption
             // around the current client size.
             FloatingBounds = new Rectangle(-1, -1,
                 Width + SystemInformation.FrameBorderSize.Width * 2,
-                Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height * 2); ;
+                Height + SystemInformation.CaptionHeight + SystemInformation.FrameBorderSize.Height * 2);
 
             Initialize();
             // Viewer Connection Changedイベントを登録しています.
@@ -218,10 +218,8 @@ namespace BraraTia.SoundMaker.Windows.Forms
         {
             foreach (PreviewPlayerControl control in _previewPlayers)
             {
-                // The object casts force a reference comparison, so any equality operator defined
-                // on the item types is skipped. Only the exact same instance matches, and null is
-                // returned when there is none.
-                if ((object)control.PreviewPlayer.Item == (object)sound)
+                // Only the exact same instance matches, and null is returned when there is none.
+                if (control.PreviewPlayer.Item == sound)
                     return control.PreviewPlayer;
             }
             return null;
@@ -503,7 +501,7 @@ namespace BraraTia.SoundMaker.Windows.Forms
 
                 case Keys.Tab:
                     // Tabキーを押したときにフォーカスをパネル外へ脱出させる
-                    ProcessDialogKey(Keys.Tab | Keys.Tab);
+                    ProcessDialogKey(Keys.Tab);
                     return true;
 
                 case Keys.F9:
