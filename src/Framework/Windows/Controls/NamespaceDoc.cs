@@ -1,4 +1,4 @@
-// The namespace PreviewPlayerOperator imports; it holds no type the first commit uses.
+// The namespace PreviewPlayerOperator imports; it holds none of the types it uses.
 namespace BraraTia.SoundMaker.Framework.Windows.Controls
 {
 }
