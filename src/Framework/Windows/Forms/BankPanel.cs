@@ -311,7 +311,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             protected override void OnMouseDown(MouseEventArgs e)
             {
                 base.OnMouseDown(e);
-                int index = (int)(e.X * KeyCount / Math.Max(1, this.Width));
+                int index = e.X * KeyCount / Math.Max(1, this.Width);
                 if (index >= 0 && index < KeyCount && this.KeyPressed != null)
                 {
                     this.KeyPressed(this, new KeyboardEventArgs(FirstKey + index));
