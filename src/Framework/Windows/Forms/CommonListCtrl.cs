@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using BraraTia.SoundFoundation.Core;
@@ -84,8 +83,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
             foreach (Component component in this.adapter.Items)
             {
                 ComponentListItem item = this.adapter.ListItemCreator(component);
-                ListViewItem row = new ListViewItem(this.GetTexts(item)) { Tag = item };
-                this.Items.Add(row);
+                this.Items.Add(new ListViewItem(this.GetTexts(item)) { Tag = item });
             }
             this.EndUpdate();
         }
@@ -117,8 +115,7 @@ namespace BraraTia.SoundMaker.Framework.Windows.Forms
         protected override void OnDoubleClick(EventArgs e)
         {
             base.OnDoubleClick(e);
-            Point point = this.PointToClient(Cursor.Position);
-            ListViewHitTestInfo hit = this.HitTest(point);
+            ListViewHitTestInfo hit = this.HitTest(this.PointToClient(Cursor.Position));
             if (hit.Item != null && hit.SubItem != null)
             {
                 this.BeginEdit(hit.Item, hit.Item.SubItems.IndexOf(hit.SubItem));
