@@ -1,4 +1,4 @@
-// The namespace SequenceVariablePanel and PreviewPlayerParameterPanel import; it holds no type the first commit uses.
+// The namespace SequenceVariablePanel and PreviewPlayerParameterPanel import; it holds none of the types they use.
 namespace BraraTia.SoundMaker.Gadgets
 {
 }

@@ -1,4 +1,4 @@
-// Namespaces that first-commit files import but that hold none of the types they use.
+// Namespaces that files import but that hold none of the types they use.
 
 namespace BraraTia.SoundFoundation.Analyzation
 {

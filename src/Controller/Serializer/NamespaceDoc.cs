@@ -1,4 +1,4 @@
-// The namespace EffectParameterPane imports; it holds no type the first commit uses.
+// The namespace EffectParameterPane imports; it holds none of the types it uses.
 namespace BraraTia.SoundMaker.Controller.Serializer
 {
 }

@@ -1,4 +1,4 @@
-// The namespace PreviewBankControl imports; it holds no type the first commit uses.
+// The namespace PreviewBankControl imports; it holds none of the types it uses.
 namespace BraraTia.SoundFoundation.Misc
 {
 }

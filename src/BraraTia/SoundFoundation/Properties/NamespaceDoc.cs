@@ -1,4 +1,4 @@
-// The namespace ISeqVariableEdit imports; it holds no type the first commit uses.
+// The namespace ISeqVariableEdit imports; it holds none of the types it uses.
 namespace BraraTia.SoundFoundation.Properties
 {
 }

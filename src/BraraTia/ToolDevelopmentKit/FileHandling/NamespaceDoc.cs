@@ -1,4 +1,4 @@
-// The namespace MainWindowCafe imports; it holds no type the first commit uses.
+// The namespace MainWindowCafe imports; it holds none of the types it uses.
 namespace BraraTia.ToolDevelopmentKit.FileHandling
 {
 }

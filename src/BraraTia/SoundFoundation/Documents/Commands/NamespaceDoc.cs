@@ -1,4 +1,4 @@
-// The namespace SoundSetPanelCafe and BankPanelCafe import; it holds no type the first commit uses.
+// The namespace SoundSetPanelCafe and BankPanelCafe import; it holds none of the types they use.
 namespace BraraTia.SoundFoundation.Documents.Commands
 {
 }

@@ -1,4 +1,4 @@
-// The namespace ISeqVariableEdit imports; it holds no type the first commit uses.
+// The namespace ISeqVariableEdit and PreviewBankPanel import; it holds none of the types they use.
 namespace BraraTia.SoundFoundation.Windows.Forms.Helpers
 {
 }
