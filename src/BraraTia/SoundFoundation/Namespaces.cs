@@ -16,14 +16,6 @@ namespace BraraTia.SoundFoundation.Projects.Collections
 {
 }
 
-namespace BraraTia.SoundFoundation.Documents.Commands
-{
-}
-
-namespace BraraTia.SoundFoundation.Documents.Exports
-{
-}
-
 namespace BraraTia.SoundFoundation.Forms.Controls
 {
 }
@@ -53,10 +45,6 @@ namespace BraraTia.SoundFoundation.Codecs.Midi
 }
 
 namespace BraraTia.SoundFoundation.Environment
-{
-}
-
-namespace BraraTia.SoundFoundation.FileFormats.SoundArchive
 {
 }
 
