@@ -185,11 +185,11 @@ namespace BraraTia.SoundRuntime
             }
         }
 
-        public void Pause(bool flag)
+        public void Pause(bool pause)
         {
             lock (SoundSystemCafe.SyncRoot)
             {
-                paused = flag;
+                paused = pause;
             }
         }
 

@@ -133,14 +133,14 @@ namespace BraraTia.SoundRuntime
             }
         }
 
-        public void Pause(bool flag)
+        public void Pause(bool pause)
         {
             lock (SoundSystemCafe.SyncRoot)
             {
-                paused = flag;
+                paused = pause;
                 foreach (Note note in notes)
                 {
-                    note.Channel.Pause(flag);
+                    note.Channel.Pause(pause);
                 }
             }
         }

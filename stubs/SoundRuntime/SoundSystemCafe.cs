@@ -79,11 +79,11 @@ namespace BraraTia.SoundRuntime
         /// Stops (true) or resumes (false) the sound thread; while it is stopped the caller runs
         /// the frames itself.
         /// </summary>
-        public static void SoundThreadPause(bool flag)
+        public static void SoundThreadPause(bool pause)
         {
             lock (SyncRoot)
             {
-                paused = flag;
+                paused = pause;
             }
         }
 
