@@ -36,9 +36,9 @@ namespace BraraTia.SoundRuntime
             return globalVariables[varNo];
         }
 
-        public static void SetGlobalVariable(int varNo, short var)
+        public static void SetGlobalVariable(int varNo, short value)
         {
-            globalVariables[varNo] = var;
+            globalVariables[varNo] = value;
         }
 
         /// <summary>
@@ -170,9 +170,9 @@ namespace BraraTia.SoundRuntime
             return localVariables[varNo];
         }
 
-        public void SetLocalVariable(int varNo, short var)
+        public void SetLocalVariable(int varNo, short value)
         {
-            localVariables[varNo] = var;
+            localVariables[varNo] = value;
         }
 
         public short GetTrackVariable(int trackNo, int varNo)
@@ -180,9 +180,9 @@ namespace BraraTia.SoundRuntime
             return trackVariables[trackNo, varNo];
         }
 
-        public void SetTrackVariable(int trackNo, int varNo, short var)
+        public void SetTrackVariable(int trackNo, int varNo, short value)
         {
-            trackVariables[trackNo, varNo] = var;
+            trackVariables[trackNo, varNo] = value;
         }
 
         internal void ProcessFrame()
