@@ -299,8 +299,8 @@ namespace BraraTia.SoundRuntime
                     }
 
                     float sample = (data[index] + (data[next] - data[index]) * fraction) * gain;
-                    mix[frame * 2] += sample * left[c];
-                    mix[frame * 2 + 1] += sample * right[c];
+                    mix[frame * Global.CHANNEL_COUNT] += sample * left[c];
+                    mix[frame * Global.CHANNEL_COUNT + 1] += sample * right[c];
                 }
 
                 position += step;
