@@ -1,4 +1,4 @@
-// Namespaces that first-commit files import but that hold none of the types they use.
+// Namespaces that files import but that hold none of the types they use.
 
 namespace BraraTia.SoundFoundation.Analyzation
 {
@@ -13,14 +13,6 @@ namespace BraraTia.SoundFoundation.Controllers
 }
 
 namespace BraraTia.SoundFoundation.Projects.Collections
-{
-}
-
-namespace BraraTia.SoundFoundation.Documents.Commands
-{
-}
-
-namespace BraraTia.SoundFoundation.Documents.Exports
 {
 }
 
@@ -53,10 +45,6 @@ namespace BraraTia.SoundFoundation.Codecs.Midi
 }
 
 namespace BraraTia.SoundFoundation.Environment
-{
-}
-
-namespace BraraTia.SoundFoundation.FileFormats.SoundArchive
 {
 }
 
