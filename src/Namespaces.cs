@@ -12,10 +12,6 @@ namespace BraraTia.SoundMaker.Proxies
 {
 }
 
-namespace BraraTia.SoundMaker.Framework.Preview.Player
-{
-}
-
 namespace BraraTia.SoundMaker.FileFormats.SoundArchive
 {
 }
