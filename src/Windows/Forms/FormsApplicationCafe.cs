@@ -1470,17 +1470,17 @@ namespace BraraTia.SoundMaker.Windows.Forms
         /// Returns true when the file exists but cannot be opened for writing, which is taken to
         /// mean it is in use. A missing file counts as not in use.
         /// </summary>
-        private bool IsUseFile(string bcsar)
+        private bool IsUseFile(string filePath)
         {
             FileStream fs = null;
             try
             {
-                if (File.Exists(bcsar) == false)
+                if (File.Exists(filePath) == false)
                 {
                     return false;
                 }
                 // ファイルが存在する場合は、多重起動（連打を防ぐ）
-                fs = File.OpenWrite(bcsar);
+                fs = File.OpenWrite(filePath);
             }
             catch
             {
