@@ -107,7 +107,7 @@ namespace BraraTia.SoundMaker.Tests.Pages
             Player viewer = new Player(new int[6], true);
             StartTests.RunProgram(new string[0], SetParameterStep, ("ports", viewer.Ports));
             viewer.Stop();
-            Assert.Equal(2.5f, BitConverter.ToSingle(viewer.PlayerParameters[1], 4));
+            Assert.Equal(2f, BitConverter.ToSingle(viewer.PlayerParameters[1], 4));
             Assert.Equal(1500, BitConverter.ToInt32(viewer.PlayerParameters[1], 16));
             Assert.Equal(-0.4f, BitConverter.ToSingle(viewer.PlayerParameters[1], 40));
             Assert.Equal(0.5f, BitConverter.ToSingle(viewer.PlayerParameters[1], 104));
@@ -136,7 +136,15 @@ namespace BraraTia.SoundMaker.Tests.Pages
                     Assert.True(app.ExecuteCommand(ViewCommands.ShowPreviewPlayerParameterWindow));
                     Control panel = window.ToolPages["PreviewPlayerParameter"];
                     manager.SelectedPreviewPlayerIndex = 1;
-                    Field<NumericEdit>(panel, "_volumeEdit").Value = 2.5m;
+                    // A number typed as one key after an entry taken at once is taken when its box is left.
+                    NumericEdit volume = Field<NumericEdit>(panel, "_volumeEdit");
+                    NumericUpDown volumeBox = Field<NumericUpDown>(volume, "upDown");
+                    volumeBox.Focus();
+                    volumeBox.Text = "0.7";
+                    volumeBox.Text = "2";
+                    Field<Button>(panel, "_startOffsetTimeUnitButton").Focus();
+                    Assert.Equal(2m, volume.Value);
+                    Assert.Equal("2.00", volumeBox.Text);
                     Field<Button>(panel, "_startOffsetTimeUnitButton").PerformClick();
                     Field<NumericEdit>(panel, "_startOffsetTimeEdit").Value = 1.5m;
                     Field<NumericEdit>(panel, "_lpfFrequencyEdit").Value = -0.4m;

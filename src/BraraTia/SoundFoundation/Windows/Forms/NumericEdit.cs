@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace BraraTia.SoundFoundation.Windows.Forms
@@ -28,7 +29,7 @@ namespace BraraTia.SoundFoundation.Windows.Forms
         {
             this.upDown.Dock = DockStyle.Left;
             this.upDown.ValueChanged += delegate { this.OnControlValueChanged(this.upDown.Value); };
-            this.upDown.Leave += delegate { this.OnControlValueChanged(this.upDown.Value); };
+            this.upDown.Leave += delegate { this.OnEditLeave(); };
             this.trackBar.Dock = DockStyle.Fill;
             this.trackBar.AutoSize = false;
             this.trackBar.Visible = false;
@@ -149,6 +150,12 @@ namespace BraraTia.SoundFoundation.Windows.Forms
             get { return (decimal)Math.Pow(10, this.upDown.DecimalPlaces); }
         }
 
+        /// <summary>The value as the edit box shows it.</summary>
+        private string ValueText
+        {
+            get { return this.value.ToString((this.ThousandsSeparator ? "N" : "F") + this.DecimalPlaces, CultureInfo.CurrentCulture); }
+        }
+
         /// <summary>
         /// Raises ValueChanged.
         /// </summary>
@@ -166,6 +173,20 @@ namespace BraraTia.SoundFoundation.Windows.Forms
             {
                 this.SetValue(newValue, false);
             }
+        }
+
+        /// <summary>
+        /// Takes the number typed in the edit box, and shows the value again.
+        /// The box's text is read here: the up-down does not always take a typed key as an edit.
+        /// </summary>
+        private void OnEditLeave()
+        {
+            decimal typed;
+            if (this.upDown.Text != this.ValueText && decimal.TryParse(this.upDown.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out typed))
+            {
+                this.OnControlValueChanged(typed);
+            }
+            this.upDown.Text = this.ValueText;
         }
 
         private void SetValue(decimal newValue, bool synchronized)
